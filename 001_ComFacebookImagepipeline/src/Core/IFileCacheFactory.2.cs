@@ -1,0 +1,16 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Facebook.Imagepipeline.Core
+{
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.facebook.imagepipeline.core']/interface[@name='FileCacheFactory']"
+	[Register("com/facebook/imagepipeline/core/FileCacheFactory", "", "Com.Facebook.Imagepipeline.Core.IFileCacheFactoryInvoker")]
+	public interface IFileCacheFactory : IJavaObject, IDisposable
+	{
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.core']/interface[@name='FileCacheFactory']/method[@name='get' and count(parameter)=1 and parameter[1][@type='com.facebook.cache.disk.DiskCacheConfig']]"
+		[Register("get", "(Lcom/facebook/cache/disk/DiskCacheConfig;)Lcom/facebook/cache/disk/FileCache;", "GetGet_Lcom_facebook_cache_disk_DiskCacheConfig_Handler:Com.Facebook.Imagepipeline.Core.IFileCacheFactoryInvoker, Naxam.FrescoImagePipeline.Droid")]
+		global::Com.Facebook.Cache.Disk.IFileCache Get(global::Com.Facebook.Cache.Disk.DiskCacheConfig p0);
+
+	}
+}

@@ -1,0 +1,30 @@
+using Android.Runtime;
+using Com.Facebook.Common.Executors;
+using System;
+using System.Runtime.CompilerServices;
+
+namespace Com.Facebook.Imagepipeline.Producers
+{
+    public partial class StatefulProducerRunnable : StatefulRunnable
+    {
+        /// <summary>
+        /// The class handle and managed type are used by the Java bridge to decide whether a call
+        /// must go through JNI rather than straight to managed code.
+        /// </summary>
+        protected override IntPtr ThresholdClass
+        {
+            get
+            {
+                return class_ref;
+            }
+        }
+
+        protected override Type ThresholdType
+        {
+            get
+            {
+                return typeof(StatefulProducerRunnable);
+            }
+        }
+    }
+}

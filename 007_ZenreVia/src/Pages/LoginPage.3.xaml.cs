@@ -1,0 +1,9 @@
+using Xamarin.Forms;
+
+namespace ZenreVia.Pages
+{
+    [QueryProperty(nameof(OnlyLoginString), "onlylogin")]
+    public partial class LoginPage : ContentPage
+    {
+    }
+}

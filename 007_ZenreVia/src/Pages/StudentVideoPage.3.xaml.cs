@@ -1,0 +1,10 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ZenreVia.Pages
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class StudentVideoPage : ContentPage
+    {
+    }
+}

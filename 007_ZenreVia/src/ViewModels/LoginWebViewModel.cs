@@ -1,0 +1,32 @@
+using ZenreVia.Common;
+using ZenreVia.Model;
+
+using Xamarin.Forms;
+using SQLite.Net;
+using SQLite.Net.Async;
+using Newtonsoft.Json;
+using System.Net.Http;
+using ZenreVia.Helper;
+namespace ZenreVia.ViewModels
+{
+    /// <summary>
+    /// View model for the login web page; it holds the shared data model and sets the title and
+    /// icon.
+    /// </summary>
+    public class LoginWebViewModel : BaseViewModel
+    {
+        public bool FirstLoad { get; set; }
+
+        DataModel dataModel;
+
+        public LoginWebViewModel()
+        {
+            dataModel = App.DataModel;
+
+            Title = "登录";
+            Icon = "Login01.png";
+        }
+
+    }
+
+}

@@ -1,0 +1,77 @@
+using Rg.Plugins.Popup.Services;
+using System;
+using System.Threading.Tasks;
+using System.Windows.Input;
+using ZenreVia.Helpers;
+using ZenreVia.Views;
+using Xamarin.Forms;
+
+namespace ZenreVia.ViewModels
+{
+    /// <summary>
+    /// Popup menu model. IsManagerGroup decides whether the group add and manage entries are
+    /// offered.
+    /// </summary>
+    public class TeachingCirclePopupMenuViewModel : BaseViewModel
+    {
+        bool _isManagerGroup;
+
+        public TeachingCirclePopupMenuViewModel()
+        {
+        }
+
+        public bool IsManagerGroup
+        {
+            get => _isManagerGroup;
+            set => SetProperty(ref _isManagerGroup, value);
+        }
+
+        public override async Task ExecuteLoadDataAsync(bool isrefresh = false)
+        {
+            await base.ExecuteLoadDataAsync(isrefresh);
+
+            // The role check is skipped when the base load failed, the user is logged out, another
+            // load is running or the device is offline. IsManagerGroup then keeps its previous
+            // value.
+            if (IsError || IsLogin == false || IsBusy || IsInline == false)
+                return;
+
+            // Holding any one of these four roles is enough.
+            if (Utility.IsInRole("CityManager") || Utility.IsInRole("CountyManager") || Utility.IsInRole("SchoolManager") || Utility.IsInRole("Teacher"))
+            {
+                IsManagerGroup = true;
+            }
+            else
+            {
+                IsManagerGroup = false;
+            }
+        }
+
+        public ICommand AddGroupCommand
+        {
+            get
+            {
+                return new Command(async () => {
+                    // The popup is closed before navigating.
+                    await PopupNavigation.Instance.PopAsync(true);
+                    ShellNavigationState state = Shell.Current.CurrentState;
+                    // The route is relative to the current location, so the add page is stacked on
+                    // the current shell page.
+                    await Shell.Current.GoToAsync($"{state.Location}/TeachingCircleChatGroupAddPage");
+                });
+            }
+        }
+
+        public ICommand ManagerGroupCommand
+        {
+            get
+            {
+                return new Command(async () => {
+                    await PopupNavigation.Instance.PopAsync(true);
+                    ShellNavigationState state = Shell.Current.CurrentState;
+                    await Shell.Current.GoToAsync($"{state.Location}/TeachingCircleChatGroupManagerPage");
+                });
+            }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using ZenreVia.Common;
+using ZenreVia.Model;
+using Plugin.Connectivity;
+
+using Plugin.Connectivity.Abstractions;
+
+using Xamarin.Forms;
+using SQLite.Net;
+using SQLite.Net.Async;
+using Newtonsoft.Json;
+using System.Net.Http;
+using ZenreVia.Helper;
+using ZenreVia.Pages;
+
+namespace ZenreVia.ViewModels
+{
+    /// <summary>
+    /// View model for the video player page; it sets only the title and icon.
+    /// </summary>
+    public class VideoPlayerViewModel : BaseViewModel
+    {
+        public VideoPlayerViewModel()
+        {
+            Title  = "视频播放";
+            Icon = "Book.png";
+ 
+         }
+    }
+
+}

@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace ZenreVia.Controls
+{
+    public class CustomEditor : Editor
+    {
+        public CustomEditor()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using ZenreVia.Helpers;
+
+namespace ZenreVia.Droid.Services
+
+{
+    /// <summary>
+    /// Android side of IKeyboardHelper, through which shared code watches keyboard changes.
+    /// </summary>
+    public class KeyboardHelper : IKeyboardHelper
+    {
+        public event EventHandler<KeyboardHelperEventArgs> KeyboardChanged;
+    }
+}

@@ -1,0 +1,15 @@
+using XamControls.Helpers;
+
+namespace ZenreVia.Models
+{
+    /// <summary>
+    /// Range collection so many groups can be added with one notification.
+    /// </summary>
+    public class BagGroupList : ObservableRangeCollection<BagGroup>
+    {
+        public BagGroupList() : base()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace ZenreVia.Services
+{
+    /// <summary>
+    /// Internal, unlike most services here. SaveImageToFilePath has overloads with and without a
+    /// name.
+    /// </summary>
+    interface IFileManager
+    {
+        void CallOtherOpenFile(string fileFullName, string fileName);
+        string CopyFile(string sourceFile, string targetFile);
+        string GetLocalFilePath(string fileName, string filePath);
+        string GetDownloadLocalFilePath(string fileName);
+        void SaveImageToFilePath(string fileName, byte[] data);
+        void SaveImageToFilePath(byte[] data);
+    }
+}

@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ZenreVia.Helpers;
+using ZenreVia.Models;
+using ZenreVia.Models.Inform;
+using XamControls.Helpers;
+using static Android.Provider.Settings;
+
+namespace ZenreVia.ViewModels
+{
+    /// <summary>
+    /// 我发布的作业
+    /// </summary>
+    public class TeachingCircleInformAddLearnResultDetailViewModel : BaseViewModel
+    {
+        private DataModel dataModel;
+
+        public bool FirstLoad { get; set; }
+
+        private bool isLoadFinish;
+        private int pageSize = 20;
+        private int page = 1;
+
+        long teacherLearnId;
+        int userId;
+        List<long> questionIdList = new List<long>();
+        /// <summary>
+        /// The order of questionIdList sets the numbering shown on screen.
+        /// </summary>
+        public TeachingCircleInformAddLearnResultDetailViewModel(List<long> questionIdList, long teacherLearnId, int userId, string title)
+        {
+            this.dataModel = App.DataModel;
+            this.Title = title;
+
+            this.questionIdList = questionIdList;
+            this.teacherLearnId = teacherLearnId;
+            this.userId = userId;
+        }
+
+        private ObservableRangeCollection<QuestionUserAnswer> _questionUserAnswerList = new ObservableRangeCollection<QuestionUserAnswer>();
+        public ObservableRangeCollection<QuestionUserAnswer> QuestionUserAnswerList
+        {
+            get
+            {
+                return _questionUserAnswerList;
+            }
+            set
+            {
+                SetProperty(ref _questionUserAnswerList, value);
+            }
+        }
+
+        public override async Task ExecuteLoadData(bool isrefresh = false)
+        {
+            if (!IsInline)
+            {
+                return;
+            }
+
+            IsBusy = true;
+            await LoadDataAsync(isrefresh);
+            IsBusy = false;
+            FirstLoad = true;
+        }
+
+        public override async Task CheckRefresh()
+        {
+            //重新加载数据 防止数据提交之后返回不更新
+            if (!FirstLoad)
+            {
+                await ExecuteLoadData(true);
+            }
+        }
+
+
+        public async Task LoadDataAsync(bool isrefresh = false)
+        {
+            if (isLoadFinish)
+            {
+                return;
+            }
+          
+            //设置最后一页标识 防止重复出发加载数据
+            isLoadFinish = true;
+            if (!IsInline)
+            {
+                return;
+            }
+
+            //模拟链接
+            await Task.Delay(0);
+            try
+            {
+                WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
+                var pars = new Dictionary<string, object>();
+                pars.Add("id", teacherLearnId);
+                pars.Add("userId", userId);
+                var response = await WebApi.GetAsync<List<QuestionAns>>(App.DataModel.AuthHelper.ResourceServer, $"TeacherLearn/QuestionAnswers", pars);
+
+                var list = new List<QuestionUserAnswer>();
+                // If the result is null, the list stays empty and the replace below clears the
+                // screen.
+                if (response.ResponseResult != null)
+                {
+                    int i = 0;
+                    foreach (var item in questionIdList)
+                    {
+                        // Id is zero-based and the title is one-based. The first id gets Id 0 and
+                        // the title 第1题.
+                        list.Add(new QuestionUserAnswer() { Id = i, Title = $"第{i + 1}题", QuestionID = item });
+                        i++;
+                    }
+
+                    foreach (var qa in response.ResponseResult)
+                    {
+                        // Only the first entry matching a returned QuestionID is filled. Unknown
+                        // ids are ignored.
+                        var findQ = list.FirstOrDefault(m => m.QuestionID == qa.QuestionID);
+                        if (findQ != null)
+                        {
+                            findQ.Answer = qa.Answer;
+                            findQ.AnswerString = Utility.GetAnswerString(qa.Answer);
+
+                            findQ.AnswerTo = qa.AnswerTo;
+                            findQ.AnswerToString = Utility.GetAnswerString(qa.AnswerTo);
+                            // A question is marked wrong when the student's raw answer differs
+                            // from the correct one. Unanswered questions keep their defaults.
+                            findQ.IsError = (qa.Answer != qa.AnswerTo);
+                        }
+                    }
+                }
+
+                // Replacing the whole list keeps reloads from stacking duplicate rows.
+                QuestionUserAnswerList.ReplaceRange(list);
+            }
+            catch (Exception ex)
+            {
+            }
+            // The guard is cleared even after an exception, so the screen can load again later.
+            isLoadFinish = false;
+        }
+
+
+    }
+}
