@@ -1,0 +1,89 @@
+// Stand-in for the Android types of Mono.Android that the bindings name only as types (parameters, results,
+// bases); none of them does anything here.
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Android.Content.Res
+{
+	[Register ("android/content/res/AssetFileDescriptor", DoNotGenerateAcw = true)]
+	public class AssetFileDescriptor : Java.Lang.Object, Java.IO.ICloseable
+	{
+		protected AssetFileDescriptor (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("android/content/res/AssetManager", DoNotGenerateAcw = true)]
+	public sealed class AssetManager : Java.Lang.Object
+	{
+		internal AssetManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace Android.Views
+{
+	[Register ("android/view/SurfaceHolder", "", "Android.Views.ISurfaceHolderInvoker")]
+	public interface ISurfaceHolder : IJavaObject, IJavaPeerable
+	{
+	}
+
+	[Register ("android/view/Surface", DoNotGenerateAcw = true)]
+	public class Surface : Java.Lang.Object
+	{
+		protected Surface (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("android/view/OrientationEventListener", DoNotGenerateAcw = true)]
+	public abstract class OrientationEventListener : Java.Lang.Object
+	{
+		protected OrientationEventListener (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public abstract void OnOrientationChanged (int orientation);
+	}
+}
+
+namespace Android.Views.Animations
+{
+	[Register ("android/view/animation/Animation", DoNotGenerateAcw = true)]
+	public abstract class Animation : Java.Lang.Object, Java.Lang.ICloneable
+	{
+		protected Animation (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace Android.Content
+{
+	[Register ("android/content/ContentResolver", DoNotGenerateAcw = true)]
+	public abstract class ContentResolver : Java.Lang.Object
+	{
+		protected ContentResolver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace Android.Util
+{
+	[Register ("android/util/AttributeSet", "", "Android.Util.IAttributeSetInvoker")]
+	public interface IAttributeSet : IJavaObject, IJavaPeerable
+	{
+	}
+
+	[Register ("android/util/SparseIntArray", DoNotGenerateAcw = true)]
+	public class SparseIntArray : Java.Lang.Object, Java.Lang.ICloneable
+	{
+		protected SparseIntArray (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace Android.App
+{
+	[Register ("android/app/Notification", DoNotGenerateAcw = true)]
+	public class Notification : Java.Lang.Object
+	{
+		protected Notification (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("android/app/ActivityManager", DoNotGenerateAcw = true)]
+	public class ActivityManager : Java.Lang.Object
+	{
+		protected ActivityManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}

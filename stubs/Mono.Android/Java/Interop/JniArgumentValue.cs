@@ -1,0 +1,53 @@
+// Stand-in for Java.Interop.JniArgumentValue, JniObjectReference and JniObjectReferenceType: JNI values and
+// references. With no JVM every reference handed back is empty (IntPtr.Zero).
+using System;
+using System.Runtime.InteropServices;
+
+namespace Java.Interop
+{
+	public enum JniObjectReferenceType
+	{
+		Invalid = 0,
+		Local = 1,
+		Global = 2,
+		WeakGlobal = 3,
+	}
+
+	public struct JniObjectReference
+	{
+		public JniObjectReference (IntPtr handle, JniObjectReferenceType type = JniObjectReferenceType.Invalid)
+		{
+			Handle = handle;
+			Type = type;
+		}
+
+		public IntPtr Handle { get; }
+		public JniObjectReferenceType Type { get; }
+		public bool IsValid => Handle != IntPtr.Zero;
+
+		public static void Dispose (ref JniObjectReference reference)
+		{
+			reference = default;
+		}
+	}
+
+	[StructLayout (LayoutKind.Explicit)]
+	public struct JniArgumentValue
+	{
+		[FieldOffset (0)] long j;
+		[FieldOffset (0)] double d;
+		[FieldOffset (0)] IntPtr l;
+
+		public JniArgumentValue (bool value) : this () { j = value ? 1 : 0; }
+		public JniArgumentValue (sbyte value) : this () { j = value; }
+		public JniArgumentValue (char value) : this () { j = value; }
+		public JniArgumentValue (short value) : this () { j = value; }
+		public JniArgumentValue (int value) : this () { j = value; }
+		public JniArgumentValue (long value) : this () { j = value; }
+		public JniArgumentValue (float value) : this () { d = value; }
+		public JniArgumentValue (double value) : this () { d = value; }
+		public JniArgumentValue (IntPtr value) : this () { l = value; }
+		public JniArgumentValue (JniObjectReference value) : this () { l = value.Handle; }
+		public JniArgumentValue (IJavaPeerable value) : this () { l = value == null ? IntPtr.Zero : value.PeerReference.Handle; }
+	}
+}

@@ -1,0 +1,116 @@
+// Stand-in for the java.lang types of Mono.Android that the bindings and the Android head name.
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Java.Lang
+{
+	[Register ("java/lang/Runnable", "", "Java.Lang.IRunnableInvoker")]
+	public interface IRunnable : IJavaObject, IJavaPeerable
+	{
+		void Run ();
+	}
+
+	[Register ("java/lang/Iterable", "", "Java.Lang.IIterableInvoker")]
+	public interface IIterable : IJavaObject, IJavaPeerable
+	{
+	}
+
+	[Register ("java/lang/Cloneable", "", "Java.Lang.ICloneableInvoker")]
+	public interface ICloneable : IJavaObject, IJavaPeerable
+	{
+	}
+
+	[Register ("java/lang/Comparable", "", "Java.Lang.IComparableInvoker")]
+	public interface IComparable : IJavaObject, IJavaPeerable
+	{
+	}
+
+	[Register ("java/lang/Class", DoNotGenerateAcw = true)]
+	public sealed class Class : Object
+	{
+		internal Class (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	[Register ("java/lang/Enum", DoNotGenerateAcw = true)]
+	public abstract class Enum : Object, IComparable, Java.IO.ISerializable
+	{
+		protected Enum (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/lang/Number", DoNotGenerateAcw = true)]
+	public abstract class Number : Object, Java.IO.ISerializable
+	{
+		protected Number (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/lang/Long", DoNotGenerateAcw = true)]
+	public sealed class Long : Number, IComparable
+	{
+		internal Long (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/lang/Integer", DoNotGenerateAcw = true)]
+	public sealed class Integer : Number, IComparable
+	{
+		internal Integer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/lang/Boolean", DoNotGenerateAcw = true)]
+	public sealed class Boolean : Object, IComparable, Java.IO.ISerializable
+	{
+		internal Boolean (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/lang/StringBuffer", DoNotGenerateAcw = true)]
+	public sealed class StringBuffer : Object, Java.IO.ISerializable
+	{
+		internal StringBuffer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/lang/Exception", DoNotGenerateAcw = true)]
+	public class Exception : Throwable
+	{
+		public Exception () { }
+		public Exception (string message) : base (message) { }
+		protected Exception (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/lang/RuntimeException", DoNotGenerateAcw = true)]
+	public class RuntimeException : Exception
+	{
+		public RuntimeException () { }
+		public RuntimeException (string message) : base (message) { }
+		protected RuntimeException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/lang/IllegalArgumentException", DoNotGenerateAcw = true)]
+	public class IllegalArgumentException : RuntimeException
+	{
+		public IllegalArgumentException () { }
+		public IllegalArgumentException (string message) : base (message) { }
+		protected IllegalArgumentException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace Java.Lang.Annotation
+{
+	[Register ("java/lang/annotation/Annotation", "", "Java.Lang.Annotation.IAnnotationInvoker")]
+	public interface IAnnotation : IJavaObject, IJavaPeerable
+	{
+	}
+}
+
+namespace Java.Lang.Reflect
+{
+	[Register ("java/lang/reflect/Type", "", "Java.Lang.Reflect.ITypeInvoker")]
+	public interface IType : IJavaObject, IJavaPeerable
+	{
+	}
+
+	[Register ("java/lang/reflect/Field", DoNotGenerateAcw = true)]
+	public sealed class Field : Object
+	{
+		internal Field (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
