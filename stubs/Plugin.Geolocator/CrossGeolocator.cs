@@ -1,0 +1,55 @@
+// Stands in for Plugin.Geolocator (CrossGeolocator, IGeolocator, Position): this machine has no location provider, so
+// geolocation is neither available nor enabled, no fix is known, and a request for one times out.
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using Plugin.Geolocator.Abstractions;
+
+namespace Plugin.Geolocator.Abstractions
+{
+    public class Position
+    {
+        public double Latitude { get; set; }
+        public double Longitude { get; set; }
+    }
+
+    public interface IGeolocator
+    {
+        double DesiredAccuracy { get; set; }
+        bool IsGeolocationAvailable { get; }
+        bool IsGeolocationEnabled { get; }
+        Task<Position> GetLastKnownLocationAsync();
+        Task<Position> GetPositionAsync(TimeSpan? timeout = null, CancellationToken? token = null, bool includeHeading = false);
+    }
+}
+
+namespace Plugin.Geolocator
+{
+    public static class CrossGeolocator
+    {
+        public static bool IsSupported => true;
+
+        public static IGeolocator Current { get; } = new GeolocatorImplementation();
+    }
+
+    public class GeolocatorImplementation : IGeolocator
+    {
+        public double DesiredAccuracy { get; set; }
+
+        public bool IsGeolocationAvailable => false;
+
+        public bool IsGeolocationEnabled => false;
+
+        public Task<Position> GetLastKnownLocationAsync()
+        {
+            return Task.FromResult<Position>(null);
+        }
+
+        // No fix comes: the request waits out its timeout.
+        public async Task<Position> GetPositionAsync(TimeSpan? timeout = null, CancellationToken? token = null, bool includeHeading = false)
+        {
+            await Task.Delay(timeout ?? Timeout.InfiniteTimeSpan, token ?? CancellationToken.None);
+            throw new TimeoutException("no position fix");
+        }
+    }
+}
