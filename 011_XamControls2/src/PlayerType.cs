@@ -16,6 +16,30 @@ namespace XamControls2
         /// <summary>
         /// Future use
         /// </summary>
-        Other
+        Other,
+        /// <summary>
+        /// Exo Player
+        /// </summary>
+        Exo,
+        /// <summary>
+        /// IJK Player drawing on a texture view
+        /// </summary>
+        Texture,
+        /// <summary>
+        /// The platform's video view
+        /// </summary>
+        VideoView,
+        /// <summary>
+        /// Novaw Player
+        /// </summary>
+        NovawPlayer,
+        /// <summary>
+        /// Xamarin.Forms MediaElement
+        /// </summary>
+        MediaElement,
+        /// <summary>
+        /// The page in a web view
+        /// </summary>
+        WebView
     }
 }

@@ -1,0 +1,10 @@
+namespace XamControls
+{
+    /// <summary>
+    /// An Accordion item: IsShow tells whether its detail is open.
+    /// </summary>
+    public interface IShowed
+    {
+        bool IsShow { get; set; }
+    }
+}
