@@ -104,7 +104,7 @@ namespace ZenreVia.CustomControls {
                 Settings.CurrentResourceTocId = ViewModel.CurrentTocPath.tocId;
             }
 
-            SelectedItemChanged?.Invoke(this, new XamControls2.ApiHelpers.EventArgs<TocPath>(ViewModel?.CurrentTocPath));
+            SelectedItemChanged?.Invoke(this, new EventArgs<TocPath>(ViewModel?.CurrentTocPath));
         }
 
         /// <summary>
