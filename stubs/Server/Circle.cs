@@ -1,0 +1,10 @@
+// Stands in for the app servers' Circle calls.
+namespace Server
+{
+    public static class Circle
+    {
+        public static void Map(Api api)
+        {
+        }
+    }
+}
