@@ -42,6 +42,7 @@ namespace Server
             Comments.Map(api);
             Circle.Map(api);
             Informs.Map(api);
+            Excel.Map(api);
             Pay.Map(api);
             Files.Map(api);
             Tests.Map(api);

@@ -23,6 +23,9 @@ namespace Server
             return t == "true" ? 1 : double.TryParse(t, NumberStyles.Float, CultureInfo.InvariantCulture, out var d) ? (long)d : 0;
         }
 
+        /// <summary>A value itself as a number (an array element).</summary>
+        public static long N(this JsonNode n) => double.TryParse(n?.ToJsonString().Trim('"'), NumberStyles.Float, CultureInfo.InvariantCulture, out var d) ? (long)d : 0;
+
         public static decimal D(this JsonNode n, string key) => n?[key] is JsonValue v && decimal.TryParse(v.ToJsonString().Trim('"'), NumberStyles.Float, CultureInfo.InvariantCulture, out var d) ? d : 0;
 
         public static string S(this JsonNode n, string key) => n?[key] is JsonValue v ? (v.GetValueKind() == JsonValueKind.String ? v.GetValue<string>() : v.ToJsonString()) : null;
