@@ -43,6 +43,7 @@ namespace Server
             Circle.Map(api);
             Informs.Map(api);
             Excel.Map(api);
+            Pages.Map(api);
             Pay.Map(api);
             Files.Map(api);
             Tests.Map(api);
