@@ -61,6 +61,8 @@ namespace Server
             }, Api.Client);
 
             api.Map("User/userinfo", r => r.Db.UserView(r.User));
+            // the Android app's current release (Version is its version code)
+            api.Map("User/GetAndroidUpdaterInfo", r => r.Db.Data["AndroidUpdater"]?.DeepClone(), Api.Open);
             // pass: encrypted JSON {DateNow, Password}; 1 when the password (plain or encrypted) is the user's
             api.Map("User/CheckUserPassword", r =>
             {
