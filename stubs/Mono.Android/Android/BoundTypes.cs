@@ -24,6 +24,7 @@ namespace Android.Views
 	[Register ("android/view/SurfaceHolder", "", "Android.Views.ISurfaceHolderInvoker")]
 	public interface ISurfaceHolder : IJavaObject, IJavaPeerable
 	{
+		void SetKeepScreenOn (bool screenOn);
 	}
 
 	[Register ("android/view/Surface", DoNotGenerateAcw = true)]
@@ -47,15 +48,6 @@ namespace Android.Views.Animations
 	public abstract class Animation : Java.Lang.Object, Java.Lang.ICloneable
 	{
 		protected Animation (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-	}
-}
-
-namespace Android.Content
-{
-	[Register ("android/content/ContentResolver", DoNotGenerateAcw = true)]
-	public abstract class ContentResolver : Java.Lang.Object
-	{
-		protected ContentResolver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 

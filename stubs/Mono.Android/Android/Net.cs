@@ -1,12 +1,30 @@
-// Stand-in for Android.Net.Uri.
+// Stand-in for Android.Net.Uri: a parsed URI string.
 using System;
 using Android.Runtime;
 
 namespace Android.Net
 {
 	[Register ("android/net/Uri", DoNotGenerateAcw = true)]
-	public abstract class Uri : Java.Lang.Object
+	public class Uri : Java.Lang.Object
 	{
+		readonly string text;
+
 		protected Uri (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		Uri (string text)
+		{
+			this.text = text;
+		}
+
+		public string Scheme {
+			get {
+				int colon = text.IndexOf (':');
+				return colon > 0 ? text.Substring (0, colon) : null;
+			}
+		}
+
+		public static Uri Parse (string uriString) => new Uri (uriString);
+		public static Uri FromFile (Java.IO.File file) => new Uri (new System.Uri (file.AbsolutePath).AbsoluteUri);
+		public override string ToString () => text;
 	}
 }

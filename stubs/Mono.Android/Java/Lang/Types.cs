@@ -1,4 +1,5 @@
-// Stand-in for the java.lang types of Mono.Android that the bindings and the Android head name.
+// Stand-in for the java.lang types of Mono.Android that the bindings and the Android head name; Thread runs its
+// Runnable on a thread of its own.
 using System;
 using Android.Runtime;
 using Java.Interop;
@@ -24,6 +25,33 @@ namespace Java.Lang
 	[Register ("java/lang/Comparable", "", "Java.Lang.IComparableInvoker")]
 	public interface IComparable : IJavaObject, IJavaPeerable
 	{
+	}
+
+	[Register ("java/lang/Runnable", DoNotGenerateAcw = true)]
+	public sealed class Runnable : Object, IRunnable
+	{
+		readonly Action handler;
+
+		public Runnable (Action handler)
+		{
+			this.handler = handler;
+		}
+
+		public void Run () => handler ();
+	}
+
+	[Register ("java/lang/Thread", DoNotGenerateAcw = true)]
+	public class Thread : Object, IRunnable
+	{
+		readonly IRunnable runnable;
+
+		public Thread (IRunnable runnable)
+		{
+			this.runnable = runnable;
+		}
+
+		public virtual void Run () => runnable?.Run ();
+		public virtual void Start () => new System.Threading.Thread (Run) { IsBackground = true }.Start ();
 	}
 
 	[Register ("java/lang/Class", DoNotGenerateAcw = true)]
