@@ -1,6 +1,7 @@
 // Stand-in for Android.App: Activity, Application (Application.Context), Service, the manifest attributes
 // ([Activity], [Service], [IntentFilter]) and ActivityThread, which plays Android's part: it finds the component
-// an intent names, creates it and runs its lifecycle on the main thread's Looper.
+// an intent names, creates it and runs its lifecycle on the main thread's Looper; web pages go to the device's
+// browser, a line on standard output.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -236,8 +237,14 @@ namespace Android.App
 		// With NewTask, an activity of that class already in the task is brought to the front instead of a new one.
 		public static void StartActivity (Context context, Intent intent)
 		{
-			var type = Resolve (intent, typeof (Activity)).FirstOrDefault ()
-				?? throw new ActivityNotFoundException ($"No Activity found to handle {intent.Action}");
+			var type = Resolve (intent, typeof (Activity)).FirstOrDefault ();
+			if (type == null && intent.Action == Intent.ActionView && (intent.Data?.Scheme == "http" || intent.Data?.Scheme == "https")) {
+				// The device's browser, on the stand-in's screen.
+				Console.WriteLine ($"Browser: {intent.Data}");
+				return;
+			}
+			if (type == null)
+				throw new ActivityNotFoundException ($"No Activity found to handle {intent.Action}");
 			Post (() => {
 				var previous = activities.LastOrDefault ();
 				var existing = intent.Flags.HasFlag (ActivityFlags.NewTask) ? activities.LastOrDefault (a => a.GetType () == type) : null;
