@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Android.App;
 
 namespace Acr.UserDialogs
 {
@@ -96,6 +97,13 @@ namespace Acr.UserDialogs
         public static string NextActionSheetChoice;
 
         public static IUserDialogs Instance { get; } = new UserDialogsImplementation();
+
+        /// <summary>
+        /// The activity that the dialogs show on; the screen here is standard output, so nothing is kept.
+        /// </summary>
+        public static void Init(Activity activity)
+        {
+        }
     }
 
     class UserDialogsImplementation : IUserDialogs

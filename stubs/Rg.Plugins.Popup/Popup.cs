@@ -146,6 +146,13 @@ namespace Rg.Plugins.Popup
     public static class Popup
     {
         /// <summary>
+        /// The activity that the popups show on; the popup stack needs nothing of it here.
+        /// </summary>
+        public static void Init(Android.App.Activity activity, Android.OS.Bundle bundle)
+        {
+        }
+
+        /// <summary>
         /// Android's back button: true when a popup is open (the caller closes it); otherwise the normal back
         /// behaviour runs and the answer is false.
         /// </summary>

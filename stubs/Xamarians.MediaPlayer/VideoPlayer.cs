@@ -50,3 +50,16 @@ namespace Xamarians.MediaPlayer
         }
     }
 }
+
+namespace Xamarians.MediaPlayer.Droid
+{
+    public static class VideoPlayerRenderer
+    {
+        /// <summary>
+        /// The activity that the player's full screen uses; nothing is drawn here, so nothing is kept.
+        /// </summary>
+        public static void Init(Android.App.Activity activity)
+        {
+        }
+    }
+}
