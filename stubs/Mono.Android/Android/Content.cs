@@ -245,7 +245,7 @@ namespace Android.Content.Res
 			foreach (var field in Fields (kind))
 				if (field.Name == name)
 					return (int) field.GetValue (null);
-			return 0;
+			return Android.Views.View.NoId;
 		}
 
 		// Resources/<kind>/<name>.* in the app's folder (names compared without case, as the build lower-cases them).

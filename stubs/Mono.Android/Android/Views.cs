@@ -70,8 +70,10 @@ namespace Android.Views
 		public View (Context context, IAttributeSet attrs, int defStyleAttr) : this (context) { }
 		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
+		public const int NoId = -1;
+
 		public Context Context { get; }
-		public int Id { get; set; }
+		public int Id { get; set; } = NoId;
 		public ViewStates Visibility { get; set; }
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
 		public Drawable Background { get; set; }
