@@ -49,12 +49,17 @@ namespace Java.IO
 	public abstract class OutputStream : Java.Lang.Object, ICloseable, IFlushable
 	{
 		protected OutputStream (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public abstract void Write (int oneByte);
 	}
 
 	[Register ("java/io/FilterOutputStream", DoNotGenerateAcw = true)]
 	public class FilterOutputStream : OutputStream
 	{
 		protected FilterOutputStream (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		// The wrapped Java stream is a peer with no JVM behind it: the byte goes nowhere.
+		public override void Write (int oneByte) { }
 	}
 }
 

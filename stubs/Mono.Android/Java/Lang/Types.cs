@@ -98,6 +98,7 @@ namespace Java.Lang.Annotation
 	[Register ("java/lang/annotation/Annotation", "", "Java.Lang.Annotation.IAnnotationInvoker")]
 	public interface IAnnotation : IJavaObject, IJavaPeerable
 	{
+		Java.Lang.Class AnnotationType ();
 	}
 }
 
