@@ -46,9 +46,9 @@ namespace Com.Facebook.Imagepipeline.Core {
 			// constructor is invoked by managed type.
 			if (GetType () != typeof (DynamicDefaultDiskStorageFactory)) {
 				SetHandle (
-						JNIEnv.StartCreateInstance (GetType (), "()V", null),
+						JNIEnv.StartCreateInstance (GetType (), "()V"),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, "()V", null);
+				JNIEnv.FinishCreateInstance (Handle, "()V");
 				return;
 			}
 

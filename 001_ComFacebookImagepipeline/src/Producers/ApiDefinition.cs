@@ -8,7 +8,6 @@ using Com.Facebook.Imagepipeline.Datasource;
 using Com.Facebook.Imagepipeline.Image;
 using Com.Facebook.Imagepipeline.Listener;
 using Com.Facebook.Imagepipeline.Memory;
-using Com.Facebook.Imagepipeline.Nativecode;
 using Com.Facebook.Imagepipeline.Producers;
 using Com.Facebook.Imagepipeline.Request;
 using System;

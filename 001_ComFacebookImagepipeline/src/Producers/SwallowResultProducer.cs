@@ -4,8 +4,14 @@ using System.Runtime.CompilerServices;
 
 namespace Com.Facebook.Imagepipeline.Producers
 {
-    public partial class SwallowResultProducer
+    [Register("com/facebook/imagepipeline/producers/SwallowResultProducer", DoNotGenerateAcw = true)]
+    public partial class SwallowResultProducer : Java.Lang.Object
     {
+        internal static IntPtr java_class_handle;
+        internal static IntPtr class_ref => JNIEnv.FindClass("com/facebook/imagepipeline/producers/SwallowResultProducer", ref java_class_handle);
+
+        protected SwallowResultProducer(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
         /// <summary>
         /// Returning the class handle and managed type here tells the bridge when calls must use
         /// JNI.

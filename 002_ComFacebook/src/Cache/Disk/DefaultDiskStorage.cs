@@ -9,11 +9,8 @@ using Java.Util.Concurrent;
 using System.IO;
 using System;
 using System.Collections.Generic;
-using Com.Facebook.Common.Util;
-using Com.Facebook.Common.File;
 using Com.Facebook.Cache.Common;
 using Com.Facebook.Common.References;
-using Com.Facebook.Common.Time;
 using Com.Facebook.Cache.Disk;
 
 namespace Com.Facebook.Cache.Disk
