@@ -2,7 +2,7 @@ using Xamarin.Forms;
 using System;
 using System.Globalization;
 
-namespace ZenreVia.Common
+namespace ZenreVia.Converters
 {
     public class HtmlSourceConverter : IValueConverter
     {

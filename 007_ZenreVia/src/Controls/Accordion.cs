@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Input;
 using Xamarin.Forms;
 using System.Collections.Specialized;
+using ZenreVia.Services;
 
 namespace ZenreVia.Controls
 {

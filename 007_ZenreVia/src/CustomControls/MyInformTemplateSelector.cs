@@ -1,4 +1,4 @@
-using TZenreVia.Models;
+using ZenreVia.ViewModels;
 using Xamarin.Forms;
 using ZenreVia.Helpers;
 

@@ -34,6 +34,10 @@ namespace ZenreVia.Helpers
         private static readonly string ResourceStoreServerDefault = "http://store.eduservice.example";
         private const string mobileAuthServerKey = "mobileAuthServerKey";
         private static readonly string mobileAuthServer = "https://mobileserver.learnhub.example/auth";
+        private const string clientIdKey = "ClientId";
+        private static readonly string clientIdDefault = "YOUR_CLIENT_ID";
+        private const string clientSecretKey = "ClientSecret";
+        private static readonly string clientSecretDefault = "YOUR_CLIENT_SECRET";
 
         private const string userIdKey = "UserId";
         private static readonly int userIdDefault = 0;
@@ -185,6 +189,33 @@ namespace ZenreVia.Helpers
             set
             {
                 AppSettings.AddOrUpdateValue(ResourceStoreServerKey, value);
+            }
+        }
+
+        /// <summary>
+        /// The OAuth client the app signs in as, with Basic authorization at {AuthServer}/OAuth/Token.
+        /// </summary>
+        public static string ClientId
+        {
+            get
+            {
+                return AppSettings.GetValueOrDefault(clientIdKey, clientIdDefault);
+            }
+            set
+            {
+                AppSettings.AddOrUpdateValue(clientIdKey, value);
+            }
+        }
+
+        public static string ClientSecret
+        {
+            get
+            {
+                return AppSettings.GetValueOrDefault(clientSecretKey, clientSecretDefault);
+            }
+            set
+            {
+                AppSettings.AddOrUpdateValue(clientSecretKey, value);
             }
         }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
-using App.DataModel;
 using Newtonsoft.Json;
 using Plugin.Connectivity;
 using ZenreVia.Helpers;
@@ -61,8 +60,8 @@ namespace ZenreVia.Helpers
                 FormUrlEncodedContent refreshTokenContent = new FormUrlEncodedContent(formContent);
                 httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic",
                     Convert.ToBase64String(Encoding.GetEncoding("ASCII").GetBytes(
-                        string.Format("{0}:{1}", AuthHelper.ClientId, AuthHelper.ClientSecret))));
-                Uri refreshTokenUri = new Uri(new Uri(AuthHelper.AuthServer), "/OAuth/Token");
+                        string.Format("{0}:{1}", App.DataModel.AuthHelper.ClientId, App.DataModel.AuthHelper.ClientSecret))));
+                Uri refreshTokenUri = new Uri(new Uri(App.DataModel.AuthHelper.AuthServer), "/OAuth/Token");
                 HttpResponseMessage responseMessage = httpClient.PostAsync(refreshTokenUri, refreshTokenContent).Result;
                 string strResponse = responseMessage.Content.ReadAsStringAsync().Result;
 
@@ -109,12 +108,12 @@ namespace ZenreVia.Helpers
                 var symmetricEncrypt = new SymmetricEncrypt();
                 string encryptedString = symmetricEncrypt.EncryptString(nowPasswordStr);
 
-                WebApi.Init(Settings.AccessToken, AuthHelper.AuthServer);
+                WebApi.Init(Settings.AccessToken, App.DataModel.AuthHelper.AuthServer);
                 var dataToPost = new Dictionary<string, object>
                 {
                     { "pass", encryptedString }
                 };
-                var result = await WebApi.GetAsync<int>(AuthHelper.AuthServer, "User/CheckUserPassword", dataToPost);
+                var result = await WebApi.GetAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/CheckUserPassword", dataToPost);
 
                 if (result.ResponseResult <= 0)
                 {

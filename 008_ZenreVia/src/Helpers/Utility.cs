@@ -11,11 +11,9 @@ using System.Linq;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using ZenreVia.Data;
-using ZenreVia.Extensions;
 using ZenreVia.Models;
 using ZenreVia.Models.Inform;
 using ZenreVia.PhotoView;
-using ZenreVia.Resources;
 using ZenreVia.Services;
 using ZenreVia.ViewModels;
 using XamControls.Helpers;
@@ -367,7 +365,7 @@ namespace ZenreVia.Helpers
                     Settings.Password = "";
                     Settings.JmUserName = GetJiguangUserName(Settings.UserId);
 
-                    var t = DependencyService.Get<IJiguang>().GetRegistrationID();
+                    DependencyService.Get<IJiguang>().GetRegistrationID();
 
                     DependencyService.Get<IJiguang>().SetAliasAndTags(Settings.JmUserName);
                     DependencyService.Get<IJiguang>().Register(Settings.JmUserName, Settings.JmPassword);

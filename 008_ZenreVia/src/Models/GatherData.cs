@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using XamControls.Helpers;
+using ZenreVia.Helpers;
 
 namespace ZenreVia.Models
 {

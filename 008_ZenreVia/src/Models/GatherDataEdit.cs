@@ -340,7 +340,7 @@ namespace ZenreVia.Models
                             ad = $"{Settings.StoreServer}/api/AzureDown?id={WebUtility.UrlEncode(file.FileUrl)}&access_token={App.DataModel.Token.AccessToken}";
                         }
 
-                        var list = new List<Photo>()
+                        var photos = new List<Photo>()
                     {
                         new Photo {
                             URL =ad,
@@ -348,7 +348,7 @@ namespace ZenreVia.Models
                             PhotoType = PhotoType.Image
                         }
                     };
-                        Utility.ShowPhoto(list, ContentPage);
+                        Utility.ShowPhoto(photos, ContentPage);
                         break;
                     case FileType.Video:
                         string src = string.Empty;

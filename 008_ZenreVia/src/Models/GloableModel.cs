@@ -1,11 +1,10 @@
-using Plugin.Badge.Abstractions;
 using Rg.Plugins.Popup.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using ZenreVia.Core;
 using ZenreVia.Models;
 using XamControls.Helpers;
+using ZenreVia.Helpers;
 
 namespace ZenreVia.Models
 {

@@ -6,6 +6,7 @@ namespace ZenreVia.Models
     /// Members take implicit values from 0 in declaration order. Inserting or reordering one
     /// renumbers every later member wherever the number is stored or sent.
     /// </summary>
+#if false // another app's menu: Models/MenuType.cs is the MenuType built
     public enum MenuType
     {
         AddressBook,
@@ -31,12 +32,10 @@ namespace ZenreVia.Models
         Homework,
         Task,
     }
+#endif
 
     public class HomeMenuItem : BaseDataObject
     {
-        /// <summary>
-        /// Without this, MenuType would start at AddressBook, the zero value.
-        /// </summary>
         public HomeMenuItem()
         {
             MenuType = MenuType.About;

@@ -1,4 +1,5 @@
 using XamControls.Helpers;
+using ZenreVia.Helpers;
 
 namespace ZenreVia.Models
 {

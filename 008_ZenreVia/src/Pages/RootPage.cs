@@ -46,7 +46,7 @@ namespace ZenreVia.Pages
         /// </summary>
         public void NavigatePage(MenuType id)
         {
-            Debug.WriteLine($"RootPage NavigatePage Type = {id} NickName = {Helpers.Settings.NickName}");
+            Debug.WriteLine($"RootPage NavigatePage Type = {id} UserXm = {Helpers.Settings.UserXm}");
             if (!Pages.ContainsKey(id))
             {
                 switch (id)

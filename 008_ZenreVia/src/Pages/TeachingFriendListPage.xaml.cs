@@ -31,7 +31,7 @@ namespace ZenreVia.Pages
 
             // First load: loads when the list is empty and the page isn't already marked as having
             // no data.
-            if (ViewModel.JiguangUserItems.IsNullOrWhiteSpace() && !ViewModel.IsNoData)
+            if ((ViewModel.JiguangUserItems == null || ViewModel.JiguangUserItems.Count == 0) && !ViewModel.NoData)
             {
                 await ViewModel.CheckRefresh ( );
             }
@@ -41,7 +41,7 @@ namespace ZenreVia.Pages
                 if (App.DataModel.HasChanged && ViewModel.JiguangUserItems != null)
                 {
                     ViewModel.JiguangUserItems.Clear();
-                    ViewModel.IsNoData = true;
+                    ViewModel.NoData = true;
                     await ViewModel.CheckRefresh ( );
                     // Reset only after the reload, so a change made before it is picked up.
                     App.DataModel.HasChanged = false;

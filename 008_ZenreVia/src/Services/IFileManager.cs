@@ -4,7 +4,7 @@ namespace ZenreVia.Services
     /// Internal, unlike most services here. SaveImageToFilePath has overloads with and without a
     /// name.
     /// </summary>
-    interface IFileManager
+    public interface IFileManager
     {
         void CallOtherOpenFile(string fileFullName, string fileName);
         string CopyFile(string sourceFile, string targetFile);

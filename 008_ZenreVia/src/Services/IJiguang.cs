@@ -8,7 +8,7 @@ namespace ZenreVia.Services
     /// Jiguang messaging contract. Sends target a ChatTo, and login, send and download calls return
     /// void, so no result comes back here.
     /// </summary>
-    interface IJiguang
+    public interface IJiguang
     {
         void SetAliasAndTags(string jUsername);
         void Register(string userName, string pass);

@@ -4,6 +4,7 @@ using Plugin.Connectivity;
 using ZenreVia.Models;
 using Xamarin.Forms;
 using XamControls.Helpers;
+using ZenreVia.Helpers;
 
 namespace ZenreVia.ViewModels
 {

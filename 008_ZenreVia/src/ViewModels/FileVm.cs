@@ -12,6 +12,7 @@ using ZenreVia.PhotoView;
 using ZenreVia.Services;
 using Xamarin.Forms;
 using XamControls.Helpers;
+using ZenreVia.Helpers;
 
 namespace ZenreVia.ViewModels
 {

@@ -10,8 +10,6 @@ using XamControls;
 using System.Net.Http.Headers;
 using ZenreVia.Data;
 using ZenreVia.Models.Inform;
-using ZenreVia.Models.PublicCourse;
-using ZenreVia.Models.TeachingPlan;
 using Plugin.Geolocator;
 using ZenreVia.Helpers;
 using Xamarin.Essentials;

@@ -52,7 +52,7 @@ namespace ZenreVia.Droid.Jiguang
 						MessagingCenter.Send<ChatMessage>(new ChatMessage
 						{
 							MsgId = message.Id.ToString(),
-							UserId = Utility.GetTwkUserId(message.FromUser.UserName),
+							UserId = Utility.GetTorsavioUserId(message.FromUser.UserName),
 							ChatMsgType = MsgType.Text,
 							NiceName = message.FromUser.Nickname,
 							Text = jguangTextMessage.text,
@@ -79,7 +79,7 @@ namespace ZenreVia.Droid.Jiguang
 						MessagingCenter.Send<ChatMessage>(new ChatMessage
 						{
 							MsgId = message.Id.ToString(),
-							UserId = Utility.GetTwkUserId(message.FromUser.UserName),
+							UserId = Utility.GetTorsavioUserId(message.FromUser.UserName),
 							ChatMsgType = string.IsNullOrEmpty(videoPath) ? MsgType.Image : MsgType.Video,
 							NiceName = message.FromUser.Nickname,
 							ImageThumbnailPath = jguangImageMessage.localThumbnailPath,
@@ -101,7 +101,7 @@ namespace ZenreVia.Droid.Jiguang
 						MessagingCenter.Send<ChatMessage>(new ChatMessage
 						{
 							MsgId = message.Id.ToString(),
-							UserId = Utility.GetTwkUserId(message.FromUser.UserName),
+							UserId = Utility.GetTorsavioUserId(message.FromUser.UserName),
 							ChatMsgType = MsgType.File,
 							NiceName = message.FromUser.Nickname,
 							Text = WebUtility.UrlDecode(jguangFileMessage.fname),
@@ -124,7 +124,7 @@ namespace ZenreVia.Droid.Jiguang
 						MessagingCenter.Send<ChatMessage>(new ChatMessage
 						{
 							MsgId = message.Id.ToString(),
-							UserId = Utility.GetTwkUserId(message.FromUser.UserName),
+							UserId = Utility.GetTorsavioUserId(message.FromUser.UserName),
 							ChatMsgType = MsgType.Voice,
 							NiceName = message.FromUser.Nickname,
 							Text = Utility.GetDurationStringTime((int)jguangVoiceMessage.duration),
@@ -191,7 +191,7 @@ namespace ZenreVia.Droid.Jiguang
 					if (message.TargetType == CN.Jpush.IM.Android.Api.Enums.ConversationType.Single)
 					{
 						tochat.ConversationType = ChatType.Single;
-						tochat.Id = Utility.GetTwkUserId(message.TargetID);
+						tochat.Id = Utility.GetTorsavioUserId(message.TargetID);
 						tochat.Name = message.TargetName;
 					}
 					else

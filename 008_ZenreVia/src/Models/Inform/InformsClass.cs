@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using XamControls.Helpers;
+using ZenreVia.Helpers;
 
 namespace ZenreVia.Models.Inform {
     public class ExcelPush

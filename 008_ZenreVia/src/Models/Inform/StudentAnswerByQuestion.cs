@@ -1,5 +1,6 @@
 using System;
 using XamControls.Helpers;
+using ZenreVia.Helpers;
 
 namespace ZenreVia.Models.Inform
 {

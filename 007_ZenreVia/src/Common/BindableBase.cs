@@ -1,0 +1,9 @@
+namespace ZenreVia.Common
+{
+    /// <summary>
+    /// The older models' name for ObservableObject.
+    /// </summary>
+    public class BindableBase : Helpers.ObservableObject
+    {
+    }
+}

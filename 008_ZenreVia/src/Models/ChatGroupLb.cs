@@ -1,0 +1,14 @@
+namespace ZenreVia.Models
+{
+    /// <summary>
+    /// Kinds of chat group, as View_Chat_Group.Lb numbers them: 5 is a class.
+    /// </summary>
+    public enum ChatGroupLb
+    {
+        City = 1,
+        Country,
+        School,
+        SchoolClass,
+        Class,
+    }
+}

@@ -1,0 +1,66 @@
+// Transitional, while the pages come into the build (issues 11-13): App.DataModel, and the pages that the non-page code
+// (Models, Helpers, ViewModels/FileVm and InformVm) opens, with just the members it uses. Each goes when the real one
+// is built, as the compiler then reports it twice; this file goes with the last of them. Android.Graphics below goes
+// when stubs/Mono.Android has Bitmap.GetPixels and Color(int): ZenreVia.csproj then references it for Helpers/Utility.cs.
+using System;
+using Xamarin.Forms;
+using ZenreVia.Models;
+using ZenreVia.ViewModels;
+
+namespace ZenreVia
+{
+    public partial class App
+    {
+        public static DataModel DataModel { get; set; }
+    }
+}
+
+namespace ZenreVia.Pages
+{
+    public class RootPage : MasterDetailPage { }
+
+    public class WebPage : ContentPage { public WebPage(Uri uri, string title) { } }
+
+    public class PopupUserInfoPage : Rg.Plugins.Popup.Pages.PopupPage { public PopupUserInfoPage(int userId) { } }
+
+    public class ResourceItemTabbedPage : TabbedPage { public ResourceItemTabbedPage(long resourceId, int courseId) { } }
+
+    public class ResourceLearnItemDetailPage : ContentPage { public ResourceLearnItemDetailPage(View_ResourceLearn_Search learnItem, Page parentPage) { } }
+
+    public class TeachingCircleChatGroupTransInformPage : ContentPage { public TeachingCircleChatGroupTransInformPage(InformVm informVm) { } }
+
+    public class TeachingCircleInformAddLearnResultPage : ContentPage { public TeachingCircleInformAddLearnResultPage(long id) { } }
+
+    public class TeachingCircleInformAddQuestionResultPage : ContentPage { public TeachingCircleInformAddQuestionResultPage(long id) { } }
+
+    public class TeachingCircleInformDetailPage : ContentPage { public TransitionalViewModel ViewModel { get; } = new TransitionalViewModel(); }
+
+    public class TeachingCircleInformEditGatherDataPage : ContentPage
+    {
+        public TeachingCircleInformEditGatherDataPage(long gatherDataId, string title) { }
+
+        public TransitionalViewModel ViewModel { get; } = new TransitionalViewModel();
+    }
+
+    public class TransitionalViewModel { public bool IsDownloading { get; set; } }
+
+    public class TeachingCircleInformGeneralHasReplyPage : ContentPage { public TeachingCircleInformGeneralHasReplyPage(InformVm inform) { } }
+}
+
+namespace Android.Graphics
+{
+    internal class Bitmap
+    {
+        public int Width { get; }
+        public int Height { get; }
+        public void GetPixels(int[] pixels, int offset, int stride, int x, int y, int width, int height) { }
+    }
+
+    internal static class BitmapFactory { public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => null; }
+
+    internal struct Color
+    {
+        public Color(int color) { R = G = B = 0; }
+        public byte R, G, B;
+    }
+}
