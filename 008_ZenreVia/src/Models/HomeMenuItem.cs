@@ -2,11 +2,11 @@ using XamControls.Helpers;
 
 namespace ZenreVia.Models
 {
+#if false // another app's menu: Models/MenuType.cs is the MenuType built
     /// <summary>
     /// Members take implicit values from 0 in declaration order. Inserting or reordering one
     /// renumbers every later member wherever the number is stored or sent.
     /// </summary>
-#if false // another app's menu: Models/MenuType.cs is the MenuType built
     public enum MenuType
     {
         AddressBook,
