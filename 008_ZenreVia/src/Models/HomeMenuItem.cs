@@ -2,6 +2,7 @@ using XamControls.Helpers;
 
 namespace ZenreVia.Models
 {
+#if false // another app's menu: Models/MenuType.cs is the MenuType built
     /// <summary>
     /// Members take implicit values from 0 in declaration order. Inserting or reordering one
     /// renumbers every later member wherever the number is stored or sent.
@@ -31,12 +32,10 @@ namespace ZenreVia.Models
         Homework,
         Task,
     }
+#endif
 
     public class HomeMenuItem : BaseDataObject
     {
-        /// <summary>
-        /// Without this, MenuType would start at AddressBook, the zero value.
-        /// </summary>
         public HomeMenuItem()
         {
             MenuType = MenuType.About;
