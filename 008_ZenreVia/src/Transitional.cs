@@ -1,7 +1,6 @@
 // Transitional, while the pages come into the build (issues 11-13): App.DataModel, and the pages that the non-page code
 // (Models, Helpers, ViewModels/FileVm and InformVm) opens, with just the members it uses. Each goes when the real one
-// is built, as the compiler then reports it twice; this file goes with the last of them. Android.Graphics below goes
-// when stubs/Mono.Android has Bitmap.GetPixels and Color(int): ZenreVia.csproj then references it for Helpers/Utility.cs.
+// is built, as the compiler then reports it twice; this file goes with the last of them.
 using System;
 using Xamarin.Forms;
 using ZenreVia.Models;
@@ -45,22 +44,4 @@ namespace ZenreVia.Pages
     public class TransitionalViewModel { public bool IsDownloading { get; set; } }
 
     public class TeachingCircleInformGeneralHasReplyPage : ContentPage { public TeachingCircleInformGeneralHasReplyPage(InformVm inform) { } }
-}
-
-namespace Android.Graphics
-{
-    internal class Bitmap
-    {
-        public int Width { get; }
-        public int Height { get; }
-        public void GetPixels(int[] pixels, int offset, int stride, int x, int y, int width, int height) { }
-    }
-
-    internal static class BitmapFactory { public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => null; }
-
-    internal struct Color
-    {
-        public Color(int color) { R = G = B = 0; }
-        public byte R, G, B;
-    }
 }

@@ -30,6 +30,14 @@ namespace Android.Graphics
 			return new Bitmap (src.bitmap.Resize (info, filter ? new SKSamplingOptions (SKFilterMode.Linear) : new SKSamplingOptions (SKFilterMode.Nearest)));
 		}
 
+		// Packed ARGB ints, row by row with the given stride, as Android hands them out.
+		public void GetPixels (int[] pixels, int offset, int stride, int x, int y, int width, int height)
+		{
+			for (int row = 0; row < height; row++)
+				for (int col = 0; col < width; col++)
+					pixels[offset + row * stride + col] = (int) (uint) bitmap.GetPixel (x + col, y + row);
+		}
+
 		public bool Compress (CompressFormat format, int quality, Stream stream) => bitmap.Encode (stream, format.Format, quality);
 
 		public void Recycle ()
@@ -90,6 +98,8 @@ namespace Android.Graphics
 			B = (byte) b;
 			A = (byte) a;
 		}
+
+		public Color (int argb) : this (argb >> 16 & 0xff, argb >> 8 & 0xff, argb & 0xff, argb >> 24 & 0xff) { }
 
 		public byte A { get; set; }
 		public byte R { get; set; }
