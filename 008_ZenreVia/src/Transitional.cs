@@ -1,24 +1,22 @@
-// Transitional, while the pages come into the build (issues 11-13): App.DataModel, and the pages that the non-page code
-// (Models, Helpers, ViewModels/FileVm and InformVm) opens, with just the members it uses. Each goes when the real one
+// Transitional, while the pages come into the build (issues 11-13): the pages that the built code (Models, Helpers,
+// ViewModels/FileVm and InformVm, the pages of issue 11) opens, with just the members it uses. Each goes when the real one
 // is built, as the compiler then reports it twice; this file goes with the last of them.
 using System;
 using Xamarin.Forms;
 using ZenreVia.Models;
 using ZenreVia.ViewModels;
 
-namespace ZenreVia
-{
-    public partial class App
-    {
-        public static DataModel DataModel { get; set; }
-    }
-}
-
 namespace ZenreVia.Pages
 {
-    public class RootPage : MasterDetailPage { }
+    public class StudentBagTabbedPage : TabbedPage { }
 
-    public class WebPage : ContentPage { public WebPage(Uri uri, string title) { } }
+    public class TeachingCircleTabbedPage : TabbedPage { }
+
+    public class CourseBookPage : ContentPage { public CourseBookPage(int lb, int kcLb) { } }
+
+    public class VideoPlayerPage : ContentPage { public VideoPlayerPage(string fileSource, string title) { } }
+
+    public class TeachingCircleInformEditGatherDataCommentPage : ContentPage { public TeachingCircleInformEditGatherDataCommentPage(long gatherDataUserId) { } }
 
     public class PopupUserInfoPage : Rg.Plugins.Popup.Pages.PopupPage { public PopupUserInfoPage(int userId) { } }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Specialized;
 using Xamarin.Forms;
@@ -7,7 +8,7 @@ namespace XamControls
     /// <summary>
     /// Vertical list without scrolling: a view from ItemTemplate for each item of ItemsSource,
     /// with a line of LineColor between items. While IsSelectedTap is true a tap selects the item
-    /// and marks its view with SelectedBackgroundColor.
+    /// and marks its view with SelectedBackgroundColor; SelectedItemChanged follows each change of SelectedItem.
     /// </summary>
     public class SimpleListView : StackLayout
     {
@@ -18,7 +19,7 @@ namespace XamControls
             BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(SimpleListView), null, propertyChanged: (b, o, n) => ((SimpleListView)b).CreateChildren());
 
         public static readonly BindableProperty SelectedItemProperty =
-            BindableProperty.Create(nameof(SelectedItem), typeof(object), typeof(SimpleListView), null, BindingMode.TwoWay, propertyChanged: (b, o, n) => ((SimpleListView)b).UpdateSelection());
+            BindableProperty.Create(nameof(SelectedItem), typeof(object), typeof(SimpleListView), null, BindingMode.TwoWay, propertyChanged: (b, o, n) => ((SimpleListView)b).OnSelectedItemChanged());
 
         public static readonly BindableProperty IsSelectedTapProperty =
             BindableProperty.Create(nameof(IsSelectedTap), typeof(bool), typeof(SimpleListView), true);
@@ -64,6 +65,8 @@ namespace XamControls
             get { return (Color)GetValue(SelectedBackgroundColorProperty); }
             set { SetValue(SelectedBackgroundColorProperty, value); }
         }
+
+        public event EventHandler SelectedItemChanged;
 
         View _selectedView;
         Color _selectedViewColor;
@@ -116,6 +119,12 @@ namespace XamControls
                 Children.Add(view);
             }
             UpdateSelection();
+        }
+
+        void OnSelectedItemChanged()
+        {
+            UpdateSelection();
+            SelectedItemChanged?.Invoke(this, EventArgs.Empty);
         }
 
         void UpdateSelection()

@@ -13,6 +13,7 @@ namespace ZenreVia.Pages {
             InitializeComponent();
 
             BindingContext = new AboutViewModel();
+            ViewModel.ContentPage = this;
         }
 
        /// <summary>

@@ -1,18 +1,14 @@
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using ZenreVia.Helpers.Common;
 using ZenreVia.ViewModels;
 using System.Net.Http;
 using Xamarin.Essentials;
 using System.Net.Http.Headers;
-using ZenreVia.Helpers.ShareData;
 using Acr.UserDialogs;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using ZenreVia.Helpers.FrameworkModels;
 using System.Web;
-using ZenreVia.JPush;
 
 namespace ZenreVia.Pages
 {
@@ -50,7 +46,7 @@ namespace ZenreVia.Pages
             if (ViewModel == null || ViewModel.IsBusy == true)
                 return;
 
-            await ViewModel.ExecuteLoadDataAsync(false);
+            await ViewModel.ExecuteLoadData(false);
         }
         
        
@@ -61,14 +57,14 @@ namespace ZenreVia.Pages
             {
                 // The checkout page is popped first, so the location read below is the page
                 // underneath it.
-                await Shell.Current.Navigation.PopAsync();
+                await Navigation.PopAsync();
                 string outOrderNo = ViewModel.CwOrder.OrderNo;//拼接商户订单
                 string tradename = "%e8%b4%ad%e4%b9%b0%e6%b3%b0%e5%be%ae%e8%af%be%e8%b5%84%e6%ba%90";//商品名称
                 string outMsg = "%e8%b4%ad%e4%b9%b0%e6%b3%b0%e5%be%ae%e8%af%be%e8%b5%84%e6%ba%90";//订单描述
                 string payPrice = ViewModel.CwOrder.Je.ToString();//订单总价
                 // Subject and body are already percent-encoded; the order number and amount are
                 // inserted as they are.
-                Uri lookUrl = new Uri(new Uri(AuthHelper.ResourceServer), "AliPayNotify/SubmitAlipay?out_trade_no=" + outOrderNo + "&subject=" + tradename + "&total_fee=" + payPrice + "&body=" + outMsg);
+                Uri lookUrl = new Uri(new Uri(App.DataModel.AuthHelper.ResourceServer), "AliPayNotify/SubmitAlipay?out_trade_no=" + outOrderNo + "&subject=" + tradename + "&total_fee=" + payPrice + "&body=" + outMsg);
                 var loca = Shell.Current.CurrentState;
                 // The whole payment URL is encoded again so it travels as one url parameter of the
                 // route.
@@ -78,7 +74,7 @@ namespace ZenreVia.Pages
 
         public async System.Threading.Tasks.Task PayOkAsync()
         {
-            await Shell.Current.Navigation.PopAsync();
+            await Navigation.PopAsync();
         }
     }
 }

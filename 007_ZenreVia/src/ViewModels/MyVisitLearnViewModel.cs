@@ -11,7 +11,7 @@ using ZenreVia.CustomControls;
 
 using Xamarin.Forms;
 
-using XamControls2.ApiHelpers;
+using XamControls.Helpers;
 
 namespace ZenreVia.ViewModels
 {
@@ -45,6 +45,7 @@ namespace ZenreVia.ViewModels
         {
             Title = "看过的课程";
             CourseId = 0;
+            PageSize = 20;
         }
 
 
@@ -66,7 +67,7 @@ namespace ZenreVia.ViewModels
         }
 
 
-        public ICommand LoadMoreDataCommand => new Command(async () =>
+        public ICommand LoadMoreCommand => new Command(async () =>
         {
             IsBusy = true;
             await LoadDataAsync();
@@ -78,18 +79,18 @@ namespace ZenreVia.ViewModels
         {
             if (o != null)
             {
-                WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
+                WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
                 bool isFree = await Utility.IsFreeResourceAsync();
                 if (isFree == false)
                 {
                     Dictionary<string, object> ps = new Dictionary<string, object>();
                     ps.Add("id", o.ResLearnId);
-                    var res = await WebApi.GetAsync<int>(ShareData.AuthHelper.ResourceServer, "Learn/HasOwn", ps);
+                    var res = await WebApi.GetAsync<int>(App.DataModel.AuthHelper.ResourceServer, "Learn/HasOwn", ps);
                     if (res.IsError == false)
                     {
                         if (res.ResponseResult != 1)
                         {
-                            var uri = new Uri(new Uri(ShareData.AuthHelper.RedirectUrl), string.Format("App/ResourceLearn_Purchase/{0}?lx=1", o.ResLearnId));
+                            var uri = new Uri(new Uri(App.DataModel.AuthHelper.RedirectUrl), string.Format("App/ResourceLearn_Purchase/{0}?lx=1", o.ResLearnId));
                             var nav = Xamarin.Forms.Shell.Current.CurrentState;
                             await Xamarin.Forms.Shell.Current.GoToAsync($"{nav.Location}/WebPage?url={System.Web.HttpUtility.UrlEncode(uri.AbsoluteUri)}&title={System.Web.HttpUtility.UrlEncode("购买")}");
                         }
@@ -102,7 +103,7 @@ namespace ZenreVia.ViewModels
 
                 if (isFree)
                 {
-                    var uri = new Uri(new Uri(ShareData.AuthHelper.RedirectUrl), string.Format("App/LearnView/{0}?clientIP={1}&lx=1", o.ResLearnId, ShareData.ClientIp));
+                    var uri = new Uri(new Uri(App.DataModel.AuthHelper.RedirectUrl), string.Format("App/LearnView/{0}?clientIP={1}&lx=1", o.ResLearnId, App.DataModel.ClientId));
                     var nav = Xamarin.Forms.Shell.Current.CurrentState;
                     await Xamarin.Forms.Shell.Current.GoToAsync($"{nav.Location}/WebPage?url={System.Web.HttpUtility.UrlEncode(uri.AbsoluteUri)}&title={System.Web.HttpUtility.UrlEncode(o.HeadTitle)}");
                 }
@@ -110,7 +111,7 @@ namespace ZenreVia.ViewModels
         });
 
 
-        public override async Task ExecuteLoadDataAsync(bool isrefresh = false)
+        public override async Task ExecuteLoadData(bool isrefresh = false)
         {
             if (!isrefresh && VisitResourceLearnList.Count > 0) return;
             if (!isrefresh) IsBusy = true;
@@ -142,7 +143,7 @@ namespace ZenreVia.ViewModels
                 if (IsLoadFinish) return;
 
                 LoadStatus = CollectionLoadStatus.StartLoading;
-                WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
+                WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
 
                 string idsAll = "";
                 Dictionary<string, object> ps = new Dictionary<string, object>();
@@ -150,7 +151,7 @@ namespace ZenreVia.ViewModels
                 ps.Add("searchtext", "");
                 ps.Add("pagesize", "20");
                 ps.Add("page", PageNumber++);
-                var res = await WebApi.GetAsync<List<View_ResourceLearn_Search>>(ShareData.AuthHelper.ResourceServer, "Learn/SearchVisit", ps);
+                var res = await WebApi.GetAsync<List<View_ResourceLearn_Search>>(App.DataModel.AuthHelper.ResourceServer, "Learn/SearchVisit", ps);
                 if (res.ResponseResult != null)
                 {
                     foreach (var item in res.ResponseResult)
@@ -168,7 +169,7 @@ namespace ZenreVia.ViewModels
                     ps = new Dictionary<string, object>();
                     ps.Add("categoryId", 1);
                     ps.Add("ids", idsAll);
-                    var r2 = await WebApi.PostAsync<List<CommentCount>>(ShareData.AuthHelper.ResourceServer, "Comment/GetComments", ps);
+                    var r2 = await WebApi.PostAsync<List<CommentCount>>(App.DataModel.AuthHelper.ResourceServer, "Comment/GetComments", ps);
                     if (r2.ResponseResult != null)
                     {
                         foreach (var item in r2.ResponseResult)
@@ -198,8 +199,8 @@ namespace ZenreVia.ViewModels
             await Task.Delay(0);
             try
             {
-                WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
-                var res = await WebApi.GetAsync<List<View_Course>>(ShareData.AuthHelper.ResourceServer, "Learn/VisitCourse", null);
+                WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
+                var res = await WebApi.GetAsync<List<View_Course>>(App.DataModel.AuthHelper.ResourceServer, "Learn/VisitCourse", null);
                 if (res.ResponseResult != null)
                 {
                     VisitCourseList.Add(new View_Course_Ext { CourseId = 0, CourseName = "", SchoolParagraphId = 0, SchoolParagraphName = "", Title = "所有" });

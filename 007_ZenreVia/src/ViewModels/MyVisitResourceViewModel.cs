@@ -7,7 +7,7 @@ using ZenreVia.CustomControls;
 using ZenreVia.Helpers;
 using ZenreVia.Models;
 using Xamarin.Essentials;
-using XamControls2.ApiHelpers;
+using XamControls.Helpers;
 using Xamarin.Forms;
 using System.Collections.Specialized;
 
@@ -33,6 +33,7 @@ namespace ZenreVia.ViewModels
         {
             Title = "看过的课程";
             CourseId = 0;
+            PageSize = 20;
         }
 
         public bool IsMoreBusy { get => _isMoreBusy; set => SetProperty(ref _isMoreBusy, value); }
@@ -72,7 +73,7 @@ namespace ZenreVia.ViewModels
 
 
 
-        public ICommand LoadMoreDataCommand
+        public ICommand LoadMoreCommand
         {
             get
             {
@@ -97,14 +98,14 @@ namespace ZenreVia.ViewModels
                     if (o != null)
                     {
                         CurrentSelectedItem = o;
-                        await Utility.LoadResourceItemAsync(o.ResourceId, o.CourseId);
+                        await App.DataModel.ReadResourceAsync(o.ResourceId, o.CourseId, ContentPage);
 
                     }
                 });
             }
         }
 
-        public override async Task ExecuteLoadDataAsync(bool isrefresh = false)
+        public override async Task ExecuteLoadData(bool isrefresh = false)
         {
 
             // A non-refresh load with items already present returns at once, so revisiting the
@@ -149,7 +150,7 @@ namespace ZenreVia.ViewModels
                     return;
                 }
                 LoadStatus = CollectionLoadStatus.StartLoading;
-                WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
+                WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
                 var param = new Dictionary<string, object>
                 {
                     { "id", CourseId },
@@ -158,7 +159,7 @@ namespace ZenreVia.ViewModels
                     { "page", PageNumber++ }
 
                 };
-                var response = await WebApi.GetAsync<List<View_Resource>>(ShareData.AuthHelper.ResourceServer, "Resource/SearchVisit", param);
+                var response = await WebApi.GetAsync<List<View_Resource>>(App.DataModel.AuthHelper.ResourceServer, "Resource/SearchVisit", param);
 
 
                 if (response.ResponseResult != null)
@@ -209,7 +210,7 @@ namespace ZenreVia.ViewModels
                             { "ids", resourceIdsAll },
 
                         };
-                        var comments = await WebApi.PostAsync<List<CommentCount>>(ShareData.AuthHelper.ResourceServer, "Comment/GetComments", param);
+                        var comments = await WebApi.PostAsync<List<CommentCount>>(App.DataModel.AuthHelper.ResourceServer, "Comment/GetComments", param);
                         if (comments.ResponseResult != null)
                         {
                             foreach (var comment in comments.ResponseResult)
@@ -226,8 +227,8 @@ namespace ZenreVia.ViewModels
                         }
                     }
 
-                    Utility.MediaDurationTimes(resourceIds, _resourceItems);
-                    Utility.ResourcesHaveAlreadyOwned(resourceIdsAll, _resourceItems);
+                    App.DataModel.MediaDurationTimes(resourceIds, _resourceItems);
+                    App.DataModel.ResourcesHaveAlreadyOwned(resourceIdsAll, _resourceItems);
                     
                     await Task.Delay(100);
                     // Reached only when the response carried a result; on a null result or any
@@ -247,9 +248,9 @@ namespace ZenreVia.ViewModels
             await Task.Delay(0);
             try
             {
-                WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
+                WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
 
-                var response = await WebApi.GetAsync<List<View_Course>>(ShareData.AuthHelper.ResourceServer, "Resource/VisitCourse");
+                var response = await WebApi.GetAsync<List<View_Course>>(App.DataModel.AuthHelper.ResourceServer, "Resource/VisitCourse");
 
 
                 if (response.ResponseResult != null)

@@ -1,7 +1,7 @@
 using System;
 using Xamarin.Forms;
 using ZenreVia.Common;
-using ZenreVia.Model;
+using ZenreVia.Models;
 using ZenreVia.Pages;
 
 namespace ZenreVia.ViewModels
@@ -66,7 +66,7 @@ namespace ZenreVia.ViewModels
                         {
                             // Each URL is relative to the site root, so the path here must not
                             // start with a slash to keep any base path intact.
-                            Uri newUri = new Uri(new Uri ("https://www.coursesite.example"), string.Format("App/CardActivate/?access_token={0}", App.DataModel.Token.AccessToken));
+                            Uri newUri = new Uri(new Uri(App.DataModel.AuthHelper.RedirectUrl), string.Format("App/CardActivate/?access_token={0}", App.DataModel.Token.AccessToken));
 							await Navigation.PushAsync(new WebPage(newUri,"激活卡/充值卡"));
 						}
 						else
@@ -87,7 +87,7 @@ namespace ZenreVia.ViewModels
 					async () =>
 					{
                         // The order list asks for page 1 with 50 entries per page.
-                        Uri newUri = new Uri(new Uri ("https://www.coursesite.example"), string.Format("App/OrderList/0?page=1&pagesize=50&access_token={0}", App.DataModel.Token.AccessToken));
+                        Uri newUri = new Uri(new Uri(App.DataModel.AuthHelper.RedirectUrl), string.Format("App/OrderList/0?page=1&pagesize=50&access_token={0}", App.DataModel.Token.AccessToken));
                         await Navigation.PushAsync(new WebPage(newUri,"订单"));
 
 					})); ;
@@ -102,7 +102,7 @@ namespace ZenreVia.ViewModels
                 return _toCheckoutCommand ?? (_toCheckoutCommand = new Command(
                     async () =>
                     {
-                        Uri newUri = new Uri(new Uri ("https://www.coursesite.example"), string.Format("App/ToCheckout/?access_token={0}", App.DataModel.Token.AccessToken));
+                        Uri newUri = new Uri(new Uri(App.DataModel.AuthHelper.RedirectUrl), string.Format("App/ToCheckout/?access_token={0}", App.DataModel.Token.AccessToken));
 						await Navigation.PushAsync(new WebPage(newUri,"结算"));
 					})); ;
 			}
@@ -116,7 +116,7 @@ namespace ZenreVia.ViewModels
                 return _userJeCommand ?? (_userJeCommand = new Command(
 					async () =>
 					{
-                        Uri newUri = new Uri(new Uri ("https://www.coursesite.example"), string.Format("App/UserJeM/?access_token={0}", App.DataModel.Token.AccessToken));
+                        Uri newUri = new Uri(new Uri(App.DataModel.AuthHelper.RedirectUrl), string.Format("App/UserJeM/?access_token={0}", App.DataModel.Token.AccessToken));
 						await Navigation.PushAsync(new WebPage(newUri,"账单详情"));
 					})); ;
 			}

@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using System.Web;
 using ZenreVia.Helpers;
 using ZenreVia.Models;
-using XamControls2.ApiHelpers;
+using XamControls.Helpers;
 using Xamarin.Forms;
 
 namespace ZenreVia.ViewModels
@@ -83,9 +83,9 @@ namespace ZenreVia.ViewModels
         }
 
         // 生命周期函数
-        public override async Task ExecuteLoadDataAsync(bool isrefresh = false)
+        public override async Task ExecuteLoadData(bool isrefresh = false)
         {
-            await base.ExecuteLoadDataAsync(isrefresh);
+            await base.ExecuteLoadData(isrefresh);
             
             if (IsError || IsLogin == false || IsBusy || IsInline == false)
                 return;
@@ -111,14 +111,14 @@ namespace ZenreVia.ViewModels
             await Task.Delay(0);
             try
             {
-                WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
+                WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
                 Dictionary<string, object> dictionary = new Dictionary<string, object>();
                 dictionary.Add("id", OrderId);
 
                 dictionary.Add("zcje", Zcje);
 
                 ApiResponse<Cw_Order> response =
-                    await WebApi.GetAsync<Cw_Order>(ShareData.AuthHelper.ResourceServer, "Cw/GetOrder", dictionary);
+                    await WebApi.GetAsync<Cw_Order>(App.DataModel.AuthHelper.ResourceServer, "Cw/GetOrder", dictionary);
                 // A null order ends loading without a message, and no items are requested.
                 if (response.ResponseResult != null)
                 {
@@ -134,7 +134,7 @@ namespace ZenreVia.ViewModels
                     dictionary.Add("id", CwOrder.OrderId);
 
                     ApiResponse<int> resUsePayValue =
-                        await WebApi.GetAsync<int>(ShareData.AuthHelper.ResourceServer, "Cw/IsOneselfPayOrder", dictionary);
+                        await WebApi.GetAsync<int>(App.DataModel.AuthHelper.ResourceServer, "Cw/IsOneselfPayOrder", dictionary);
 
                     // 已经通过余额完成了支付
                     if (resUsePayValue.IsError == false && resUsePayValue.ResponseResult > 0)
@@ -142,7 +142,7 @@ namespace ZenreVia.ViewModels
                         await ContentPage.DisplayAlert("信息", "已经通过余额完成了支付！", "确定");
                         // The page is removed, but execution continues, so the order items are
                         // still loaded below.
-                        Shell.Current.Navigation.RemovePage(ContentPage);
+                        Navigation.RemovePage(ContentPage);
                     }
                 }
                 else
@@ -156,7 +156,7 @@ namespace ZenreVia.ViewModels
                 dictionary.Add("id", CwOrder.OrderId);
 
                 ApiResponse<List<Cw_Order_Datail>> orderDetailresponse =
-                    await WebApi.GetAsync<List<Cw_Order_Datail>>(ShareData.AuthHelper.ResourceServer, "Cw/GetOrderDetail", dictionary);
+                    await WebApi.GetAsync<List<Cw_Order_Datail>>(App.DataModel.AuthHelper.ResourceServer, "Cw/GetOrderDetail", dictionary);
                 if (orderDetailresponse.ResponseResult != null)
                 {
                     foreach (var item in orderDetailresponse.ResponseResult)
@@ -206,7 +206,7 @@ namespace ZenreVia.ViewModels
             await Task.Delay(0);
             try
             {
-                WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
+                WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
                 Dictionary<string, object> dictionary
                     = new Dictionary<string, object>();
 
@@ -217,7 +217,7 @@ namespace ZenreVia.ViewModels
                 dictionary.Add("body", "购买泰微课资源");
 
                 ApiResponse<string> response =
-                    await WebApi.GetAsync<string>(ShareData.AuthHelper.ResourceServer, "AliPay/GetRSASignedOrderString", dictionary);
+                    await WebApi.GetAsync<string>(App.DataModel.AuthHelper.ResourceServer, "AliPay/GetRSASignedOrderString", dictionary);
 
                 if (response.IsError == false)
                 {

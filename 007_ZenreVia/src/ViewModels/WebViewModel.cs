@@ -1,12 +1,9 @@
 using ZenreVia.Common;
-using ZenreVia.Model;
+using ZenreVia.Models;
 
 using Xamarin.Forms;
-using SQLite.Net;
-using SQLite.Net.Async;
 using Newtonsoft.Json;
 using System.Net.Http;
-using ZenreVia.Helper;
 namespace ZenreVia.ViewModels
 {
     /// <summary>
@@ -16,6 +13,14 @@ namespace ZenreVia.ViewModels
     public class WebViewModel : BaseViewModel
     {
         public bool FirstLoad { get; set; }
+
+        private bool _isWebViewVisible;
+
+        public bool IsWebViewVisible
+        {
+            get { return _isWebViewVisible; }
+            set { SetProperty(ref _isWebViewVisible, value, "IsWebViewVisible"); }
+        }
 
         DataModel dataModel;
 

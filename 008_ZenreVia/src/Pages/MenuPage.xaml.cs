@@ -1,7 +1,6 @@
 using System;
 using ZenreVia.Models;
 using ZenreVia.ViewModels;
-using ZenreVia.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -36,7 +36,7 @@ namespace ZenreVia.Pages
                 {
                     return;
                 }
-                await ViewModel.CheckRefresh();
+                await ViewModel.ExecuteLoadData();
             });
         }
 

@@ -37,7 +37,7 @@ namespace ZenreVia.Pages
                 {
                     return;
                 }
-                await ViewModel.CheckRefresh();
+                await ViewModel.ExecuteLoadData();
             });
         }
 

@@ -15,7 +15,6 @@ using ZenreVia.ViewModels;
 using ZenreVia.Helpers;
 using ZenreVia.Models;
 using ZenreVia.PhotoView;
-using ZenreVia.Resx;
 using ZenreVia.Services;
 using System.Collections.Generic;
 
@@ -458,8 +457,8 @@ namespace ZenreVia.Pages
                         // Images and mp4 are shown from the store server URL without saving a
                         // file. Every other extension is downloaded and then handed to another app
                         // to open.
-                        string fileExt = fileId.GetFileExtension().ToLower();
-                        string fileName = fileId.GetFileName();
+                        string fileExt = Utility.GetFileExtension(fileId).ToLower();
+                        string fileName = Utility.GetFileName(fileId);
                         switch (fileExt)
                         {
                             case "jpg":
@@ -496,7 +495,7 @@ namespace ZenreVia.Pages
                                     List<Photo> multiViews = new List<Photo>();
                                     multiViews.Add(new Photo
                                     {
-                                        URL = fileId.GetVideoThumbnailUrl(),
+                                        URL = Utility.GetVideoThumbnailUrl(fileId, true),
                                         VideoUrl = url1,
                                         Title = "",
                                         PhotoType = PhotoType.Video

@@ -47,6 +47,17 @@ namespace ZenreVia.ViewModels
             set { SetProperty(ref _versionName, value, "VersionName"); }
         }
 
+        private string _version;
+
+        /// <summary>
+        /// The build version, set by the page as it appears.
+        /// </summary>
+        public string Version
+        {
+            get { return _version; }
+            set { SetProperty(ref _version, value, "Version"); }
+        }
+
         private string _companyName;
 
         public string CompanyName

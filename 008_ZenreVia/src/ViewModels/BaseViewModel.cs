@@ -5,6 +5,7 @@ using ZenreVia.Models;
 using Xamarin.Forms;
 using XamControls.Helpers;
 using ZenreVia.Helpers;
+using ZenreVia.CustomControls;
 
 namespace ZenreVia.ViewModels
 {
@@ -124,6 +125,39 @@ namespace ZenreVia.ViewModels
             get { return _errorMessage; }
             set { SetProperty(ref _errorMessage, value, "ErrorMessage"); }
         }
+
+        /// <summary>
+        /// Sign-in and paging state that the list view models of 007 use: PageNumber is the next
+        /// page to ask for, IsLoadFinish is set once a page comes back shorter than PageSize.
+        /// </summary>
+        public bool IsLogin => Settings.UserId > 0;
+
+        public bool IsLoadFinish { get; set; }
+
+        public int PageSize { get; set; } = 30;
+
+        public int PageNumber { get; set; } = 1;
+
+        private object _currentSelectedItem;
+
+        public object CurrentSelectedItem
+        {
+            get { return _currentSelectedItem; }
+            set { SetProperty(ref _currentSelectedItem, value, "CurrentSelectedItem"); }
+        }
+
+        private CollectionLoadStatus _loadStatus;
+
+        public CollectionLoadStatus LoadStatus
+        {
+            get { return _loadStatus; }
+            set { SetProperty(ref _loadStatus, value, "LoadStatus"); }
+        }
+
+        /// <summary>
+        /// The next page may be asked for once the first has come, until the last has.
+        /// </summary>
+        protected bool CanExecuteMoreDataCommand() => !IsBusy && PageNumber != 1 && !IsLoadFinish;
 
         private Command _loadItemsCommand;
 

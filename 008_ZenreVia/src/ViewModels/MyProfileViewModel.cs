@@ -11,7 +11,6 @@ using System.Threading.Tasks;
 using Plugin.Media;
 using System.IO;
 using ZenreVia.Helpers;
-using Xamarin.Forms.Platform.Android;
 using Plugin.Media.Abstractions;
 using ZenreVia.Models;
 using ZenreVia.Services;
