@@ -114,7 +114,7 @@ namespace ZenreVia.Models
                 return false;
 
             SaveToken(tokenResponse.access_token, tokenResponse.refresh_token, tokenResponse.expires_in, tokenResponse.token_type);
-            return await Utility.GetLoginUserInfoAsync();
+            return await LoginSucceedAsync();
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace ZenreVia.Models
                 return false;
 
             SaveToken(accessToken, (string)json["refreshToken"], (int)json["expiresIn"], "Bearer");
-            return await Utility.GetLoginUserInfoAsync();
+            return await LoginSucceedAsync();
         }
 
         /// <summary>
@@ -152,7 +152,20 @@ namespace ZenreVia.Models
         {
             Utility.Logout();
             HasChanged = true;
+            MessagingCenter.Send(nameof(DataModel), "LogoutSucceed");
             return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Reads the signed-in user; the pages that show who is signed in hear of it through
+        /// "LoginSucceed", as they hear of a sign-out through "LogoutSucceed".
+        /// </summary>
+        async Task<bool> LoginSucceedAsync()
+        {
+            bool isGetUserInfo = await Utility.GetLoginUserInfoAsync();
+            if (isGetUserInfo)
+                MessagingCenter.Send(nameof(DataModel), "LoginSucceed");
+            return isGetUserInfo;
         }
 
         async Task<TokenResponse> RequestTokenAsync(Dictionary<string, string> formContent)

@@ -353,9 +353,9 @@ namespace ZenreVia.ViewModels
 
                    {
 
-                       Navigation.RemovePage(ContentPage);
-
                        await ContentPage.Navigation.PushAsync(new Pages.MyRegisterPage());
+
+                       Navigation.RemovePage(ContentPage);
                    });
                }));
             }
