@@ -1,0 +1,23 @@
+// Stand-in for the Alipay SDK's PayTask (com.alipay.sdk.app.PayTask). No Alipay app or wallet is on this device, so a
+// payment never goes through: PayV2 answers as Alipay does when the user leaves the payment, resultStatus 6001.
+using System.Collections.Generic;
+using Android.App;
+using Android.Runtime;
+
+namespace Com.Alipay.Sdk.App
+{
+	[Register ("com/alipay/sdk/app/PayTask", DoNotGenerateAcw = true)]
+	public class PayTask : Java.Lang.Object
+	{
+		public PayTask (Activity activity)
+		{
+		}
+
+		public IDictionary<string, string> PayV2 (string orderInfo, bool isShowPayLoading)
+			=> new Dictionary<string, string> {
+				{ "resultStatus", "6001" },
+				{ "result", "" },
+				{ "memo", "用户中途取消" },
+			};
+	}
+}
