@@ -63,6 +63,9 @@ namespace Android.App
 		// The task goes to the background: its activities stop.
 		public bool MoveTaskToBack (bool nonRoot) => ActivityThread.MoveTaskToBack ();
 
+		// The activity's content: the view goes into its window.
+		public virtual void SetContentView (View view) => ((ViewGroup) Window.DecorView).AddView (view);
+
 		public View FindViewById (int id) => Window.DecorView.FindViewById (id);
 		public T FindViewById<T> (int id) where T : View => FindViewById (id) as T;
 

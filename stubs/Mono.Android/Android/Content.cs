@@ -36,6 +36,9 @@ namespace Android.Content
 
 		public Drawable GetDrawable (int id) => Resources.GetDrawable (id);
 
+		public virtual string PackageName => PM.PackageManager.Manifest.PackageName;
+		public virtual PM.PackageManager PackageManager { get; } = new PM.PackageManager ();
+
 		public virtual void StartActivity (Intent intent) => ActivityThread.StartActivity (this, intent);
 		public virtual ComponentName StartService (Intent service) => ActivityThread.StartService (this, service);
 		public virtual void SendBroadcast (Intent intent) => ActivityThread.SendBroadcast (this, intent);

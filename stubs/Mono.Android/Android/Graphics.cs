@@ -113,6 +113,10 @@ namespace Android.Graphics.Drawables
 			Name = name;
 		}
 
+		protected Drawable ()
+		{
+		}
+
 		protected Drawable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		// The name of the drawable resource (Resources/drawable/<name>).

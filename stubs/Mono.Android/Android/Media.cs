@@ -1,7 +1,10 @@
 // Stand-in for Android.Media.MediaPlayer and MediaInfo: a player that reads a file's length (WAV files carry it
-// in their header) and plays nothing.
+// in their header) and plays nothing: started, it completes when that length has passed. AudioRecord records the
+// device's microphone, which hears nothing here: it reads silence, as fast as the sound would come.
 using System;
 using System.IO;
+using System.Threading;
+using Android.OS;
 using Android.Runtime;
 
 namespace Android.Media
@@ -28,7 +31,30 @@ namespace Android.Media
 		public int VideoWidth => 0;
 		public int VideoHeight => 0;
 
+		public bool IsPlaying { get; private set; }
+
+		public event EventHandler Completion;
+
 		public void SetDataSource (string path) => this.path = path;
+
+		public void Start ()
+		{
+			IsPlaying = true;
+			int playing = ++plays;
+			if (Duration >= 0)
+				new Handler (Looper.MainLooper).PostDelayed (() => {
+					if (IsPlaying && playing == plays) {
+						IsPlaying = false;
+						Completion?.Invoke (this, EventArgs.Empty);
+					}
+				}, Duration);
+		}
+
+		public void Pause () => IsPlaying = false;
+		public void Stop () => IsPlaying = false;
+		public void Release () => path = null;
+
+		int plays;
 
 		public void Prepare ()
 		{
@@ -70,5 +96,62 @@ namespace Android.Media
 		{
 			public bool Handled { get; set; }
 		}
+	}
+
+	public enum AudioSource
+	{
+		Default = 0,
+		Mic = 1,
+	}
+
+	public enum ChannelIn
+	{
+		Mono = 16,
+		Stereo = 12,
+	}
+
+	public enum Encoding
+	{
+		Pcm16bit = 2,
+		Pcm8bit = 3,
+	}
+
+	[Register ("android/media/AudioRecord", DoNotGenerateAcw = true)]
+	public class AudioRecord : Java.Lang.Object
+	{
+		readonly int bytesPerSecond;
+		DateTime next;
+		volatile bool recording;
+
+		public AudioRecord (AudioSource audioSource, int sampleRateInHz, ChannelIn channelConfig, Encoding audioFormat, int bufferSizeInBytes)
+		{
+			bytesPerSecond = sampleRateInHz * (channelConfig == ChannelIn.Stereo ? 2 : 1) * (audioFormat == Encoding.Pcm8bit ? 1 : 2);
+		}
+
+		// A tenth of a second of sound.
+		public static int GetMinBufferSize (int sampleRateInHz, ChannelIn channelConfig, Encoding audioFormat)
+			=> sampleRateInHz / 10 * (channelConfig == ChannelIn.Stereo ? 2 : 1) * (audioFormat == Encoding.Pcm8bit ? 1 : 2);
+
+		public void StartRecording ()
+		{
+			next = DateTime.UtcNow;
+			recording = true;
+		}
+
+		// Blocks until that much sound has come in; 0 once recording has stopped.
+		public int Read (byte[] audioData, int offsetInBytes, int sizeInBytes)
+		{
+			if (!recording)
+				return 0;
+			next += TimeSpan.FromSeconds ((double) sizeInBytes / bytesPerSecond);
+			var wait = next - DateTime.UtcNow;
+			if (wait > TimeSpan.Zero)
+				Thread.Sleep (wait);
+			Array.Clear (audioData, offsetInBytes, sizeInBytes);
+			return sizeInBytes;
+		}
+
+		public void Stop () => recording = false;
+		public void Release () => recording = false;
 	}
 }

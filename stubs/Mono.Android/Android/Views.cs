@@ -275,6 +275,8 @@ namespace Android.Views
 	[Register ("android/view/MenuItem", "", "Android.Views.IMenuItemInvoker")]
 	public interface IMenuItem : IJavaObject, Java.Interop.IJavaPeerable
 	{
+		Drawable Icon { get; }
+		IMenuItem SetIcon (Drawable icon);
 	}
 
 	// A menu that no toolbar fills: nothing is drawn, so no items are made.
@@ -409,8 +411,10 @@ namespace Android.Widget
 		protected ImageView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Drawable Drawable { get; private set; }
+		public Bitmap Bitmap { get; private set; }
 
 		public virtual void SetImageResource (int resId) => Drawable = Context.GetDrawable (resId);
+		public virtual void SetImageBitmap (Bitmap bm) => Bitmap = bm;
 	}
 
 	[Register ("android/widget/ImageButton", DoNotGenerateAcw = true)]
