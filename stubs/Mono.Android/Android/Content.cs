@@ -1,5 +1,5 @@
-// Stand-in for Android.Content.Context, ContextWrapper and Android.Content.Res.Resources: the app's context
-// as a plain C# object.
+// Stand-in for Android.Content.Context, ContextWrapper, Intent, BroadcastReceiver and Android.Content.Res.Resources:
+// the app's context as a plain C# object.
 using System;
 using Android.Runtime;
 
@@ -23,6 +23,28 @@ namespace Android.Content
 		}
 
 		protected ContextWrapper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("android/content/Intent", DoNotGenerateAcw = true)]
+	public class Intent : Java.Lang.Object
+	{
+		public Intent ()
+		{
+		}
+
+		protected Intent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("android/content/BroadcastReceiver", DoNotGenerateAcw = true)]
+	public abstract class BroadcastReceiver : Java.Lang.Object
+	{
+		public BroadcastReceiver ()
+		{
+		}
+
+		protected BroadcastReceiver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public abstract void OnReceive (Context context, Intent intent);
 	}
 }
 
