@@ -56,11 +56,15 @@ namespace Java.Lang
 		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
 		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
 
-		// A Java array is held by the peer itself.
+		// A Java array, or the text of a string, is held by the peer itself.
 		object array;
 
 		public static Object FromArray<T> (T[] value) => value == null ? null : new Object { array = value };
 		public T[] ToArray<T> () => (T[]) array;
+
+		// A string converts to a java.lang.String peer; here the object keeps the text.
+		public static implicit operator Object (string value) => value == null ? null : new Object { array = value };
+		public override string ToString () => array as string ?? base.ToString ();
 
 		public void Dispose ()
 		{
