@@ -8,7 +8,7 @@ namespace CN.Jiguang.DY {
   /// cn/jiguang/dy/FileLocker
   /// </java-name>
   [global::Android.Runtime.Register ("cn/jiguang/dy/FileLocker", DoNotGenerateAcw=true)]
-  public class FileLocker : global::Java.Lang.Object {
+  public unsafe class FileLocker : global::Java.Lang.Object {
     /// <summary>
     /// One JniPeerMembers per class caches the Java class and its field and method IDs, so lookups
     /// by JNI signature are resolved once and shared by all instances.

@@ -8,7 +8,7 @@ namespace CN.Jiguang.DY {
   /// cn/jiguang/dy/Protocol
   /// </java-name>
   [global::Android.Runtime.Register ("cn/jiguang/dy/Protocol", DoNotGenerateAcw=true)]
-  public class Protocol : global::Java.Lang.Object {
+  public unsafe class Protocol : global::Java.Lang.Object {
     static readonly JniPeerMembers _members = new XAPeerMembers ("cn/jiguang/dy/Protocol", typeof (Protocol));
 
     /// <summary>

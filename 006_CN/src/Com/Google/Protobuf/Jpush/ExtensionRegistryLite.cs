@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Google.Protobuf.Jpush {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.google.protobuf.jpush']/class[@name='ExtensionRegistryLite']"
 	[global::Android.Runtime.Register ("com/google/protobuf/jpush/ExtensionRegistryLite", DoNotGenerateAcw=true)]
-	public class ExtensionRegistryLite : global::Java.Lang.Object {
+	public unsafe class ExtensionRegistryLite : global::Java.Lang.Object {
 		internal static IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;

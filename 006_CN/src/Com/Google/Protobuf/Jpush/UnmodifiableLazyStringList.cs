@@ -4,18 +4,13 @@ using Android.Runtime;
 using Java.Nio;
 using Java.Interop;
 using Java.Lang;
-using Java.Nio.Channels;
-using Java.Security.Spec;
 using Java.Lang.Reflect;
 using Java.IO;
 using Org.Json;
 using Java.Security;
 using Android.Views;
 using Android.Widget;
-using Android.Service.Notification;
 using Android.App;
-using Android.Content.PM;
-using Android.Media;
 using Android.Content;
 using Android.Graphics;
 

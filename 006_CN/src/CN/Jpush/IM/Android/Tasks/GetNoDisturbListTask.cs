@@ -1,7 +1,6 @@
 using System;
 using Android.Runtime;
 using CN.Jpush.IM.Android.Api.Callback;
-using CN.Jpush.IM.Android.Utils;
 using Java.Interop;
 
 #pragma warning disable 1591, 0414
@@ -13,7 +12,7 @@ namespace CN.Jpush.IM.Android.Tasks
     /// wrapper is generated, so the Java class must already exist in the SDK.
     /// </summary>
     [global::Android.Runtime.Register("cn/jpush/im/android/tasks/GetNoDisturbListTask", DoNotGenerateAcw=true)]
-    public class GetNoDisturbListTask : global::CN.Jpush.IM.Android.Utils.AbstractTask
+    public class GetNoDisturbListTask : global::CN.Jpush.IM.Android.Tasks.AbstractTask
     {
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using Android.Runtime;
-using CN.Jpush.IM.Android.Utils;
 using CN.Jpush.IM.Api;
 using Java.Interop;
 

@@ -7,7 +7,7 @@ namespace CN.Jpush.IM.Android.Tasks {
 	/// cn/jpush/im/android/tasks/JsonModels
 	/// </java-name>
 	[global::Android.Runtime.Register ("cn/jpush/im/android/tasks/JsonModels", DoNotGenerateAcw=true)]
-	public class JsonModels : global::Java.Lang.Object {
+	public unsafe class JsonModels : global::Java.Lang.Object {
 
 		/// <summary>
 		/// Binds this type to the Java class by its JNI name. Every field and method lookup below

@@ -6,7 +6,7 @@ namespace CN.Lorbenia.Support.Google.Protobuf
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='cn.lorbenia.support.google.protobuf']/class[@name='GeneratedMessageLite']"
 	[global::Android.Runtime.Register ("cn/lorbenia/support/google/protobuf/GeneratedMessageLite", DoNotGenerateAcw=true)]
-	internal class GeneratedMessageLiteInvoker : global::CN.Lorbenia.Support.Google.Protobuf.GeneratedMessageLite {
+	internal unsafe class GeneratedMessageLiteInvoker : global::CN.Lorbenia.Support.Google.Protobuf.GeneratedMessageLite {
 		/// <summary>
 		/// This invoker wraps Java instances of the abstract GeneratedMessageLite that have no more
 		/// specific managed type. Method lookups go through this class name, so each __id

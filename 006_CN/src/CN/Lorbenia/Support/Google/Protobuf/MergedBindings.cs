@@ -6,7 +6,6 @@ using Android.Runtime;
 using Java.Interop;
 using Java.Util;
 using Java.Nio;
-using Java.Nio.Channels;
 using Java.IO;
 
 namespace CN.Lorbenia.Support.Google.Protobuf

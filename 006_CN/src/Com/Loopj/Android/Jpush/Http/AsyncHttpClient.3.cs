@@ -17,10 +17,10 @@ namespace Com.Loopj.Android.Jpush.Http
             // calling JNI frame. Taking ownership would delete them here while Java still expects
             // them to be valid.
             AsyncHttpClient __this = Java.Lang.Object.GetObject<AsyncHttpClient>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            Android.Content.Context p0 = Java.Lang.Object.GetObject<Android.Content.Context>(native_p0, JniHandleOwnership.DoNotTransfer);
-            string p1 = Android.Runtime.JNIEnv.GetString(native_p1, JniHandleOwnership.DoNotTransfer);
+            global::Android.Content.Context p0 = Java.Lang.Object.GetObject<global::Android.Content.Context>(native_p0, JniHandleOwnership.DoNotTransfer);
+            string p1 = global::Android.Runtime.JNIEnv.GetString(native_p1, JniHandleOwnership.DoNotTransfer);
             Org.Apache.Http.IHttpEntity p2 = Java.Lang.Object.GetObject<Org.Apache.Http.IHttpEntity>(native_p2, JniHandleOwnership.DoNotTransfer);
-            string p3 = Android.Runtime.JNIEnv.GetString(native_p3, JniHandleOwnership.DoNotTransfer);
+            string p3 = global::Android.Runtime.JNIEnv.GetString(native_p3, JniHandleOwnership.DoNotTransfer);
             IResponseHandlerInterface p4 = Java.Lang.Object.GetObject<IResponseHandlerInterface>(native_p4, JniHandleOwnership.DoNotTransfer);
             // ToLocalJniHandle gives Java a new local reference to the returned RequestHandle. The
             // managed wrapper keeps its own reference, and a null result goes back as a null
@@ -35,7 +35,7 @@ namespace Com.Loopj.Android.Jpush.Http
         /// managed overrides through n_Post.
         /// </summary>
         [Register("post", "(Landroid/content/Context;Ljava/lang/String;Lorg/apache/http/HttpEntity;Ljava/lang/String;Lcom/loopj/android/jpush/http/ResponseHandlerInterface;)Lcom/loopj/android/jpush/http/RequestHandle;", "GetPost_Landroid_content_Context_Ljava_lang_String_Lorg_apache_http_HttpEntity_Ljava_lang_String_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_Handler")]
-        public virtual unsafe RequestHandle Post(Android.Content.Context p0, string p1, Org.Apache.Http.IHttpEntity p2, string p3, IResponseHandlerInterface p4)
+        public virtual unsafe RequestHandle Post(global::Android.Content.Context p0, string p1, Org.Apache.Http.IHttpEntity p2, string p3, IResponseHandlerInterface p4)
         {
             // JNIEnv.NewString makes Java strings that this method owns. They must stay alive
             // until the Java call returns and are deleted in the finally block.
@@ -92,7 +92,7 @@ namespace Com.Loopj.Android.Jpush.Http
         static IntPtr n_Post_Ljava_lang_String_Lcom_loopj_android_jpush_http_RequestParams_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
         {
             AsyncHttpClient __this = Java.Lang.Object.GetObject<AsyncHttpClient>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            string p0 = Android.Runtime.JNIEnv.GetString(native_p0, JniHandleOwnership.DoNotTransfer);
+            string p0 = global::Android.Runtime.JNIEnv.GetString(native_p0, JniHandleOwnership.DoNotTransfer);
             // RequestParams is a concrete bound class, so it is wrapped directly without the
             // interface cast used for the handler.
             RequestParams p1 = Java.Lang.Object.GetObject<RequestParams>(native_p1, JniHandleOwnership.DoNotTransfer);
@@ -135,7 +135,7 @@ namespace Com.Loopj.Android.Jpush.Http
         static IntPtr n_Post_Ljava_lang_String_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
         {
             AsyncHttpClient __this = Java.Lang.Object.GetObject<AsyncHttpClient>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            string p0 = Android.Runtime.JNIEnv.GetString(native_p0, JniHandleOwnership.DoNotTransfer);
+            string p0 = global::Android.Runtime.JNIEnv.GetString(native_p0, JniHandleOwnership.DoNotTransfer);
             IResponseHandlerInterface p1 = Java.Lang.Object.GetObject<IResponseHandlerInterface>(native_p1, JniHandleOwnership.DoNotTransfer);
             IntPtr __ret = JNIEnv.ToLocalJniHandle(__this.Post(p0, p1));
             return __ret;
@@ -176,8 +176,8 @@ namespace Com.Loopj.Android.Jpush.Http
         static IntPtr n_Put_Landroid_content_Context_Ljava_lang_String_Lcom_loopj_android_jpush_http_RequestParams_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2, IntPtr native_p3)
         {
             AsyncHttpClient __this = Java.Lang.Object.GetObject<AsyncHttpClient>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            Android.Content.Context p0 = Java.Lang.Object.GetObject<Android.Content.Context>(native_p0, JniHandleOwnership.DoNotTransfer);
-            string p1 = Android.Runtime.JNIEnv.GetString(native_p1, JniHandleOwnership.DoNotTransfer);
+            global::Android.Content.Context p0 = Java.Lang.Object.GetObject<global::Android.Content.Context>(native_p0, JniHandleOwnership.DoNotTransfer);
+            string p1 = global::Android.Runtime.JNIEnv.GetString(native_p1, JniHandleOwnership.DoNotTransfer);
             RequestParams p2 = Java.Lang.Object.GetObject<RequestParams>(native_p2, JniHandleOwnership.DoNotTransfer);
             IResponseHandlerInterface p3 = Java.Lang.Object.GetObject<IResponseHandlerInterface>(native_p3, JniHandleOwnership.DoNotTransfer);
             IntPtr __ret = JNIEnv.ToLocalJniHandle(__this.Put(p0, p1, p2, p3));
@@ -189,7 +189,7 @@ namespace Com.Loopj.Android.Jpush.Http
         /// the URL needs a new Java string.
         /// </summary>
         [Register("put", "(Landroid/content/Context;Ljava/lang/String;Lcom/loopj/android/jpush/http/RequestParams;Lcom/loopj/android/jpush/http/ResponseHandlerInterface;)Lcom/loopj/android/jpush/http/RequestHandle;", "GetPut_Landroid_content_Context_Ljava_lang_String_Lcom_loopj_android_jpush_http_RequestParams_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_Handler")]
-        public virtual unsafe RequestHandle Put(Android.Content.Context p0, string p1, RequestParams p2, IResponseHandlerInterface p3)
+        public virtual unsafe RequestHandle Put(global::Android.Content.Context p0, string p1, RequestParams p2, IResponseHandlerInterface p3)
         {
             IntPtr native_p1 = JNIEnv.NewString(p1);
             try
@@ -222,13 +222,13 @@ namespace Com.Loopj.Android.Jpush.Http
         static IntPtr n_Put_Landroid_content_Context_Ljava_lang_String_arrayLorg_apache_http_Header_Lorg_apache_http_HttpEntity_Ljava_lang_String_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2, IntPtr native_p3, IntPtr native_p4, IntPtr native_p5)
         {
             AsyncHttpClient __this = Java.Lang.Object.GetObject<AsyncHttpClient>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            Android.Content.Context p0 = Java.Lang.Object.GetObject<Android.Content.Context>(native_p0, JniHandleOwnership.DoNotTransfer);
-            string p1 = Android.Runtime.JNIEnv.GetString(native_p1, JniHandleOwnership.DoNotTransfer);
+            global::Android.Content.Context p0 = Java.Lang.Object.GetObject<global::Android.Content.Context>(native_p0, JniHandleOwnership.DoNotTransfer);
+            string p1 = global::Android.Runtime.JNIEnv.GetString(native_p1, JniHandleOwnership.DoNotTransfer);
             // The incoming Java array is turned into a new managed IHeader[]. The lines after the
             // override copy its elements back into the Java array, so the two stay in step.
             Org.Apache.Http.IHeader[] p2 = (Org.Apache.Http.IHeader[])JNIEnv.GetArray(native_p2, JniHandleOwnership.DoNotTransfer, typeof(Org.Apache.Http.IHeader));
             Org.Apache.Http.IHttpEntity p3 = Java.Lang.Object.GetObject<Org.Apache.Http.IHttpEntity>(native_p3, JniHandleOwnership.DoNotTransfer);
-            string p4 = Android.Runtime.JNIEnv.GetString(native_p4, JniHandleOwnership.DoNotTransfer);
+            string p4 = global::Android.Runtime.JNIEnv.GetString(native_p4, JniHandleOwnership.DoNotTransfer);
             IResponseHandlerInterface p5 = Java.Lang.Object.GetObject<IResponseHandlerInterface>(native_p5, JniHandleOwnership.DoNotTransfer);
             IntPtr __ret = JNIEnv.ToLocalJniHandle(__this.Put(p0, p1, p2, p3, p4, p5));
             // The managed array is written back into the Java array after the managed override
@@ -245,7 +245,7 @@ namespace Com.Loopj.Android.Jpush.Http
         /// n_Put copy the elements back after the call.
         /// </summary>
         [Register("put", "(Landroid/content/Context;Ljava/lang/String;[Lorg/apache/http/Header;Lorg/apache/http/HttpEntity;Ljava/lang/String;Lcom/loopj/android/jpush/http/ResponseHandlerInterface;)Lcom/loopj/android/jpush/http/RequestHandle;", "GetPut_Landroid_content_Context_Ljava_lang_String_arrayLorg_apache_http_Header_Lorg_apache_http_HttpEntity_Ljava_lang_String_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_Handler")]
-        public virtual unsafe RequestHandle Put(Android.Content.Context p0, string p1, Org.Apache.Http.IHeader[] p2, Org.Apache.Http.IHttpEntity p3, string p4, IResponseHandlerInterface p5)
+        public virtual unsafe RequestHandle Put(global::Android.Content.Context p0, string p1, Org.Apache.Http.IHeader[] p2, Org.Apache.Http.IHttpEntity p3, string p4, IResponseHandlerInterface p5)
         {
             IntPtr native_p1 = JNIEnv.NewString(p1);
             // This builds a Java array whose elements are the managed headers' handles. A null p2
@@ -300,10 +300,10 @@ namespace Com.Loopj.Android.Jpush.Http
         static IntPtr n_Put_Landroid_content_Context_Ljava_lang_String_Lorg_apache_http_HttpEntity_Ljava_lang_String_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2, IntPtr native_p3, IntPtr native_p4)
         {
             AsyncHttpClient __this = Java.Lang.Object.GetObject<AsyncHttpClient>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            Android.Content.Context p0 = Java.Lang.Object.GetObject<Android.Content.Context>(native_p0, JniHandleOwnership.DoNotTransfer);
-            string p1 = Android.Runtime.JNIEnv.GetString(native_p1, JniHandleOwnership.DoNotTransfer);
+            global::Android.Content.Context p0 = Java.Lang.Object.GetObject<global::Android.Content.Context>(native_p0, JniHandleOwnership.DoNotTransfer);
+            string p1 = global::Android.Runtime.JNIEnv.GetString(native_p1, JniHandleOwnership.DoNotTransfer);
             Org.Apache.Http.IHttpEntity p2 = Java.Lang.Object.GetObject<Org.Apache.Http.IHttpEntity>(native_p2, JniHandleOwnership.DoNotTransfer);
-            string p3 = Android.Runtime.JNIEnv.GetString(native_p3, JniHandleOwnership.DoNotTransfer);
+            string p3 = global::Android.Runtime.JNIEnv.GetString(native_p3, JniHandleOwnership.DoNotTransfer);
             IResponseHandlerInterface p4 = Java.Lang.Object.GetObject<IResponseHandlerInterface>(native_p4, JniHandleOwnership.DoNotTransfer);
             IntPtr __ret = JNIEnv.ToLocalJniHandle(__this.Put(p0, p1, p2, p3, p4));
             return __ret;
@@ -314,7 +314,7 @@ namespace Com.Loopj.Android.Jpush.Http
         /// block, so the finally block always has both to delete.
         /// </summary>
         [Register("put", "(Landroid/content/Context;Ljava/lang/String;Lorg/apache/http/HttpEntity;Ljava/lang/String;Lcom/loopj/android/jpush/http/ResponseHandlerInterface;)Lcom/loopj/android/jpush/http/RequestHandle;", "GetPut_Landroid_content_Context_Ljava_lang_String_Lorg_apache_http_HttpEntity_Ljava_lang_String_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_Handler")]
-        public virtual unsafe RequestHandle Put(Android.Content.Context p0, string p1, Org.Apache.Http.IHttpEntity p2, string p3, IResponseHandlerInterface p4)
+        public virtual unsafe RequestHandle Put(global::Android.Content.Context p0, string p1, Org.Apache.Http.IHttpEntity p2, string p3, IResponseHandlerInterface p4)
         {
             IntPtr native_p1 = JNIEnv.NewString(p1);
             IntPtr native_p3 = JNIEnv.NewString(p3);
@@ -349,7 +349,7 @@ namespace Com.Loopj.Android.Jpush.Http
         static IntPtr n_Put_Ljava_lang_String_Lcom_loopj_android_jpush_http_RequestParams_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
         {
             AsyncHttpClient __this = Java.Lang.Object.GetObject<AsyncHttpClient>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            string p0 = Android.Runtime.JNIEnv.GetString(native_p0, JniHandleOwnership.DoNotTransfer);
+            string p0 = global::Android.Runtime.JNIEnv.GetString(native_p0, JniHandleOwnership.DoNotTransfer);
             RequestParams p1 = Java.Lang.Object.GetObject<RequestParams>(native_p1, JniHandleOwnership.DoNotTransfer);
             IResponseHandlerInterface p2 = Java.Lang.Object.GetObject<IResponseHandlerInterface>(native_p2, JniHandleOwnership.DoNotTransfer);
             IntPtr __ret = JNIEnv.ToLocalJniHandle(__this.Put(p0, p1, p2));
@@ -395,7 +395,7 @@ namespace Com.Loopj.Android.Jpush.Http
         static IntPtr n_Put_Ljava_lang_String_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
         {
             AsyncHttpClient __this = Java.Lang.Object.GetObject<AsyncHttpClient>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            string p0 = Android.Runtime.JNIEnv.GetString(native_p0, JniHandleOwnership.DoNotTransfer);
+            string p0 = global::Android.Runtime.JNIEnv.GetString(native_p0, JniHandleOwnership.DoNotTransfer);
             IResponseHandlerInterface p1 = Java.Lang.Object.GetObject<IResponseHandlerInterface>(native_p1, JniHandleOwnership.DoNotTransfer);
             IntPtr __ret = JNIEnv.ToLocalJniHandle(__this.Put(p0, p1));
             return __ret;

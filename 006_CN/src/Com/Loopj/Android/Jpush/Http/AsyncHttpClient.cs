@@ -7,6 +7,7 @@ namespace Com.Loopj.Android.Jpush.Http
 	[global::Android.Runtime.Register("com/loopj/android/jpush/http/AsyncHttpClient", DoNotGenerateAcw=true)]
 	public partial class AsyncHttpClient : global::Java.Lang.Object
 	{
+		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/loopj/android/jpush/http/AsyncHttpClient", typeof (AsyncHttpClient));
 
 		// The following are fields from: com.loopj.android.jpush.http.AsyncHttpClient
 

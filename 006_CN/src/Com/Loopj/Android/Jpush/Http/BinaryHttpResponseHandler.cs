@@ -246,7 +246,7 @@ namespace Com.Loopj.Android.Jpush.Http
 				__args [0] = new global::Java.Interop.JniArgumentValue (p0);
 				__args [1] = new global::Java.Interop.JniArgumentValue (native_p1);
 				__args [2] = new global::Java.Interop.JniArgumentValue (native_p2);
-				__args [3] = new global::Java.Interop.JniArgumentValue ((object) p3 == null ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) p3).Handle);
+				__args [3] = new global::Java.Interop.JniArgumentValue ((object) p3 == null ? global::System.IntPtr.Zero : ((global::Java.Lang.Throwable) p3).Handle);
 				// The call is made as an abstract method, so it always goes to the Java object's
 				// own implementation.
 				_members.InstanceMethods.InvokeAbstractVoidMethod ("onFailure.(I[Lorg/apache/http/Header;[BLjava/lang/Throwable;)V", this, __args);

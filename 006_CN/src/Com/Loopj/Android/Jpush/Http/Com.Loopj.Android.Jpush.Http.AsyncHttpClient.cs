@@ -402,5 +402,33 @@ namespace Com.Loopj.Android.Jpush.Http {
 				cb_head_Ljava_lang_String_Lcom_loopj_android_jpush_http_RequestParams_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_ = global::Android.Runtime.JNINativeWrapper.CreateDelegate (new Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr> (n_Head_Ljava_lang_String_Lcom_loopj_android_jpush_http_RequestParams_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_));
 			return cb_head_Ljava_lang_String_Lcom_loopj_android_jpush_http_RequestParams_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_;
 		}
+
+		static IntPtr n_Head_Ljava_lang_String_Lcom_loopj_android_jpush_http_RequestParams_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
+		{
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Loopj.Android.Jpush.Http.AsyncHttpClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Android.Runtime.JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
+			var p1 = global::Java.Lang.Object.GetObject<global::Com.Loopj.Android.Jpush.Http.RequestParams> (native_p1, JniHandleOwnership.DoNotTransfer);
+			var p2 = global::Java.Lang.Object.GetObject<global::Com.Loopj.Android.Jpush.Http.IResponseHandlerInterface> (native_p2, JniHandleOwnership.DoNotTransfer);
+			return global::Android.Runtime.JNIEnv.ToLocalJniHandle (__this.Head (p0, p1, p2));
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.loopj.android.jpush.http']/class[@name='AsyncHttpClient']/method[@name='head' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.loopj.android.jpush.http.RequestParams'] and parameter[3][@type='com.loopj.android.jpush.http.ResponseHandlerInterface']]"
+		[Register ("head", "(Ljava/lang/String;Lcom/loopj/android/jpush/http/RequestParams;Lcom/loopj/android/jpush/http/ResponseHandlerInterface;)Lcom/loopj/android/jpush/http/RequestHandle;", "GetHead_Ljava_lang_String_Lcom_loopj_android_jpush_http_RequestParams_Lcom_loopj_android_jpush_http_ResponseHandlerInterface_Handler")]
+		public virtual unsafe global::Com.Loopj.Android.Jpush.Http.RequestHandle Head (string p0, global::Com.Loopj.Android.Jpush.Http.RequestParams p1, global::Com.Loopj.Android.Jpush.Http.IResponseHandlerInterface p2)
+		{
+			const string __id = "head.(Ljava/lang/String;Lcom/loopj/android/jpush/http/RequestParams;Lcom/loopj/android/jpush/http/ResponseHandlerInterface;)Lcom/loopj/android/jpush/http/RequestHandle;";
+
+			IntPtr native_p0 = global::Android.Runtime.JNIEnv.NewString (p0);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
+				__args [0] = new JniArgumentValue (native_p0);
+				__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+				__args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				return global::Java.Lang.Object.GetObject<global::Com.Loopj.Android.Jpush.Http.RequestHandle> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 	}
 }

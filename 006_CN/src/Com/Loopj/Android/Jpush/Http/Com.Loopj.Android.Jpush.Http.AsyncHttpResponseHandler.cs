@@ -422,7 +422,7 @@ namespace Com.Loopj.Android.Jpush.Http {
 				__args [0] = new global::Java.Interop.JniArgumentValue (p0);
 				__args [1] = new global::Java.Interop.JniArgumentValue (native_p1);
 				__args [2] = new global::Java.Interop.JniArgumentValue (native_p2);
-				__args [3] = new global::Java.Interop.JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p3).Handle);
+				__args [3] = new global::Java.Interop.JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p3).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// This runs in finally so the Java array copies are released even if the Java call
@@ -663,7 +663,7 @@ namespace Com.Loopj.Android.Jpush.Http {
 				__args [0] = new global::Java.Interop.JniArgumentValue (p0);
 				__args [1] = new global::Java.Interop.JniArgumentValue (native_p1);
 				__args [2] = new global::Java.Interop.JniArgumentValue (native_p2);
-				__args [3] = new global::Java.Interop.JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p3).Handle);
+				__args [3] = new global::Java.Interop.JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p3).Handle);
 				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
 			} finally {
 				// Same copy-back and release as OnFailure. The order matters: copy first, then

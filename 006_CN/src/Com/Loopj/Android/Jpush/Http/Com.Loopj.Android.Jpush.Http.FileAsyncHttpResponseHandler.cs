@@ -221,7 +221,7 @@ namespace Com.Loopj.Android.Jpush.Http {
 				__args [0] = new JniArgumentValue (p0);
 				__args [1] = new JniArgumentValue (native_p1);
 				__args [2] = new JniArgumentValue (native_p2);
-				__args [3] = new JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p3).Handle);
+				__args [3] = new JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p3).Handle);
 				// Nonvirtual invoke runs the Java base implementation, which maps byte-array
 				// results to the File callbacks; a virtual call here would dispatch back into this
 				// sealed override and recurse.

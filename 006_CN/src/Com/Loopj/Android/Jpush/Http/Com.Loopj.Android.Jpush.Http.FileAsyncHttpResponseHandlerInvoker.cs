@@ -27,7 +27,7 @@ namespace Com.Loopj.Android.Jpush.Http {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [4];
 				__args [0] = new JniArgumentValue (p0);
 				__args [1] = new JniArgumentValue (native_p1);
-				__args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
+				__args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p2).Handle);
 				__args [3] = new JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p3).Handle);
 				// Abstract invoke dispatches to the Java object's actual implementation, since
 				// this class has none of its own.

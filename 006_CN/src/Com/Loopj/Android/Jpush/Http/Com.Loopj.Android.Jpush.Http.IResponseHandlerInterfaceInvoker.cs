@@ -350,7 +350,7 @@ namespace Com.Loopj.Android.Jpush.Http
 			__args [0] = new JValue (p0);
 			__args [1] = new JValue (native_p1);
 			__args [2] = new JValue (native_p2);
-			__args [3] = new JValue (p3 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p3).Handle);
+			__args [3] = new JValue (p3 == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) p3).Handle);
 			JNIEnv.CallVoidMethod (Handle, id_sendFailureMessage_IarrayLorg_apache_http_Header_arrayBLjava_lang_Throwable_, __args);
 			// Only non-null inputs produced a Java array, so only those have contents to copy back
 			// and a reference to free.

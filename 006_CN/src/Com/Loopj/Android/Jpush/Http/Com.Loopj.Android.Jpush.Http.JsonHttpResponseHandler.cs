@@ -289,7 +289,7 @@ namespace Com.Loopj.Android.Jpush.Http {
                 __args [1] = new JniArgumentValue (native_p1);
                 __args [2] = new JniArgumentValue (native_p2);
                 // A null Throwable is passed to Java as a null reference rather than dereferenced.
-                __args [3] = new JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p3).Handle);
+                __args [3] = new JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p3).Handle);
                 _members.InstanceMethods.InvokeNonvirtualVoidMethod ("onFailure.(I[Lorg/apache/http/Header;[BLjava/lang/Throwable;)V", this, __args);
             } finally {
                 // Java may have written into the arrays. Copying back before deleting the local
@@ -317,7 +317,7 @@ namespace Com.Loopj.Android.Jpush.Http {
                 __args [0] = new JniArgumentValue (p0);
                 __args [1] = new JniArgumentValue (native_p1);
                 __args [2] = new JniArgumentValue (native_p2);
-                __args [3] = new JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p3).Handle);
+                __args [3] = new JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p3).Handle);
                 // A virtual invoke lets a Java-side override of onFailure take part in dispatch.
                 _members.InstanceMethods.InvokeVirtualVoidMethod ("onFailure.(I[Lorg/apache/http/Header;Ljava/lang/String;Ljava/lang/Throwable;)V", this, __args);
             } finally {
@@ -341,7 +341,7 @@ namespace Com.Loopj.Android.Jpush.Http {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [4];
                 __args [0] = new JniArgumentValue (p0);
                 __args [1] = new JniArgumentValue (native_p1);
-                __args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
+                __args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p2).Handle);
                 __args [3] = new JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p3).Handle);
                 _members.InstanceMethods.InvokeVirtualVoidMethod ("onFailure.(I[Lorg/apache/http/Header;Ljava/lang/Throwable;Lorg/json/JSONArray;)V", this, __args);
             } finally {
@@ -361,7 +361,7 @@ namespace Com.Loopj.Android.Jpush.Http {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [4];
                 __args [0] = new JniArgumentValue (p0);
                 __args [1] = new JniArgumentValue (native_p1);
-                __args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
+                __args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p2).Handle);
                 __args [3] = new JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p3).Handle);
                 _members.InstanceMethods.InvokeVirtualVoidMethod ("onFailure.(I[Lorg/apache/http/Header;Ljava/lang/Throwable;Lorg/json/JSONObject;)V", this, __args);
             } finally {

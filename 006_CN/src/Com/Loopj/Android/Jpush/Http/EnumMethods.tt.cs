@@ -92,7 +92,7 @@ namespace Com.Loopj.Android.Jpush.Http {
 				__args [0] = new JniArgumentValue (p0);
 				__args [1] = new JniArgumentValue (native_p1);
 				__args [2] = new JniArgumentValue (native_p2);
-				__args [3] = new JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p3).Handle);
+				__args [3] = new JniArgumentValue ((p3 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p3).Handle);
 				// A nonvirtual call runs the Java class's own onFailure rather than dispatching
 				// back into this sealed override. This keeps the call from re-entering managed
 				// code in a loop.
@@ -258,7 +258,7 @@ namespace Com.Loopj.Android.Jpush.Http {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [5];
 				__args [0] = new JniArgumentValue (p0);
 				__args [1] = new JniArgumentValue (native_p1);
-				__args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
+				__args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p2).Handle);
 				__args [3] = new JniArgumentValue (native_p3);
 				__args [4] = new JniArgumentValue (native_p4);
 				// An abstract call dispatches virtually to whatever Java implementation the object

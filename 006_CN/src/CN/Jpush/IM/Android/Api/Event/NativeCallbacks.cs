@@ -222,7 +222,7 @@ namespace CN.Jpush.IM.Android.Api.Event {
 			get {
 				// Object fields use the full JNI descriptor, so this key must match the declared
 				// Java type of fromUserAppKey exactly, java.lang.String included.
-				IntPtr __ret = _members.InstanceFields.GetObjectValue ("fromUserAppKey.Ljava/lang/String;", this);
+				IntPtr __ret = _members.InstanceFields.GetObjectValue ("fromUserAppKey.Ljava/lang/String;", this).Handle;
 				// TransferLocalRef lets GetString release the local reference after it copies the
 				// characters into a managed string.
 				return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
@@ -244,7 +244,7 @@ namespace CN.Jpush.IM.Android.Api.Event {
 			get {
 				// The wrapper is the non-generic IList, so its elements come back as Java objects
 				// such as boxed longs rather than as long values.
-				IntPtr __ret = _members.InstanceFields.GetObjectValue ("toUidList.Ljava/util/List;", this);
+				IntPtr __ret = _members.InstanceFields.GetObjectValue ("toUidList.Ljava/util/List;", this).Handle;
 				return global::Android.Runtime.JavaList.FromJniHandle (__ret, JniHandleOwnership.TransferLocalRef);
 			}
 			set {

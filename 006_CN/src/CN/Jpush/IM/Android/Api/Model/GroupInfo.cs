@@ -112,7 +112,7 @@ namespace CN.Jpush.IM.Android.Api.Model
         /// This is paired with ThresholdClass. A managed subclass whose type differs from this one
         /// is treated as possibly overriding, so calls go through virtual dispatch.
         /// </summary>
-        protected override Type ThresholdType
+        protected override global::System.Type ThresholdType
         {
             get { return _members.ManagedPeerType; }
         }

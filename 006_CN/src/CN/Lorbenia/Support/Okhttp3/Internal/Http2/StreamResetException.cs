@@ -90,7 +90,7 @@ namespace CN.Lorbenia.Support.Okhttp3.Internal.Http2
         {
             // The Java object already exists when a handle is attached, so no second instance is
             // created.
-            if (((global::Java.Lang.Object)this).Handle != IntPtr.Zero)
+            if (((global::Java.Lang.Throwable)this).Handle != IntPtr.Zero)
                 return;
             try
             {

@@ -4,7 +4,6 @@ using Android.Runtime;
 using Java.Interop;
 using Java.Lang;
 using CN.Lorbenia.Support.Qiniu.Android.Http;
-using CN.Lorbenia.Support.Qiniu.Android.Dns;
 
 namespace CN.Lorbenia.Support.Qiniu.Android.Bigdata
 {

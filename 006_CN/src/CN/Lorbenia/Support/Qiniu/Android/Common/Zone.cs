@@ -4,7 +4,7 @@ using Java.Interop;
 
 namespace CN.Lorbenia.Support.Qiniu.Android.Common {
 
-	public abstract partial class Zone {
+	public unsafe abstract partial class Zone {
 		/// <summary>
 		/// Public constructor for managed subclasses; it creates the Java peer itself because the
 		/// base call passes a null handle.

@@ -86,7 +86,7 @@ namespace CN.Lorbenia.Support.Qiniu.Android.Common
         static void n_FrozenDomain_Ljava_lang_String_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
         {
             global::CN.Lorbenia.Support.Qiniu.Android.Common.Zone __this = global::Java.Lang.Object.GetObject<global::CN.Lorbenia.Support.Qiniu.Android.Common.Zone> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-            string? p0 = Android.Runtime.JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
+            string? p0 = global::Android.Runtime.JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
             __this.FrozenDomain (p0);
         }
 
@@ -108,7 +108,7 @@ namespace CN.Lorbenia.Support.Qiniu.Android.Common
         static bool n_PreQuery_Ljava_lang_String_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
         {
             global::CN.Lorbenia.Support.Qiniu.Android.Common.Zone __this = global::Java.Lang.Object.GetObject<global::CN.Lorbenia.Support.Qiniu.Android.Common.Zone> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-            string? p0 = Android.Runtime.JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
+            string? p0 = global::Android.Runtime.JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
             bool __ret = __this.PreQuery (p0);
             return __ret;
         }
@@ -130,7 +130,7 @@ namespace CN.Lorbenia.Support.Qiniu.Android.Common
         static void n_PreQuery_Ljava_lang_String_Lcn_lorbenia_support_qiniu_android_common_Zone_QueryHandler_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
         {
             global::CN.Lorbenia.Support.Qiniu.Android.Common.Zone __this = global::Java.Lang.Object.GetObject<global::CN.Lorbenia.Support.Qiniu.Android.Common.Zone> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-            string? p0 = Android.Runtime.JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
+            string? p0 = global::Android.Runtime.JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
             global::CN.Lorbenia.Support.Qiniu.Android.Common.Zone.IQueryHandler? p1 = global::Java.Lang.Object.GetObject<global::CN.Lorbenia.Support.Qiniu.Android.Common.Zone.IQueryHandler> (native_p1, JniHandleOwnership.DoNotTransfer);
             __this.PreQuery (p0, p1);
         }
@@ -153,7 +153,7 @@ namespace CN.Lorbenia.Support.Qiniu.Android.Common
         {
             global::CN.Lorbenia.Support.Qiniu.Android.Common.Zone __this = global::Java.Lang.Object.GetObject<global::CN.Lorbenia.Support.Qiniu.Android.Common.Zone> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             global::CN.Lorbenia.Support.Qiniu.Android.Common.ZoneInfo? p0 = global::Java.Lang.Object.GetObject<global::CN.Lorbenia.Support.Qiniu.Android.Common.ZoneInfo> (native_p0, JniHandleOwnership.DoNotTransfer)!;
-            string? p2 = Android.Runtime.JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
+            string? p2 = global::Android.Runtime.JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
             IntPtr __ret = JNIEnv.NewString (__this.UpHost (p0, p1, p2));
             return __ret;
         }
@@ -200,8 +200,8 @@ namespace CN.Lorbenia.Support.Qiniu.Android.Common
         static IntPtr n_UpHost_Ljava_lang_String_ZLjava_lang_String_(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, bool p1, IntPtr native_p2)
         {
             global::CN.Lorbenia.Support.Qiniu.Android.Common.Zone __this = global::Java.Lang.Object.GetObject<global::CN.Lorbenia.Support.Qiniu.Android.Common.Zone> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-            string? p0 = Android.Runtime.JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-            string? p2 = Android.Runtime.JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
+            string? p0 = global::Android.Runtime.JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
+            string? p2 = global::Android.Runtime.JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
             IntPtr __ret = JNIEnv.NewString (__this.UpHost (p0, p1, p2));
             return __ret;
         }

@@ -4,18 +4,6 @@ using Java.Interop;
 
 namespace CN.Lorbenia.Support.Qiniu.Android.Http
 {
-    [global::Android.Runtime.Register("cn/lorbenia/support/qiniu/android/http/CancellationHandler", DoNotGenerateAcw = true)]
-    public interface ICancellationHandler : IJavaObject
-    {
-        bool IsCancelled {
-            // The connector string names `GetIsCancelledHandler` on `ICancellationHandlerInvoker`
-            // in the PrivoTra.Droid assembly. Renaming either one breaks the registration of
-            // managed implementations.
-            [Register("isCancelled", "()Z", "GetIsCancelledHandler:CN.Lorbenia.Support.Qiniu.Android.Http.ICancellationHandlerInvoker, PrivoTra.Droid")]
-            get;
-        }
-    }
-
     /// <summary>
     /// Presents a Java object that implements `CancellationHandler` but has no managed peer as an
     /// `ICancellationHandler`.

@@ -6,7 +6,7 @@ namespace CN.Lorbenia.Support.Qiniu.Android.Http
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='cn.lorbenia.support.qiniu.android.http']/class[@name='CountingRequestBody']"
 	[global::Android.Runtime.Register ("cn/lorbenia/support/qiniu/android/http/CountingRequestBody", DoNotGenerateAcw=true)]
-	public sealed class CountingRequestBody : global::CN.Lorbenia.Support.Okhttp3.RequestBody {
+	public unsafe sealed class CountingRequestBody : global::CN.Lorbenia.Support.Okhttp3.RequestBody {
 		/// <summary>
 		/// CountingRequestBody wraps the Java request body that takes a body, progress handler,
 		/// long and cancellation handler. Member lookups resolve through this class name, which
