@@ -96,6 +96,8 @@ namespace Android.Content
 			Action = action;
 		}
 
+		protected Intent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
 		public Intent (Context packageContext, System.Type type)
 		{
 			Component = new ComponentName (type);
