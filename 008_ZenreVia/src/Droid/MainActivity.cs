@@ -3,7 +3,6 @@ using System;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
-using Android.Database;
 using Android.OS;
 using Android.Provider;
 using Android.Runtime;

@@ -1,8 +1,7 @@
 namespace ZenreVia.Services
 {
     /// <summary>
-    /// Internal, unlike most services here. SaveImageToFilePath has overloads with and without a
-    /// name.
+    /// SaveImageToFilePath has overloads with and without a name.
     /// </summary>
     public interface IFileManager
     {

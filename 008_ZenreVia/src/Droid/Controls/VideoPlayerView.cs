@@ -6,7 +6,6 @@ using Android.Media;
 using Android.Views;
 using Android.Widget;
 using Android.Util;
-using System.Diagnostics;
 
 namespace ZenreVia.Droid.Controls
 {

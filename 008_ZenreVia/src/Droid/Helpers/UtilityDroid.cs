@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Android.OS;
-using Android.Views.InputMethods;
 using Plugin.Settings;
 using ZenreVia.Helpers;
 using ZenreVia.Models;
@@ -10,7 +9,6 @@ using Path = System.IO.Path;
 using PermissionStatus = Plugin.Permissions.Abstractions.PermissionStatus;
 using Environment = Android.OS.Environment;
 using Uri = Android.Net.Uri;
-using Android.Telephony;
 using Android.Content;
 using Android.Graphics.Drawables;
 

@@ -4,6 +4,7 @@ using ZenreVia.Chat;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 
+[assembly: ExportRenderer(typeof(BubbleView), typeof(ZenreVia.Droid.Renderers.BubbleViewRenderer))]
 namespace ZenreVia.Droid.Renderers
 {
     public class BubbleViewRenderer:VisualElementRenderer<BubbleView>
@@ -23,7 +24,7 @@ namespace ZenreVia.Droid.Renderers
             var bubble = Element;
             var padding = bubble.Padding;
             var context = Context;
-            if (bubble.BubbleType == BubbleType.Incoming)
+            if (bubble.BubbleType == BubbleType.Left)
             {
                 SetBackgroundResource(Resource.Drawable.bubble_incoming);
             }

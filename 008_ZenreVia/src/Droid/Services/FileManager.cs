@@ -2,14 +2,13 @@ using System;
 using System.IO;
 using ZenreVia.Services;
 using Xamarin.Forms;
-using Java.Util.Zip;
-using Android.Support.V4.App;
 using Android.Support.V4.Content;
 using Android.Content.PM;
 using Android.Net;
 using Android.Widget;
 using ZenreVia.Droid.Helpers;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenreVia.Droid.Services.FileManager))]
 namespace ZenreVia.Droid.Services
 {
     public class FileManager : IFileManager
@@ -72,6 +71,15 @@ namespace ZenreVia.Droid.Services
                 mes.Show();
                 Console.WriteLine(ex);
             }
+        }
+
+        /// <summary>
+        /// 复制文件，已有的目标文件被覆盖；返回目标文件
+        /// </summary>
+        public string CopyFile(string sourceFile, string targetFile)
+        {
+            File.Copy(sourceFile, targetFile, true);
+            return targetFile;
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System.Drawing;
 using Android.OS;
-using Xamarin.Essentials;
 using ZenreVia.Services;
 
 namespace ZenreVia.Droid.Services
@@ -13,7 +12,7 @@ namespace ZenreVia.Droid.Services
 			if ((int)Build.VERSION.SdkInt < 21)
 				return;
 
-			var window = Platform.CurrentActivity.Window;
+			var window = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity.Window;
 
 			// clear FLAG_TRANSLUCENT_STATUS flag:
 			window.AddFlags(Android.Views.WindowManagerFlags.DrawsSystemBarBackgrounds);
@@ -21,7 +20,7 @@ namespace ZenreVia.Droid.Services
 			window.ClearFlags(Android.Views.WindowManagerFlags.TranslucentStatus);
 
 			// finally change the color
-			window.SetStatusBarColor(color.ToPlatformColor());
+			window.SetStatusBarColor(new Android.Graphics.Color(color.R, color.G, color.B, color.A));
 
 			// By setting the LIGHT_STATUS_BAR flag we are looking for a light background color for the status bar
 			// and therefore we should set the status bar font color to dark

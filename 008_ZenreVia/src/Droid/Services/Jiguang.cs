@@ -13,6 +13,7 @@ using ZenreVia.Models;
 using ZenreVia.Services;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenreVia.Droid.Services.Jiguang))]
 namespace ZenreVia.Droid.Services
 {
 	public class Jiguang : IJiguang

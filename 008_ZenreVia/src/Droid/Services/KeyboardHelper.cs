@@ -1,6 +1,7 @@
 using System;
 using ZenreVia.Helpers;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenreVia.Droid.Services.KeyboardHelper))]
 namespace ZenreVia.Droid.Services
 
 {

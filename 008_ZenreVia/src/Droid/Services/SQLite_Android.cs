@@ -5,6 +5,7 @@ using Xamarin.Forms;
 using Android.App;
 using Android.Content.Res;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenreVia.Droid.Services.SQLite_Android))]
 namespace ZenreVia.Droid.Services
 {
     public class SQLite_Android : ZenreVia.Services.ISQLite

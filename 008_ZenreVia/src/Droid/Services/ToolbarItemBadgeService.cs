@@ -20,7 +20,7 @@ namespace ZenreVia.Droid.Services
             Device.BeginInvokeOnMainThread(() => {
                 try
                 {
-                    var activity = Xamarin.Essentials.Platform.CurrentActivity;
+                    var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
                     // Shell pages use shellToolbar; other layouts are tried after it, and the
                     // first match wins.
                     var toolbar = activity.FindViewById(Resource.Id.shellToolbar) as AndroidX.AppCompat.Widget.Toolbar;

@@ -2,6 +2,7 @@ using Android.Content;
 using ZenreVia.Services;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(ZenreVia.Droid.Services.Video))]
 namespace ZenreVia.Droid.Services
 {
     public class Video : IVideo
