@@ -11,6 +11,8 @@ using Java.Security;
 using Android.Views;
 using Android.Widget;
 using Android.App;
+using Android.Content.PM;
+using Android.Media;
 using Android.Content;
 using Android.Graphics;
 
