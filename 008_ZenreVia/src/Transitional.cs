@@ -2,6 +2,7 @@
 // (Models, Helpers, ViewModels/FileVm and InformVm) opens, with just the members it uses. Each goes when the real one
 // is built, as the compiler then reports it twice; this file goes with the last of them.
 using System;
+using System.Collections.Generic;
 using Xamarin.Forms;
 using ZenreVia.Models;
 using ZenreVia.ViewModels;
@@ -16,15 +17,17 @@ namespace ZenreVia
 
 namespace ZenreVia.Pages
 {
-    public class RootPage : MasterDetailPage { }
+    public class RootPage : MasterDetailPage { public Dictionary<MenuType, NavigationPage> Pages { get; } = new Dictionary<MenuType, NavigationPage>(); }
+
+    public class IAPConsumablesPage : ContentPage { }
+
+    public class MyPhoneNumberPage : ContentPage { }
+
+    public class ToCheckstandPage : ContentPage { public ToCheckstandPage(long orderId = 0, double zcje = 0) { } }
 
     public class WebPage : ContentPage { public WebPage(Uri uri, string title) { } }
 
     public class PopupUserInfoPage : Rg.Plugins.Popup.Pages.PopupPage { public PopupUserInfoPage(int userId) { } }
-
-    public class ResourceItemTabbedPage : TabbedPage { public ResourceItemTabbedPage(long resourceId, int courseId) { } }
-
-    public class ResourceLearnItemDetailPage : ContentPage { public ResourceLearnItemDetailPage(View_ResourceLearn_Search learnItem, Page parentPage) { } }
 
     public class TeachingCircleChatGroupTransInformPage : ContentPage { public TeachingCircleChatGroupTransInformPage(InformVm informVm) { } }
 

@@ -55,11 +55,11 @@ namespace ZenreVia.ViewModels
 
         #region -- Load data methods --
 
-        public override async Task ExecuteLoadDataAsync(bool isrefresh = false)
+        public override async Task ExecuteLoadData(bool isrefresh = false)
         {
-            await base.ExecuteLoadDataAsync(isrefresh);
+            await base.ExecuteLoadData(isrefresh);
 
-            if (IsError || !IsLogin || IsBusy)
+            if (IsError || !App.DataModel.IsLogined || IsBusy)
             {
                 return;
             }
@@ -89,13 +89,13 @@ namespace ZenreVia.ViewModels
                 {
                     // Read is requested before write; a refusal of either shows an alert and skips
                     // the download.
-                    if (await Utility.CheckAndRequestPermissionAsync(new Permissions.StorageRead()) != PermissionStatus.Granted)
+                    if (!await Utility.HasRequestPermissionsAsync(Plugin.Permissions.Abstractions.Permission.Storage))
                     {
                         await ContentPage.DisplayAlert("信息", ":( 你没有读取存储的权限.", "确定");
                         return;
                     }
 
-                    if (await Utility.CheckAndRequestPermissionAsync(new Permissions.StorageWrite()) != PermissionStatus.Granted)
+                    if (!await Utility.HasRequestPermissionsAsync(Plugin.Permissions.Abstractions.Permission.Storage))
                     {
                         await ContentPage.DisplayAlert("信息", ":( 你没有写入存储的权限.", "确定");
                         return;

@@ -1,15 +1,11 @@
 using ZenreVia.Common;
-using ZenreVia.Model;
 using Plugin.Connectivity;
 
 using Plugin.Connectivity.Abstractions;
 
 using Xamarin.Forms;
-using SQLite.Net;
-using SQLite.Net.Async;
 using Newtonsoft.Json;
 using System.Net.Http;
-using ZenreVia.Helper;
 using ZenreVia.Pages;
 
 namespace ZenreVia.ViewModels

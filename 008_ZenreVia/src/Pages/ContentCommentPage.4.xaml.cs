@@ -8,6 +8,9 @@ namespace ZenreVia.Pages
 	{
 		private sealed partial class vm
 		{
+			internal object[] parentValues;
+			internal ContentCommentPage root;
+
 			/// <summary>
 			/// Builds the cell for one comment. Its binding context is the comment item, so the
 			/// like, reply and view commands are bound through the page's BindingContext instead.
@@ -248,10 +251,7 @@ namespace ZenreVia.Pages
 			{
 				foreach (var parent in parentValues)
 				{
-					// The IsResourcesCreated check skips providers that never created a
-					// dictionary, so reading Resources does not create an empty one for every
-					// element.
-					if (parent is IResourcesProvider provider && provider.IsResourcesCreated && provider.Resources.TryGetValue(key, out var value))
+					if (parent is VisualElement provider && provider.Resources.TryGetValue(key, out var value))
 						return value;
 				}
 				return Application.Current.Resources[key];

@@ -19,6 +19,9 @@ namespace ZenreVia.Pages
         public ContentCommentPage(int categoryId, long contentId, long commentId, string noteText)
         {
             InitializeComponent();
+            // A ListView needs cells: the comment cell of ContentCommentPage.4, in place of the XAML's
+            // template, whose SubjectCommentView binds members that comments don't have.
+            CommentListView.ItemTemplate = new DataTemplate(new vm { root = this, parentValues = new object[] { this } }.LoadDataTemplate);
 
             BindingContext = new ContentCommentViewModel(categoryId, contentId, commentId, noteText);
             // The view model must be assigned first, because ViewModel reads BindingContext and
@@ -29,9 +32,7 @@ namespace ZenreVia.Pages
             SemaphoreSlim semaphone = new SemaphoreSlim(1);
             
             MessagingCenter.Unsubscribe<ChatMessage>(this, "AddCommentMessage");
-            MessagingCenter.Subscribe<CommentDetail>(this, "AddCommentMessage", (message) =>
-            {
-            });
+            MessagingCenter.Subscribe<CommentDetail>(this, "AddCommentMessage", CreateCommentInserter());
         }
 
         protected override async void OnAppearing()

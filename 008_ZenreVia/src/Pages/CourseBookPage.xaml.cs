@@ -5,7 +5,6 @@ using XamEffects;
 
 using ZenreVia.Models;
 using ZenreVia.ViewModels;
-using ZenreVia.ViewCells;
 
 namespace ZenreVia.Pages
 {

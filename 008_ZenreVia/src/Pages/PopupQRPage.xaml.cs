@@ -11,7 +11,7 @@ namespace ZenreVia.Pages
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PopupQRPage : Rg.Plugins.Popup.Pages.PopupPage
     {
-        PopupQRViewModel ViewModel => BindingContext as PopupQRViewModel;
+        PopupQrViewModel ViewModel => BindingContext as PopupQrViewModel;
         public PopupQRPage(string text, string title = "", string description = "")
         {
             InitializeComponent();
@@ -22,7 +22,7 @@ namespace ZenreVia.Pages
             };
             // ViewModel casts BindingContext, so this assignment must come before every ViewModel
             // use below; otherwise they hit a null reference.
-            BindingContext = new PopupQRViewModel();
+            BindingContext = new PopupQrViewModel();
             ViewModel.Navigation = this.Navigation;
             ViewModel.ContentPage = this;
             ViewModel.IsBusy = false;

@@ -31,7 +31,7 @@ namespace ZenreVia.Pages
             ViewModel.ResItem = resItem;
             // This looks up the Entry by its x:Name in the XAML, so renaming either one breaks the
             // lookup.
-            textDicuss = FindByName<Entry>("TextDicuss");
+            textDicuss = this.FindByName<Entry>("TextDicuss");
 
         }
 

@@ -8,7 +8,6 @@ using ZenreVia.Models;
 using ZenreVia.ViewModels;
 using XamControls.Helpers;
 using ZenreVia.Services;
-using XamControls.Extensions;
 using XamControls;
 using ZenreVia.Helpers;
 

@@ -96,7 +96,7 @@ namespace ZenreVia.Pages
                 if (!resultHasOwn.IsError && resultHasOwn.ResponseResult != 1)
                 {
                     App.DataModel.WaitVisitObjectStatue = new WaitVisitObjectStatue { 
-                        ObjectType = Models.MenuType.Learn_Resource, Navigation = parentPage.Navigation, 
+                        Navigation = parentPage.Navigation, 
                         Value = ViewModel.LearnItem,
                         Page=parentPage
                     };

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 
 using ZenreVia.Models;
-using MediaManager;
 using Plugin.Connectivity;
 
 namespace ZenreVia.Pages

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 using ZenreVia.Models;
 using ZenreVia.ViewModels;
 using System.Threading.Tasks;
-using ZenreVia.Infrastructure;
 
 namespace ZenreVia.Pages
 {
@@ -32,7 +31,7 @@ namespace ZenreVia.Pages
             MessagingCenter.Subscribe<string>(this, "LoginSucceed", async (arg) =>
             {
                 MessagingCenter.Unsubscribe<string>(this, "LoginSucceed");
-                await ViewModel.ExecuteLoadData(isRefresh: true);
+                await ViewModel.ExecuteLoadData(isrefresh: true);
                 ViewModel.CheckError();
             });
             MessagingCenter.Subscribe<string>(this, "LogoutSucceed", (arg) =>
@@ -51,7 +50,7 @@ namespace ZenreVia.Pages
             {
                 return; // Do nothing if `ListView` can't load more data.
             }
-            await ViewModel.ExecuteLoadData(isRefresh: false);
+            await ViewModel.ExecuteLoadData(isrefresh: false);
         }
 
         void OnItemTapped(object sender, ItemTappedEventArgs e)

@@ -1,8 +1,6 @@
-using Plugin.Messaging;
 using System.Net.Http;
 using Xamarin.Forms;
 
-using XamControls.Helpers.Pull;
 using XamControls.Helpers;
 
 using ZenreVia.Pages;

@@ -1,4 +1,3 @@
-using Plugin.Messaging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,7 +10,6 @@ using ZenreVia.Pages;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using XamControls.Helpers;
-using XamControls.Helpers.Pull;
 
 
 namespace ZenreVia.ViewModels

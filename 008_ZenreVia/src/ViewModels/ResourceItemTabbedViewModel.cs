@@ -1,11 +1,9 @@
 using Plugin.FilePicker;
-using Plugin.Messaging;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using Xamarin.Forms;
 using Xamarin.Essentials;
-using XamControls.Helpers.Pull;
 using XamControls.Helpers;
 using ZenreVia.Pages;
 using ZenreVia.Helpers;

@@ -1,4 +1,3 @@
-using Plugin.Messaging;
 using Xamarin.Forms;
 using XamControls.Helpers;
 using ZenreVia.Models;

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
 
-using ZXing.Mobile;
 using ZXing.Net.Mobile.Forms;
 
 using ZenreVia.Helpers;

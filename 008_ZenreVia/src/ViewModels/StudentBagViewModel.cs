@@ -3,10 +3,8 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
-using ZXing.Mobile;
 using XamControls.Helpers;
 using ZenreVia.Models;
-using ZenreVia.Resx;
 using ZenreVia.Helpers;
 using ZenreVia.Pages;
 

@@ -8,7 +8,6 @@ using ZenreVia.Models;
 using ZenreVia.Pages;
 using Xamarin.Forms;
 using XamControls.Helpers;
-using XamControls.View;
 
 namespace ZenreVia.ViewModels
 {

@@ -10,7 +10,6 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using ZenreVia.Models;
 using ZenreVia.Pages;
-using XamControls.Views;
 
 namespace ZenreVia.ViewModels
 {
