@@ -264,7 +264,7 @@ namespace ZenreVia.Pages
 				return new FontImageSource
 				{
 					Glyph = glyph,
-					FontFamily = (string)FindResource("fontawesome"),
+					FontFamily = (OnPlatform<string>)FindResource("fontawesome"),
 					Size = size,
 					Color = color
 				};

@@ -1,8 +1,8 @@
 namespace ZenreVia.Pages
 {
     /// <summary>
-    /// The lb argument of CourseBookPage: 0 chooses from the product books into the bag, 1
-    /// buys the teachers' books through the cart.
+    /// The lb argument of CourseBookPage: 0 chooses books into the bag, 1 buys books through the
+    /// cart (StudentBagViewModel passes the same numbers).
     /// </summary>
     public static class CourseBookDataEntity
     {
@@ -11,11 +11,10 @@ namespace ZenreVia.Pages
     }
 
     /// <summary>
-    /// The kcLb argument of CourseBookPage: 2 lists the user's books, selected as the local
-    /// bag (User_Student_BagAll) holds them.
+    /// The kcLb argument of CourseBookPage: 0 lists the books that have opened courses.
     /// </summary>
     public static class CourseBookFilterType
     {
-        public const int BookDetail = 2;
+        public const int BookDetail = 0;
     }
 }
