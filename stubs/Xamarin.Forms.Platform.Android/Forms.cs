@@ -42,6 +42,7 @@ namespace Xamarin.Forms
 			Device.SetFlags (flags);
 			DependencyService.Register<ISystemResourcesProvider, ResourcesProvider> ();
 			Registrar.RegisterAll (new[] { typeof (ExportRendererAttribute) });
+			Platform.Android.Platform.Init ();
 			IsInitialized = true;
 		}
 

@@ -18,6 +18,7 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			this.application = application;
 			Application.SetCurrentApplication (application);
+			Platform.Show (application);
 		}
 
 		protected override void OnStart ()
