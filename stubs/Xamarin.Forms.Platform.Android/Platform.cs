@@ -1,5 +1,6 @@
 // Stand-in for what Xamarin.Forms' Android platform does for the pages it shows: the page on screen gets Appearing
-// and the one that leaves gets Disappearing (after MainPage, a push or pop, a modal, a tab or a detail changes), and
+// and the one that leaves gets Disappearing (after MainPage, a push or pop, a modal, a tab or a detail changes; a
+// master-detail page's master is in its drawer, on screen with it whether the drawer is open or not), and
 // DisplayAlert is answered. Nothing is drawn: an alert is written to standard output and answered with NextAlertAnswer,
 // which a caller (a test, the host) sets beforehand, else with its cancel button.
 using System;
@@ -41,12 +42,10 @@ namespace Xamarin.Forms.Platform.Android
 				while (page != null) {
 					now.Add (page);
 					if (page is MasterDetailPage masterDetail) {
-						if (masterDetail.IsPresented)
-							now.Add (masterDetail.Master);
+						now.Add (masterDetail.Master);
 						page = masterDetail.Detail;
 					} else if (page is FlyoutPage flyout) {
-						if (flyout.IsPresented)
-							now.Add (flyout.Flyout);
+						now.Add (flyout.Flyout);
 						page = flyout.Detail;
 					} else
 						page = (page as IPageContainer<Page>)?.CurrentPage;
