@@ -40,7 +40,8 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// The page the app shows, once it shows one; what the main loop had queued by then has run.
+        /// The page the app shows, once it shows one: the platform puts it on screen (its pages appear) within a few
+        /// frames of the main loop, and what the loop had queued by then has run.
         /// </summary>
         public static Page WaitForPage(TimeSpan timeout)
         {
@@ -51,6 +52,7 @@ namespace AndroidHost
                     throw new TimeoutException("The app showed no page");
                 Thread.Sleep(50);
             }
+            Thread.Sleep(200);
             return Forms.RunOnMainThread(() => Task.FromResult(Application.Current.MainPage));
         }
 
@@ -67,7 +69,7 @@ namespace AndroidHost
 
         static void Describe(Element element, string indent, List<string> lines)
         {
-            if (element is VisualElement visual && !visual.IsVisible)
+            if (element == null || element is VisualElement visual && !visual.IsVisible)
                 return;
             if (element is Page page)
             {

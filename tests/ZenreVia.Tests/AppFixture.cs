@@ -44,8 +44,9 @@ namespace ZenreVia.Tests
         // The server's data, as its seed file made it and the app's calls changed it.
         public Store Store => Server.Services.GetRequiredService<Store>();
 
-        // Runs code on the app's main loop, as the app's own code runs, and hands back its result.
-        public T Run<T>(Func<T> func) => Forms.RunOnMainThread(() => Task.FromResult(func()));
+        // Runs code on the app's main loop, as the app's own code runs, and hands back its result (on the loop already,
+        // as in a WaitFor condition, it runs at once).
+        public T Run<T>(Func<T> func) => Device.IsInvokeRequired ? Forms.RunOnMainThread(() => Task.FromResult(func())) : func();
         public T Run<T>(Func<Task<T>> func) => Forms.RunOnMainThread(func);
         public void Run(Action action) => Run(() => { action(); return true; });
         public void Run(Func<Task> func) => Forms.RunOnMainThread(func);

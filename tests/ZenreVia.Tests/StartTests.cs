@@ -1,5 +1,6 @@
 // J1: the launcher starts MainActivity, which loads App, which shows RootPage: the menu (MenuPage) beside the
 // default detail page.
+using System.Linq;
 using Xamarin.Forms;
 using Xunit;
 
@@ -15,16 +16,15 @@ namespace ZenreVia.Tests
             this.app = app;
         }
 
-        [Fact(Skip = "waits for App, RootPage, MenuPage and the default detail page (issues 11 and 13): MainActivity and the launcher compile with them")]
+        [Fact]
         public void TheAppShowsRootPageWithItsMenu()
         {
             var root = app.MainPage as MasterDetailPage;
             Assert.Equal("RootPage", root?.GetType().Name);
             var menu = app.Run(() => root.Master);
             Assert.Equal("MenuPage", menu.GetType().Name);
-            var text = app.Describe(menu);
-            foreach (var item in new[] { "教学圈", "我的书包", "我的老师", "订单", "我", "关于" })
-                Assert.Contains(item, text);
+            var items = new[] { "教学圈", "我的书包", "我的老师", "订单", "我", "关于" };
+            app.WaitFor(() => items.All(app.Describe(menu).Contains));
             Assert.NotNull(app.Run(() => root.Detail));
         }
     }

@@ -10,13 +10,13 @@ using ZenreVia.Pages;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using XamControls.Helpers;
-using XamControls.Models;
 using Com.Alipay.Sdk.App;
 using Java.Interop;
 using Java.Lang;
 using Org.Json;
 using Thread = Java.Lang.Thread;
 
+[assembly: ExportRenderer(typeof(ToCheckstandPage), typeof(ZenreVia.Droid.Renderers.ToCheckstandPageRenderer))]
 namespace ZenreVia.Droid.Renderers
 {
     public class ToCheckstandPageRenderer : PageRenderer
