@@ -19,6 +19,7 @@ using Android.Graphics.Drawables;
 using Android.Graphics;
 using ZenreVia.PhotoView;
 
+[assembly: ExportRenderer(typeof(ZenreVia.Pages.TeachingCircleChatPage), typeof(ZenreVia.Droid.Renderers.TeachingCircleChatPageRenderer))]
 namespace ZenreVia.Droid.Renderers
 {
     /// <summary>
