@@ -8,21 +8,11 @@ using ZenreVia.ViewModels;
 
 namespace ZenreVia.Pages
 {
-    public class StudentBagTabbedPage : TabbedPage { }
-
     public class TeachingCircleTabbedPage : TabbedPage { }
-
-    public class CourseBookPage : ContentPage { public CourseBookPage(int lb, int kcLb) { } }
-
-    public class VideoPlayerPage : ContentPage { public VideoPlayerPage(string fileSource, string title) { } }
 
     public class TeachingCircleInformEditGatherDataCommentPage : ContentPage { public TeachingCircleInformEditGatherDataCommentPage(long gatherDataUserId) { } }
 
     public class PopupUserInfoPage : Rg.Plugins.Popup.Pages.PopupPage { public PopupUserInfoPage(int userId) { } }
-
-    public class ResourceItemTabbedPage : TabbedPage { public ResourceItemTabbedPage(long resourceId, int courseId) { } }
-
-    public class ResourceLearnItemDetailPage : ContentPage { public ResourceLearnItemDetailPage(View_ResourceLearn_Search learnItem, Page parentPage) { } }
 
     public class TeachingCircleChatGroupTransInformPage : ContentPage { public TeachingCircleChatGroupTransInformPage(InformVm informVm) { } }
 
