@@ -52,8 +52,11 @@ namespace Xamarin.Forms.Platform.Android
 				}
 				foreach (var gone in shown.Except (now).Reverse ())
 					((IPageController) gone).SendDisappearing ();
-				foreach (var come in now.Except (shown))
+				foreach (var come in now.Except (shown)) {
+					// a page on screen has its renderer: its DisplayAlert calls, held until then, go out
+					come.IsPlatformEnabled = true;
 					((IPageController) come).SendAppearing ();
+				}
 				shown = now;
 				return showing == application;
 			});

@@ -157,11 +157,13 @@ namespace ZenreVia.Models
         }
 
         /// <summary>
-        /// Reads the signed-in user; the pages that show who is signed in hear of it through
-        /// "LoginSucceed", as they hear of a sign-out through "LogoutSucceed".
+        /// Creates again the local cache tables that a sign-out dropped and reads the signed-in
+        /// user; the pages that show who is signed in hear of it through "LoginSucceed", as they
+        /// hear of a sign-out through "LogoutSucceed".
         /// </summary>
         async Task<bool> LoginSucceedAsync()
         {
+            await Db.InitDbAsync();
             bool isGetUserInfo = await Utility.GetLoginUserInfoAsync();
             if (isGetUserInfo)
                 MessagingCenter.Send(nameof(DataModel), "LoginSucceed");
