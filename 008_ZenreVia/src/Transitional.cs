@@ -8,7 +8,7 @@ using ZenreVia.ViewModels;
 
 namespace ZenreVia
 {
-    public partial class App
+    public partial class App : Application
     {
         public static DataModel DataModel { get; set; }
     }
@@ -20,28 +20,9 @@ namespace ZenreVia.Pages
 
     public class WebPage : ContentPage { public WebPage(Uri uri, string title) { } }
 
-    public class PopupUserInfoPage : Rg.Plugins.Popup.Pages.PopupPage { public PopupUserInfoPage(int userId) { } }
+    public class PopupQRPage : Rg.Plugins.Popup.Pages.PopupPage { public PopupQRPage(string text, string title = "", string description = "") { } }
 
     public class ResourceItemTabbedPage : TabbedPage { public ResourceItemTabbedPage(long resourceId, int courseId) { } }
 
     public class ResourceLearnItemDetailPage : ContentPage { public ResourceLearnItemDetailPage(View_ResourceLearn_Search learnItem, Page parentPage) { } }
-
-    public class TeachingCircleChatGroupTransInformPage : ContentPage { public TeachingCircleChatGroupTransInformPage(InformVm informVm) { } }
-
-    public class TeachingCircleInformAddLearnResultPage : ContentPage { public TeachingCircleInformAddLearnResultPage(long id) { } }
-
-    public class TeachingCircleInformAddQuestionResultPage : ContentPage { public TeachingCircleInformAddQuestionResultPage(long id) { } }
-
-    public class TeachingCircleInformDetailPage : ContentPage { public TransitionalViewModel ViewModel { get; } = new TransitionalViewModel(); }
-
-    public class TeachingCircleInformEditGatherDataPage : ContentPage
-    {
-        public TeachingCircleInformEditGatherDataPage(long gatherDataId, string title) { }
-
-        public TransitionalViewModel ViewModel { get; } = new TransitionalViewModel();
-    }
-
-    public class TransitionalViewModel { public bool IsDownloading { get; set; } }
-
-    public class TeachingCircleInformGeneralHasReplyPage : ContentPage { public TeachingCircleInformGeneralHasReplyPage(InformVm inform) { } }
 }

@@ -145,11 +145,11 @@ namespace ZenreVia.ViewModels
             get => _webViewVisible;
             set => SetProperty(ref _webViewVisible, value);
         }
-        public override async Task ExecuteLoadDataAsync(bool isrefresh = false)
+        public override async Task ExecuteLoadData(bool isrefresh = false)
         {
-            await base.ExecuteLoadDataAsync(isrefresh);
+            await base.ExecuteLoadData(isrefresh);
 
-            if (IsError || !IsLogin || IsBusy || !IsInline)
+            if (IsError || !App.DataModel.IsLogined || IsBusy || !IsInline)
                 return;
             // This screen has nothing to fetch, so a load only runs the base checks.
             if (!isrefresh)
@@ -208,7 +208,7 @@ namespace ZenreVia.ViewModels
                         return;
                     }
                     TeachingCircleInformAddMemberPage page = new TeachingCircleInformAddMemberPage(GroupInType.None,"",Title,_groupId,"", MemberList);
-                    Shell.Current.Navigation.PushAsync(page);
+                    Navigation.PushAsync(page);
                 });
             }
         }
@@ -218,7 +218,7 @@ namespace ZenreVia.ViewModels
             {
                 return new Command(async () =>
                 {
-                    await Shell.Current.Navigation.PushAsync(new ResourceQuestionsSelPage(QuestionItems));
+                    await Navigation.PushAsync(new ResourceQuestionsSelPage(QuestionItems));
                 });
             }
         }
@@ -236,7 +236,7 @@ namespace ZenreVia.ViewModels
                             if (item.Qid == qItem.Qid)
                             {
                                 item.IsSelected = true;
-                                QuestionUrl = $"{ShareData.AuthHelper.ResourceServer}/Home/QuestionPreView?quGrid=&qid={item.Qid}&lb=0";
+                                QuestionUrl = $"{App.DataModel.AuthHelper.ResourceServer}/Home/QuestionPreView?quGrid=&qid={item.Qid}&lb=0";
                                 WebViewVisible = true;
                             }
                             else
@@ -292,7 +292,7 @@ namespace ZenreVia.ViewModels
                         if (first != null)
                         {
                             first.IsSelected = true;
-                            QuestionUrl = $"{ShareData.AuthHelper.ResourceServer}/Home/QuestionPreView?quGrid=&qid={first.Qid}&lb=0";
+                            QuestionUrl = $"{App.DataModel.AuthHelper.ResourceServer}/Home/QuestionPreView?quGrid=&qid={first.Qid}&lb=0";
                             WebViewVisible = true;
                         }
                     }
@@ -336,9 +336,9 @@ namespace ZenreVia.ViewModels
                     {
                         // SMS endpoints live on the auth server, so the client must be
                         // re-initialised for the resource server before publishing.
-                        WebApi.Init(Helpers.ShareData.Token.AccessToken, ShareData.AuthHelper.AuthServer);
+                        WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.AuthServer);
                         ApiResponse<int> allowCountResponse =
-                            await WebApi.GetAsync<int>(ShareData.AuthHelper.AuthServer, "User/SmsInformAllowCount");
+                            await WebApi.GetAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/SmsInformAllowCount");
                         if (allowCountResponse.ResponseResult <=0)
                         {
                             _dialogs.Alert("你选择了短信提醒，但你本月允许发送短信的数量已经不足！", "信息", "确定");
@@ -389,9 +389,9 @@ namespace ZenreVia.ViewModels
 
                     var jsonString = JsonConvert.SerializeObject(questionPush);
 
-                    WebApi.Init(Helpers.ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
+                    WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
                     ApiResponse<int> response =
-                        await WebApi.PostAsync<int>(ShareData.AuthHelper.ResourceServer, "Inform/AddQuestion", jsonString);
+                        await WebApi.PostAsync<int>(App.DataModel.AuthHelper.ResourceServer, "Inform/AddQuestion", jsonString);
 
                     loadingDlg.Hide();
 
@@ -417,7 +417,7 @@ namespace ZenreVia.ViewModels
                             ? HeadTitle.Substring(0, 99) + "..."
                             : HeadTitle;
                         var jsonSmsSendntent = JsonConvert.SerializeObject(jiguangSmsSend);
-                        await WebApi.PostAsync<InformSmsSendResult>(ShareData.AuthHelper.AuthServer, "User/SendSmsInform",
+                        await WebApi.PostAsync<InformSmsSendResult>(App.DataModel.AuthHelper.AuthServer, "User/SendSmsInform",
                              jsonSmsSendntent);
                     }
 

@@ -1,4 +1,3 @@
-using Plugin.Messaging;
 using ZenreVia.Helpers;
 using ZenreVia.Models;
 using ZenreVia.Services;

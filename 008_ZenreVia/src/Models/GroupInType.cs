@@ -3,10 +3,11 @@ using Xamarin.Forms;
 namespace ZenreVia.Models
 {
     /// <summary>
-    /// Numbering starts at 1, so a default zero matches no member.
+    /// None, the zero value and the default, is the group itself; the others number from 1.
     /// </summary>
     public enum GroupInType
     {
+        None,
         City = 1,
         County,
         School,

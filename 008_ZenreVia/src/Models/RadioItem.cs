@@ -10,5 +10,7 @@ namespace ZenreVia.Models
         public int ID { get; set; }
 
         public string Icon { get; set; }
+
+        public bool Selected { get; set; }
     }
 }

@@ -1,13 +1,10 @@
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using ZenreVia.Cells;
 using ZenreVia.Models;
 using ZenreVia.Services;
 using ZenreVia.ViewModels;
-using ZenreVia.Enums;
 using Acr.UserDialogs;
-using ShortcutBadge;
 using Plugin.Connectivity;
 
 namespace ZenreVia.Pages

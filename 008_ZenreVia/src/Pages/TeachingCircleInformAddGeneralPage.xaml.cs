@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 using Rg.Plugins.Popup.Services;
 using ZenreVia.Models.Inform;
 using ZenreVia.Helpers;
-using ZenreVia.Messages;
 using ZenreVia.Services;
 using ZenreVia.Models;
 using ZenreVia.ViewModels;

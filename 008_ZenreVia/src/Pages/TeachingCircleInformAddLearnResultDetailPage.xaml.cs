@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ZenreVia.Common;
-using ZenreVia.Enums;
 using ZenreVia.ViewModels;
-using ZenreVia.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -2,15 +2,11 @@ using System;
 using System.Collections.ObjectModel;
 using ZenreVia.Models;
 using ZenreVia.Models.Inform;
-using ZenreVia.Repository;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ZenreVia.Helpers;
-using ZenreVia.Helpers.Controls;
-using ZenreVia.Models.Account;
 using Rg.Plugins.Popup.Extensions;
 using XamControls;
-using ZenreVia.Services.Account;
 using ZenreVia.ViewModels;
 
 namespace ZenreVia.Pages

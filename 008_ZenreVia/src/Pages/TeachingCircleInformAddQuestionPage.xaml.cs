@@ -7,7 +7,6 @@ using System.Net.Http;
 using Newtonsoft.Json;
 using Plugin.Media.Abstractions;
 using Plugin.Media;
-using ZenreVia.Extensions;
 
 namespace ZenreVia.Pages
 {
@@ -30,7 +29,7 @@ namespace ZenreVia.Pages
 
         async void SendUserLb_SelectedItemChanged(object sender, EventArgs e) {
             RadioGroup radioGroup = this.FindByName<RadioGroup>("SendRadioGroup");
-            await ViewModel.SendUserLbSelectedAsync(radioGroup.SelectedItem as RadioItem);
+            ViewModel.SelectSendUserCommand.Execute(radioGroup.SelectedItem as RadioItem);
         }
     }
 }

@@ -10,18 +10,14 @@ namespace ZenreVia.Pages {
 	using Xamarin.Essentials;
 	using PCLCrypto;
 	using Helpers;
-	using Media;
 	using Plugin.FilePicker;
 	using Plugin.FilePicker.Abstractions;
 	using Rg.Plugins.Popup.Extensions;
 	using ZenreVia.Converters;
 	using ZenreVia.Models;
-	using ZenreVia.Models.Teacher;
-	using ViewModels.Base;
 	using XamControls;
 	using ColumnDefinition = Xamarin.Forms.ColumnDefinition;
 	using Color = Xamarin.Forms.Color;
-	using XamarinEffects = XamEffects.Effects;
     
 	
 	public partial class TeachingCircleInformAddQuestionResultPage : global::Xamarin.Forms.ContentPage {

@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+using Xamarin.Forms;
 
 namespace ZenreVia.Pages {
 	public partial class TeachingCircleInformAddToPage : global::Xamarin.Forms.ContentPage

@@ -55,9 +55,9 @@ namespace ZenreVia.Pages
             if (!(e.Item is Models.view_Jiguang_User item))
                 return;
 
-            // Opens the tapped friend's page; this page doesn't reload when it returns unless
+            // Opens the friends page (it lists them all, not only the tapped one); this page doesn't reload when it returns unless
             // HasChanged is set.
-            var page = new TeachingCircleFriendPage(item);
+            var page = new TeachingCircleFriendPage();
             await Navigation.PushAsync(page);
         }
 

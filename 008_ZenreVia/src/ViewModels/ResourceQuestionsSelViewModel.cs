@@ -8,7 +8,6 @@ using ZenreVia.Models.Inform;
 using Xamarin.Forms;
 using XamControls;
 using XamControls.Helpers;
-using XamControls.Helpers.Elements;
 
 namespace ZenreVia.ViewModels
 {

@@ -13,7 +13,6 @@ using Plugin.Permissions.Abstractions;
 using System.Threading.Tasks;
 using ZenreVia.Pages;
 using System.Linq;
-using XamControls.Popup;
 using Plugin.Media.Abstractions;
 
 namespace ZenreVia.ViewModels

@@ -13,9 +13,7 @@ using ZenreVia.Helpers;
 using System.Net;
 using Acr.UserDialogs;
 using Rg.Plugins.Popup.Extensions;
-using XamControls.Effects;
 using static System.Net.WebRequestMethods;
-using ZenreVia.Pages.Setting;
 
 namespace ZenreVia.ViewModels
 {

@@ -12,7 +12,6 @@ using Rg.Plugins.Popup.Extensions;
 using Rg.Plugins.Popup.Pages;
 using System.Windows.Input;
 using ZenreVia.Models;
-using ZenreVia.Helpers.Data;
 using ZenreVia.Models.Inform;
 using Newtonsoft.Json;
 using ZenreVia.Helpers;
@@ -97,7 +96,7 @@ namespace ZenreVia.ViewModels
 				{
 					if (useId == 0)
 					{
-						await ContentPage.Navigation.PushAsync(new ZenreVia.Pages.TeachingCircleInformAddMemberPage(GroupInType.内部, "", Title, GroupId, "", MemberList));
+						await ContentPage.Navigation.PushAsync(new ZenreVia.Pages.TeachingCircleInformAddMemberPage(GroupInType.None, "", Title, GroupId, "", MemberList));
 					}
 					else
 					{

@@ -344,7 +344,7 @@ namespace ZenreVia.ViewModels {
                                         string retImg = await Utility.VideoConvertoAndGetThumbnailAsync(videoUrl, imgName);
                                         icon = "fileMovie.png";
                                         break;
-                                    case FileType.Twk:
+                                    case FileType.Torsavio:
                                         fileRUrl = fItem.FilePathName;
                                         break;
                                     case FileType.Url:

@@ -6,7 +6,6 @@ using ZenreVia.Helpers;
 using ZenreVia.Models;
 using ZenreVia.Models.Inform;
 using XamControls.Helpers;
-using static Android.Provider.Settings;
 
 namespace ZenreVia.ViewModels
 {

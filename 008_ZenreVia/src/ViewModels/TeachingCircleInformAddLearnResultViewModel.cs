@@ -5,7 +5,6 @@ using Acr.UserDialogs;
 using Rg.Plugins.Popup.Services;
 using ZenreVia.Models;
 using ZenreVia.Models.Inform;
-using ZenreVia.Views;
 using XamControls;
 using XamControls.Helpers;
 using System.Linq;
@@ -13,7 +12,6 @@ using System;
 using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 using ZenreVia.Services;
-using ZenreVia.Resources;
 
 namespace ZenreVia.ViewModels
 {

@@ -10,12 +10,8 @@ using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using ZenreVia.Models;
 using ZenreVia.Models.Inform;
-using ZenreVia.Views;
-using ZenreVia.Views.Inform;
 using System.Windows.Input;
-using ZenreVia.Views.TeachingCircle;
 using XamControls;
-using ZenreVia.Views.TeachQuality;
 
 namespace ZenreVia.ViewModels
 {

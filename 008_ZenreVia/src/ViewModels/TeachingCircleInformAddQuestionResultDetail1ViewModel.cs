@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ZenreVia.Helpers.Data;
 using ZenreVia.Models;
 using System.Windows.Input;
 using Xamarin.Forms;

@@ -7,7 +7,6 @@ using System.Windows.Input;
 using Acr.UserDialogs;
 using Xamarin.Forms;
 using XamControls.Helpers;
-using ZenreVia.Models.Cloud;
 using ZenreVia.Models.Inform;
 
 namespace ZenreVia.ViewModels

@@ -2,7 +2,6 @@ using ZenreVia.Models;
 using XamControls;
 using XamControls.Helpers;
 using ZenreVia.Pages;
-using AMap.Api;
 using Xamarin.Forms;
 using Xamarin.Essentials;
 using Newtonsoft.Json.Linq;
