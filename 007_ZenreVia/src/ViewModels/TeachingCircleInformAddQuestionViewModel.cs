@@ -14,6 +14,7 @@ using ZenreVia.Models.Inform;
 using ZenreVia.Pages;
 using Xamarin.Forms;
 using XamControls2.ApiHelpers;
+using Rg.Plugins.Popup.Extensions;
 
 namespace ZenreVia.ViewModels
 {
@@ -187,6 +188,17 @@ namespace ZenreVia.ViewModels
                         return;
                     }
                     IsSms = item.ID == 1;
+                });
+            }
+        }
+
+        public ICommand UserInfoCommand
+        {
+            get
+            {
+                return new Command<int>(async (userId) =>
+                {
+                    await Navigation.PushPopupAsync(new PopupUserInfoPage(userId));
                 });
             }
         }
