@@ -9,7 +9,7 @@ using ZenreVia.ViewModels;
 
 namespace ZenreVia
 {
-    public partial class App : Application
+    public partial class App
     {
         public static DataModel DataModel { get; set; }
     }

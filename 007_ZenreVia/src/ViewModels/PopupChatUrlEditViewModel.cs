@@ -29,7 +29,7 @@ namespace ZenreVia.ViewModels
                             Url = "http://" + Url;
                         }
 
-                        MessagingCenter.Send(App.Current as App, "EditUrl", Url);
+                        MessagingCenter.Send(Url, "EditUrl");
 
                         await PopupNavigation.Instance.PopAllAsync();
                     }

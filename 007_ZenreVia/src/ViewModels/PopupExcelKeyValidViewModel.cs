@@ -42,7 +42,7 @@ namespace ZenreVia.ViewModels
                 {
                     // Only confirmation sends a message; cancelling just closes all popups without
                     // notifying the "ExcelKeyValid" subscriber.
-                    MessagingCenter.Send(App.Current as App, "ExcelKeyValid", "Send");
+                    MessagingCenter.Send("Send", "ExcelKeyValid");
                     await PopupNavigation.Instance.PopAllAsync();
                 });
             }
