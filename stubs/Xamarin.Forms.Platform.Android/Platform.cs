@@ -1,7 +1,8 @@
 // Stand-in for what Xamarin.Forms' Android platform does for the pages it shows: the page on screen gets Appearing
 // and the one that leaves gets Disappearing (after MainPage, a push or pop, a modal, a tab or a detail changes; a
-// master-detail page's master is in its drawer, on screen with it whether the drawer is open or not), and
-// DisplayAlert is answered. Nothing is drawn: an alert is written to standard output and answered with NextAlertAnswer,
+// master-detail page's master is in its drawer, on screen with it whether the drawer is open or not), a page whose
+// type the head registered a renderer for ([ExportRenderer]) gets it as it first comes on screen, and DisplayAlert
+// is answered. Nothing is drawn: an alert is written to standard output and answered with NextAlertAnswer,
 // which a caller (a test, the host) sets beforehand, else with its cancel button.
 using System;
 using System.Collections.Generic;
@@ -13,6 +14,7 @@ namespace Xamarin.Forms.Platform.Android
 	public static class Platform
 	{
 		static List<Page> shown = new List<Page> ();
+		static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached ("Renderer", typeof (object), typeof (Platform), null);
 		static Application showing;
 
 		public static bool? NextAlertAnswer { get; set; }
@@ -55,6 +57,12 @@ namespace Xamarin.Forms.Platform.Android
 				foreach (var come in now.Except (shown)) {
 					// a page on screen has its renderer: its DisplayAlert calls, held until then, go out
 					come.IsPlatformEnabled = true;
+					if (come.GetValue (RendererProperty) == null && Registrar.Registered.GetHandlerType (come.GetType ()) is Type type &&
+						typeof (VisualElementRenderer<Page>).IsAssignableFrom (type)) {
+						var renderer = (VisualElementRenderer<Page>) Activator.CreateInstance (type, Forms.Context);
+						come.SetValue (RendererProperty, renderer);
+						renderer.SetElement (come);
+					}
 					((IPageController) come).SendAppearing ();
 				}
 				shown = now;

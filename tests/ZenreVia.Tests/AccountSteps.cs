@@ -1,0 +1,140 @@
+// Steps of the tests of J2-J6 and J13-J15 (account, settings, about, orders, web pages, visit history): the menu as
+// the user taps it, signing in on the app's own sign-in page, a user of the server's own, the SMS code the server
+// "sent", and what the stand-ins write to the screen.
+using System;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Text;
+using System.Text.Json.Nodes;
+using System.Threading;
+using Xamarin.Forms;
+using Xunit;
+using ZenreVia.Helpers;
+using ZenreVia.Models;
+using ZenreVia.Pages;
+using ZenreVia.ViewModels;
+
+namespace ZenreVia.Tests
+{
+    static class AccountSteps
+    {
+        // Taps the menu entry of that title (once the menu is filled) and gives back the first page of the detail it shows,
+        // popped back to.
+        public static Page OpenMenu(AppFixture app, string title)
+        {
+            var list = app.Run(() => ((RootPage)Application.Current.MainPage).Master.FindByName<XamControls.SimpleListView>("SimpleListView"));
+            app.WaitFor(() => list.SelectedItem != null);
+            var page = app.Run(async () =>
+            {
+                var root = (RootPage)Application.Current.MainPage;
+                var view = list.Children.First(v => (v.BindingContext as HomeMenuItem)?.Title == title);
+                ((TapGestureRecognizer)view.GestureRecognizers[0]).Command.Execute(null);
+                await root.Detail.Navigation.PopToRootAsync(false);
+                return ((NavigationPage)root.Detail).RootPage;
+            });
+            app.WaitFor(() => app.CurrentPage == page);
+            return page;
+        }
+
+        // "我", then its sign-in (登录 / 注销): the sign-in page, once it has appeared (and so signed out).
+        public static LoginOwnerPasswordPage OpenSignIn(AppFixture app)
+        {
+            var option = OpenMenu(app, "我");
+            var appeared = new ManualResetEventSlim();
+            var login = app.Run(() =>
+            {
+                ((OptionViewModel)option.BindingContext).LoginCommand.Execute(null);
+                var page = (LoginOwnerPasswordPage)app.CurrentPage;
+                page.Appearing += (s, e) => appeared.Set();
+                return page;
+            });
+            Assert.True(appeared.Wait(TimeSpan.FromSeconds(10)));
+            return login;
+        }
+
+        // Signs in by user name and password; the app starts again from a new RootPage.
+        public static void SignInAs(AppFixture app, string userName, string password)
+        {
+            var login = OpenSignIn(app);
+            var old = app.MainPage;
+            app.Run(() =>
+            {
+                var vm = (LoginOwnerPasswordViewModel)login.BindingContext;
+                vm.UserName = userName;
+                vm.Password = password;
+                vm.LoginCommand.Execute(null);
+            });
+            app.WaitFor(() => app.MainPage != old && Settings.UserId > 0);
+        }
+
+        // A new pupil on the server (password pw123), with that phone number; gives back the user's row.
+        public static JsonObject NewUser(AppFixture app, string phone = "")
+        {
+            lock (app.Store)
+            {
+                var name = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                var user = new JsonObject
+                {
+                    ["UserName"] = name, ["Password"] = "pw123", ["Name"] = "新同学", ["PhoneNumber"] = phone, ["Lb"] = "学生", ["RoleNames"] = "Student",
+                    ["Email"] = "", ["SchoolKey"] = "", ["IdentityCard"] = "", ["Sex"] = "", ["StudentCode"] = "", ["StudentNo"] = "", ["GradeId"] = 0,
+                    ["ClassId"] = 0, ["AuditResult"] = 0, ["IsAllow"] = false
+                };
+                app.Store.Add("Users", "UserId", user);
+                return user;
+            }
+        }
+
+        public static string Field(AppFixture app, JsonObject row, string key)
+        {
+            lock (app.Store)
+                return row[key]?.ToString();
+        }
+
+        // The last SMS code the server sent to phone, as the user reads it (the server's test route); waits for one
+        // other than the code before.
+        public static string SmsCode(AppFixture app, string phone, string before = null)
+        {
+            string code = null;
+            app.WaitFor(() => (code = new HttpClient().GetStringAsync($"{app.Url}/test/SmsCode?phoneNumber={phone}").Result.Trim('"')) != "null" && code != before);
+            return code;
+        }
+    }
+
+    // What the stand-ins write to the screen (standard output: alerts, toasts, the browser) while it lives.
+    sealed class ScreenLog : TextWriter
+    {
+        readonly TextWriter old = Console.Out;
+        readonly StringBuilder seen = new StringBuilder();
+
+        public ScreenLog() => Console.SetOut(this);
+
+        public override Encoding Encoding => old.Encoding;
+
+        public override void Write(char value)
+        {
+            lock (seen)
+                seen.Append(value);
+            old.Write(value);
+        }
+
+        public override void Write(string value)
+        {
+            lock (seen)
+                seen.Append(value);
+            old.Write(value);
+        }
+
+        public bool Shows(string text)
+        {
+            lock (seen)
+                return seen.ToString().Contains(text);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            Console.SetOut(old);
+            base.Dispose(disposing);
+        }
+    }
+}

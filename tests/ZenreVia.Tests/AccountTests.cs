@@ -1,0 +1,159 @@
+// J2 sign in, J3 register, J4 profile, password and phone binding, J5 settings and sign out: through the "我" page.
+using System.Linq;
+using Server;
+using Xamarin.Forms;
+using Xunit;
+using ZenreVia.Helpers;
+using ZenreVia.Models;
+using ZenreVia.Pages;
+using ZenreVia.ViewModels;
+
+namespace ZenreVia.Tests
+{
+    [Collection("App")]
+    public class AccountTests
+    {
+        readonly AppFixture app;
+
+        public AccountTests(AppFixture app)
+        {
+            this.app = app;
+        }
+
+        [Fact]
+        public void SignedInTheMePageShowsTheUser()
+        {
+            AccountSteps.SignInAs(app, "student1", "study123");
+            var me = AccountSteps.OpenMenu(app, "我");
+            app.WaitFor(() => app.Describe(me).Contains("李明"));
+            Assert.Contains("注销", app.Describe(me));
+        }
+
+        [Fact]
+        public void ANewUserRegistersByPhone()
+        {
+            const string phone = "13900000011";
+            var login = AccountSteps.OpenSignIn(app);
+            app.Run(() => ((LoginOwnerPasswordViewModel)login.BindingContext).RegisterCommand.Execute(null));
+            app.WaitFor(() => app.CurrentPage is MyRegisterPage);
+            var page = app.CurrentPage;
+            var vm = (MyRegisterViewModel)page.BindingContext;
+            app.Run(() =>
+            {
+                vm.PhoneNumber = phone;
+                vm.GetCodeCommand.Execute(null);
+            });
+            var code = AccountSteps.SmsCode(app, phone);
+            app.Run(() =>
+            {
+                vm.PhoneCode = code;
+                vm.NextCommand.Execute(null);
+            });
+            app.WaitFor(() => vm.CurrentPage == 1);
+            app.Run(() =>
+            {
+                vm.UserXm = "钱多";
+                vm.Password = "new123";
+                var role = page.FindByName<XamControls.RadioGroup>("UserLbRadioGroup").Children.First(c => ((RadioItem)c.BindingContext).Name == "学生");
+                ((TapGestureRecognizer)role.GestureRecognizers[0]).Command.Execute(null);
+                vm.CompleteCommand.Execute(null);
+            });
+            app.WaitFor(() => (app.CurrentPage.BindingContext as MyProfileViewModel)?.UserAllInfo?.Name == "钱多");
+            lock (app.Store)
+                Assert.Equal("钱多", app.Store.Find("Users", "PhoneNumber", phone)?.S("Name"));
+            Assert.Equal(phone, Settings.UserName);
+        }
+
+        [Fact]
+        public void TheProfileAndPasswordAreSaved()
+        {
+            var user = AccountSteps.NewUser(app, "13900000021");
+            AccountSteps.SignInAs(app, AccountSteps.Field(app, user, "UserName"), "pw123");
+            var me = AccountSteps.OpenMenu(app, "我");
+            var vm = OpenProfile(me);
+            app.Run(() =>
+            {
+                vm.UserAllInfo.Email = "new@school.example";
+                vm.UserAllInfo.StudentNo = "27";
+                vm.SaveCommand.Execute(null);
+            });
+            app.WaitFor(() => app.CurrentPage == me);
+            Assert.Equal("new@school.example", AccountSteps.Field(app, user, "Email"));
+            Assert.Equal("27", AccountSteps.Field(app, user, "StudentNo"));
+
+            vm = OpenProfile(me);
+            app.Run(() => vm.ChangePassCommand.Execute(null));
+            app.WaitFor(() => app.CurrentPage is ChangePasswordPage);
+            var password = (ChangePasswordViewModel)app.CurrentPage.BindingContext;
+            app.Run(() =>
+            {
+                password.Password = password.Password1 = "pw456";
+                password.ChangePassCommand.Execute(null);
+            });
+            app.WaitFor(() => app.CurrentPage is MyProfilePage);
+            Assert.Equal("pw456", AccountSteps.Field(app, user, "Password"));
+        }
+
+        [Fact]
+        public void APhoneNumberIsBoundAndUnbound()
+        {
+            const string phone = "13900000031";
+            var user = AccountSteps.NewUser(app);
+            AccountSteps.SignInAs(app, AccountSteps.Field(app, user, "UserName"), "pw123");
+            var me = AccountSteps.OpenMenu(app, "我");
+
+            var profile = OpenProfile(me);
+            app.WaitFor(() => profile.BindPhoneTitle == "绑定手机号");
+            app.Run(() => profile.PhoneNumberCommand.Execute(null));
+            app.WaitFor(() => app.CurrentPage is MyPhoneNumberPage);
+            var bind = (MyPhoneNumberViewModel)app.CurrentPage.BindingContext;
+            app.Run(() =>
+            {
+                bind.PhoneNumber = phone;
+                bind.GetCodeCommand.Execute(null);
+            });
+            var code = AccountSteps.SmsCode(app, phone);
+            app.Run(() =>
+            {
+                bind.PhoneCode = code;
+                bind.BindPhoneCommand.Execute(null);
+            });
+            app.WaitFor(() => app.CurrentPage is MyProfilePage && profile.BindPhoneTitle == "解除绑定");
+            Assert.Equal(phone, AccountSteps.Field(app, user, "PhoneNumber"));
+
+            app.Run(() => profile.PhoneNumberCommand.Execute(null));
+            app.WaitFor(() => app.CurrentPage is MyPhoneNumberUnBindPage);
+            var unbind = (MyPhoneNumberUnBindViewModel)app.CurrentPage.BindingContext;
+            Assert.Equal(phone, unbind.PhoneNumber);
+            app.Run(() => unbind.GetCodeCommand.Execute(null));
+            code = AccountSteps.SmsCode(app, phone, code);
+            app.Run(() =>
+            {
+                unbind.PhoneCode = code;
+                unbind.UnBindPhoneCommand.Execute(null);
+            });
+            app.WaitFor(() => app.CurrentPage is MyProfilePage && profile.BindPhoneTitle == "绑定手机号");
+            Assert.Equal("", AccountSteps.Field(app, user, "PhoneNumber"));
+        }
+
+        [Fact]
+        public void SigningOutLeavesTheMePageSignedOut()
+        {
+            AccountSteps.SignInAs(app, "student1", "study123");
+            var login = AccountSteps.OpenSignIn(app);
+            Assert.Equal("", Settings.AccessToken);
+            app.Run(() => login.Navigation.PopAsync());
+            var me = app.Run(() => ((NavigationPage)((RootPage)Application.Current.MainPage).Detail).RootPage);
+            app.WaitFor(() => app.CurrentPage == me);
+            app.WaitFor(() => app.Describe(me).Contains("登录") && !app.Describe(me).Contains("李明"));
+        }
+
+        // 编辑个人信息 on the "我" page: the profile, once it has read the user.
+        MyProfileViewModel OpenProfile(Page me)
+        {
+            app.Run(() => ((OptionViewModel)me.BindingContext).ProfileCommand.Execute(null));
+            app.WaitFor(() => (app.CurrentPage.BindingContext as MyProfileViewModel)?.UserAllInfo != null);
+            return (MyProfileViewModel)app.Run(() => app.CurrentPage.BindingContext);
+        }
+    }
+}
