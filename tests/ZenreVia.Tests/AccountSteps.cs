@@ -20,8 +20,8 @@ namespace ZenreVia.Tests
     static class AccountSteps
     {
         // Taps the menu entry of that title (once the menu is filled) and gives back the first page of the detail it shows,
-        // popped back to.
-        public static Page OpenMenu(AppFixture app, string title)
+        // popped back to (or, not popped, the page on top).
+        public static Page OpenMenu(AppFixture app, string title, bool pop = true)
         {
             var list = app.Run(() => ((RootPage)Application.Current.MainPage).Master.FindByName<XamControls.SimpleListView>("SimpleListView"));
             app.WaitFor(() => list.SelectedItem != null);
@@ -30,10 +30,11 @@ namespace ZenreVia.Tests
                 var root = (RootPage)Application.Current.MainPage;
                 var view = list.Children.First(v => (v.BindingContext as HomeMenuItem)?.Title == title);
                 ((TapGestureRecognizer)view.GestureRecognizers[0]).Command.Execute(null);
-                await root.Detail.Navigation.PopToRootAsync(false);
-                return ((NavigationPage)root.Detail).RootPage;
+                if (pop)
+                    await root.Detail.Navigation.PopToRootAsync(false);
+                return ((NavigationPage)root.Detail).CurrentPage;
             });
-            app.WaitFor(() => app.CurrentPage == page);
+            app.WaitFor(() => app.CurrentPage == page || page is TabbedPage tabs && app.CurrentPage == tabs.CurrentPage);
             return page;
         }
 
@@ -50,6 +51,10 @@ namespace ZenreVia.Tests
                 return page;
             });
             Assert.True(appeared.Wait(TimeSpan.FromSeconds(10)));
+            // the user takes a while to type: by then the sign-out has dropped the cache tables, which a sign-in makes again
+            while (app.Run(() => App.DataModel.Db.TabbleIsExist("view_Chat_UserInGroup_User")))
+                Thread.Sleep(50);
+            Thread.Sleep(300);
             return login;
         }
 

@@ -330,10 +330,10 @@ namespace ZenreVia.ViewModels
                    Device.BeginInvokeOnMainThread(async () =>
                    {
 
-                       Navigation.RemovePage(ContentPage);
-
                        await Navigation.PushAsync(new Pages.WebPage(new Uri(new Uri(App.DataModel.AuthHelper.RedirectUrl), "Account/Login/?isApp=true&isQQ=true"),
                         "登录"));
+
+                       Navigation.RemovePage(ContentPage);
                    });
                }));
             }

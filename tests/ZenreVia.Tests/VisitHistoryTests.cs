@@ -1,0 +1,39 @@
+// J15 visit history: the learn resources and resources the user viewed, on the "我" page's 看过的课程 and 看过的微课.
+using System.Text.Json.Nodes;
+using Server;
+using Xunit;
+using ZenreVia.Pages;
+using ZenreVia.ViewModels;
+
+namespace ZenreVia.Tests
+{
+    [Collection("App")]
+    public class VisitHistoryTests
+    {
+        readonly AppFixture app;
+
+        public VisitHistoryTests(AppFixture app)
+        {
+            this.app = app;
+        }
+
+        [Fact]
+        public void TheHistoryListsWhatTheUserViewed()
+        {
+            var user = AccountSteps.NewUser(app, "13900000051");
+            lock (app.Store)
+            {
+                app.Store.Table("Visits").Add(new JsonObject { ["UserId"] = user.I("UserId"), ["Kind"] = "Learn", ["ItemId"] = 1, ["VisitDate"] = Store.Now });
+                app.Store.Table("Visits").Add(new JsonObject { ["UserId"] = user.I("UserId"), ["Kind"] = "Resource", ["ItemId"] = 4, ["VisitDate"] = Store.Now });
+            }
+            AccountSteps.SignInAs(app, AccountSteps.Field(app, user, "UserName"), "pw123");
+            var me = AccountSteps.OpenMenu(app, "我");
+            app.Run(() => ((OptionViewModel)me.BindingContext).VisitLearnCommand.Execute(null));
+            app.WaitFor(() => app.CurrentPage is MyVisitLearnPage learns && app.Describe(learns).Contains("第一单元 学习单"));
+
+            me = AccountSteps.OpenMenu(app, "我");
+            app.Run(() => ((OptionViewModel)me.BindingContext).VisitWkCommand.Execute(null));
+            app.WaitFor(() => app.CurrentPage is MyVisitResourcePage resources && app.Describe(resources).Contains("认识秒"));
+        }
+    }
+}
