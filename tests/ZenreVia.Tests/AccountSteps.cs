@@ -52,7 +52,7 @@ namespace ZenreVia.Tests
             });
             Assert.True(appeared.Wait(TimeSpan.FromSeconds(10)));
             // the user takes a while to type: by then the sign-out has dropped the cache tables, which a sign-in makes again
-            while (app.Run(() => App.DataModel.Db.TabbleIsExist("view_Chat_UserInGroup_User")))
+            for (var end = DateTime.UtcNow.AddSeconds(10); DateTime.UtcNow < end && app.Run(() => App.DataModel.Db.TabbleIsExist("view_Chat_UserInGroup_User"));)
                 Thread.Sleep(50);
             Thread.Sleep(300);
             return login;

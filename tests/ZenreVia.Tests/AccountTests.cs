@@ -142,6 +142,9 @@ namespace ZenreVia.Tests
             AccountSteps.SignInAs(app, "student1", "study123");
             var login = AccountSteps.OpenSignIn(app);
             Assert.Equal("", Settings.AccessToken);
+            // the signed-out user's cache goes with the tables that hold it
+            var tables = new[] { "Course_Book_Ext", "Course_BookWk_Ext", "CourseBookUserExt", "View_Chat_UserInGroup", "View_Circle_Inform_UserInGroup", "View_Circle_InformInUser", "view_Chat_UserInGroup_User" };
+            Assert.DoesNotContain(tables, table => app.Run(() => App.DataModel.Db.TabbleIsExist(table)));
             app.Run(() => login.Navigation.PopAsync());
             var me = app.Run(() => ((NavigationPage)((RootPage)Application.Current.MainPage).Detail).RootPage);
             app.WaitFor(() => app.CurrentPage == me);
