@@ -73,12 +73,12 @@ namespace ZenreVia.Tests
             app.WaitFor(() => app.MainPage != old && Settings.UserId > 0);
         }
 
-        // A new pupil on the server (password pw123), with that phone number; gives back the user's row.
-        public static JsonObject NewUser(AppFixture app, string phone = "")
+        // A new pupil on the server (password pw123), with that phone number (and user name); gives back the user's row.
+        public static JsonObject NewUser(AppFixture app, string phone = "", string name = null)
         {
             lock (app.Store)
             {
-                var name = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                name ??= "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
                 var user = new JsonObject
                 {
                     ["UserName"] = name, ["Password"] = "pw123", ["Name"] = "新同学", ["PhoneNumber"] = phone, ["Lb"] = "学生", ["RoleNames"] = "Student",
@@ -96,12 +96,14 @@ namespace ZenreVia.Tests
                 return row[key]?.ToString();
         }
 
-        // The last SMS code the server sent to phone, as the user reads it (the server's test route); waits for one
-        // other than the code before.
-        public static string SmsCode(AppFixture app, string phone, string before = null)
+        // The code of the SMS that send (run on the app's loop) has the server send to phone, as the user reads it (the
+        // server's test route).
+        public static string SmsCode(AppFixture app, string phone, Action send)
         {
-            string code = null;
-            app.WaitFor(() => (code = new HttpClient().GetStringAsync($"{app.Url}/test/SmsCode?phoneNumber={phone}").Result.Trim('"')) != "null" && code != before);
+            string Last() => new HttpClient().GetStringAsync($"{app.Url}/test/SmsCode?phoneNumber={phone}").Result.Trim('"');
+            string before = Last(), code = null;
+            app.Run(send);
+            app.WaitFor(() => (code = Last()) != "null" && code != before);
             return code;
         }
     }

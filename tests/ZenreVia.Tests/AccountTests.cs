@@ -1,6 +1,8 @@
 // J2 sign in, J3 register, J4 profile, password and phone binding, J5 settings and sign out: through the "我" page.
+using System.IO;
 using System.Linq;
 using Server;
+using SkiaSharp;
 using Xamarin.Forms;
 using Xunit;
 using ZenreVia.Helpers;
@@ -38,12 +40,11 @@ namespace ZenreVia.Tests
             app.WaitFor(() => app.CurrentPage is MyRegisterPage);
             var page = app.CurrentPage;
             var vm = (MyRegisterViewModel)page.BindingContext;
-            app.Run(() =>
+            var code = AccountSteps.SmsCode(app, phone, () =>
             {
                 vm.PhoneNumber = phone;
                 vm.GetCodeCommand.Execute(null);
             });
-            var code = AccountSteps.SmsCode(app, phone);
             app.Run(() =>
             {
                 vm.PhoneCode = code;
@@ -71,15 +72,26 @@ namespace ZenreVia.Tests
             AccountSteps.SignInAs(app, AccountSteps.Field(app, user, "UserName"), "pw123");
             var me = AccountSteps.OpenMenu(app, "我");
             var vm = OpenProfile(me);
+            app.Run(() => vm.ShowSelectSchoolAsync());
+            foreach (var place in new[] { "江宁市", "西城区", "西城中学" })
+            {
+                app.WaitFor(() => vm.SchoolItems.Any(s => s.CodeName == place));
+                app.Run(() => vm.SelectSchoolAsync(vm.SchoolItems.First(s => s.CodeName == place)));
+            }
+            app.Run(() => vm.ShowSelectGradeAsync());
+            foreach (var grade in new[] { "初中", "八年级" })
+            {
+                app.WaitFor(() => vm.GradeItems.Any(g => g.Title == grade));
+                app.Run(() => vm.SelectGradeAsync(vm.GradeItems.First(g => g.Title == grade)));
+            }
             app.Run(() =>
             {
+                vm.ContentPage.FindByName<Picker>("ClassIdPicker").SelectedIndex = 2;
                 vm.UserAllInfo.Email = "new@school.example";
-                vm.UserAllInfo.StudentNo = "27";
                 vm.SaveCommand.Execute(null);
             });
             app.WaitFor(() => app.CurrentPage == me);
-            Assert.Equal("new@school.example", AccountSteps.Field(app, user, "Email"));
-            Assert.Equal("27", AccountSteps.Field(app, user, "StudentNo"));
+            Assert.Equal(new[] { "S03", "8", "3", "new@school.example" }, new[] { "SchoolKey", "GradeId", "ClassId", "Email" }.Select(key => AccountSteps.Field(app, user, key)));
 
             vm = OpenProfile(me);
             app.Run(() => vm.ChangePassCommand.Execute(null));
@@ -95,6 +107,26 @@ namespace ZenreVia.Tests
         }
 
         [Fact]
+        public void AnAvatarIsPickedAndUploadedResized()
+        {
+            var user = AccountSteps.NewUser(app);
+            AccountSteps.SignInAs(app, AccountSteps.Field(app, user, "UserName"), "pw123");
+            var vm = OpenProfile(AccountSteps.OpenMenu(app, "我"));
+            var photo = Path.Combine(app.Home, "photo.png");
+            using (var bitmap = new SKBitmap(400, 300))
+            using (var file = File.Create(photo))
+                bitmap.Encode(file, SKEncodedImageFormat.Png, 100);
+            Plugin.Media.CrossMedia.NextFile = photo;
+            app.Run(() => vm.AvatarCommand.Execute(null));
+            app.WaitFor(() => vm.AvatarImage.Source is StreamImageSource);
+            byte[] avatar;
+            lock (app.Store)
+                avatar = app.Store.Binaries[$"UserProfile/{user.I("UserId")}/Avatar"];
+            using var stored = SKBitmap.Decode(avatar);
+            Assert.Equal((200, 150), (stored.Width, stored.Height));
+        }
+
+        [Fact]
         public void APhoneNumberIsBoundAndUnbound()
         {
             const string phone = "13900000031";
@@ -107,12 +139,11 @@ namespace ZenreVia.Tests
             app.Run(() => profile.PhoneNumberCommand.Execute(null));
             app.WaitFor(() => app.CurrentPage is MyPhoneNumberPage);
             var bind = (MyPhoneNumberViewModel)app.CurrentPage.BindingContext;
-            app.Run(() =>
+            var code = AccountSteps.SmsCode(app, phone, () =>
             {
                 bind.PhoneNumber = phone;
                 bind.GetCodeCommand.Execute(null);
             });
-            var code = AccountSteps.SmsCode(app, phone);
             app.Run(() =>
             {
                 bind.PhoneCode = code;
@@ -125,8 +156,7 @@ namespace ZenreVia.Tests
             app.WaitFor(() => app.CurrentPage is MyPhoneNumberUnBindPage);
             var unbind = (MyPhoneNumberUnBindViewModel)app.CurrentPage.BindingContext;
             Assert.Equal(phone, unbind.PhoneNumber);
-            app.Run(() => unbind.GetCodeCommand.Execute(null));
-            code = AccountSteps.SmsCode(app, phone, code);
+            code = AccountSteps.SmsCode(app, phone, () => unbind.GetCodeCommand.Execute(null));
             app.Run(() =>
             {
                 unbind.PhoneCode = code;
