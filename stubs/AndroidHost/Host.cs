@@ -97,6 +97,10 @@ namespace AndroidHost
                     return new[] { tabbed.CurrentPage };
                 case CarouselPage carousel:
                     return new[] { carousel.CurrentPage };
+                case ListView list when list.IsGroupingEnabled:
+                    // a grouped list shows each group's header and then its rows
+                    var groups = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+                    return Enumerable.Range(0, groups.Count).Select(groups.GetGroup).SelectMany(g => g.Cast<Element>().Prepend(g.HeaderContent));
                 case ListView list:
                     return list.TemplatedItems.Cast<Element>();
                 default:

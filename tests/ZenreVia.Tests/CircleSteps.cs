@@ -1,0 +1,107 @@
+// J18-J24: the steps a user takes in the teaching circle (sign in, the circle's pages, taps, a push from JPush), shared
+// by the teaching circle's test files.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Xamarin.Forms;
+using ZenreVia.Pages;
+
+namespace ZenreVia.Tests
+{
+    static class CircleSteps
+    {
+        // Signs in through the sign-in page that the group list's 登录 button opens (unless that user is signed in already)
+        // and shows the teaching circle of the new RootPage.
+        public static TeachingCircleTabbedPage SignIn(AppFixture app, string user, string password)
+        {
+            if (app.Run(() => Helpers.Settings.UserName) != user || Helpers.Settings.UserId <= 0)
+            {
+                var groups = (TeachingCircleChatGroupPage)app.Run(() => ShowCircle(app).Children[0]);
+                app.Run(() => groups.FindByName<Button>("BtnLogin").SendClicked());
+                app.WaitFor(() => app.CurrentPage is LoginOwnerPasswordPage);
+                var login = (LoginOwnerPasswordPage)app.CurrentPage;
+                var root = app.MainPage;
+                app.Run(() =>
+                {
+                    login.FindByName<Entry>("TxtUserName").Text = user;
+                    login.FindByName<Entry>("TxtPassword").Text = password;
+                    login.FindByName<Button>("BtnLogin").SendClicked();
+                });
+                app.WaitFor(() => app.MainPage != root && Helpers.Settings.UserName == user);
+            }
+            return app.Run(() => ShowCircle(app));
+        }
+
+        // Picks 教学圈 in the menu and goes back to its first tab, the groups.
+        public static TeachingCircleTabbedPage ShowCircle(AppFixture app)
+        {
+            var root = (RootPage)Application.Current.MainPage;
+            var menu = Views(root.Master).OfType<Label>().First(l => l.Text == "教学圈");
+            Tap(menu.Parent as View);
+            var navigation = (NavigationPage)root.Detail;
+            navigation.PopToRootAsync(false);
+            var circle = (TeachingCircleTabbedPage)navigation.RootPage;
+            circle.CurrentPage = circle.Children[0];
+            return circle;
+        }
+
+        // The views under element, the rows of its lists too.
+        public static IEnumerable<Element> Views(Element element)
+        {
+            var children = element is ListView list ? Cells(list) : ((IElementController)element).LogicalChildren.AsEnumerable();
+            return children.SelectMany(c => new[] { (Element)c }.Concat(Views(c)));
+        }
+
+        // The rows of a list (of a grouped list, each group's header and rows).
+        public static IEnumerable<Cell> Cells(ListView list)
+        {
+            var items = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+            return !list.IsGroupingEnabled ? items : Enumerable.Range(0, items.Count).Select(items.GetGroup).SelectMany(g => g.Prepend(g.HeaderContent));
+        }
+
+        // The row of a list whose item matches.
+        public static Cell Row<T>(ListView list, Func<T, bool> match) => Cells(list).FirstOrDefault(c => c.BindingContext is T item && match(item));
+
+        // A tap on the view (its tap gestures), else on the view above it that has them.
+        public static void Tap(View view)
+        {
+            while (view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() == null)
+                view = (View)view.Parent;
+            foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+                tap.SendTapped(view);
+        }
+
+        // A press on the button or the tappable text that reads text.
+        public static void Press(Element root, string text)
+        {
+            var view = Views(root).OfType<View>().First(v => (v as Label)?.Text == text || (v as Button)?.Text == text);
+            if (view is Button button)
+                button.SendClicked();
+            else
+                Tap(view);
+        }
+
+        public static void Toolbar(Page page, string text) => ((IMenuItemController)page.ToolbarItems.First(t => t.Text == text)).Activate();
+
+        // Alerts the app shows from now on, as "title: message".
+        public static List<string> Alerts()
+        {
+            var alerts = new List<string>();
+            MessagingCenter.Subscribe<Page, Xamarin.Forms.Internals.AlertArguments>(alerts, Page.AlertSignalName, (page, alert) =>
+            {
+                lock (alerts)
+                    alerts.Add($"{alert.Title}: {alert.Message}");
+            });
+            return alerts;
+        }
+
+        // A push that JPush delivers to the device: its broadcast with the push's extras, as the SDK sends it.
+        public static void Push(string action, string extras)
+        {
+            var intent = new Intent("cn.jpush.android.intent." + action);
+            intent.PutExtra("cn.jpush.android.EXTRA", extras);
+            Android.App.Application.Context.SendBroadcast(intent);
+        }
+    }
+}
