@@ -26,16 +26,16 @@ namespace Server
         }
 
         /// <summary>The users an inform goes to: its Members, else by target (ToGroupType 1 city, 2 county, 3 school: users of that
-        /// kind there; 4 a teacher's classes, 5 a chat group: the members).</summary>
+        /// kind there; 4 a teacher's classes, 5 a chat group, or 0 with a ChatGroupId as a group's compose page sends: the members).</summary>
         static List<long> Recipients(Store db, JsonObject to)
         {
             var members = (to?["Members"] as JsonArray ?? new JsonArray()).Select(m => m.I("UserId")).Where(id => id > 0).ToList();
             if (members.Count > 0) return members;
             var key = to?.S("GroupKey") ?? "";
             var kind = to?.I("ToGroupType") ?? 0;
-            if (kind == 4 || kind == 5)
+            if (kind == 4 || kind == 5 || kind == 0 && to.I("ChatGroupId") > 0)
             {
-                var groups = db.Rows("ChatGroups").Where(g => kind == 5 ? g.I("GroupId") == to.I("ChatGroupId") : g.I("Lb") == 4 && g.S("OwnKey") == key).Select(g => g.I("GroupId")).ToList();
+                var groups = db.Rows("ChatGroups").Where(g => kind != 4 ? g.I("GroupId") == to.I("ChatGroupId") : g.I("Lb") == 4 && g.S("OwnKey") == key).Select(g => g.I("GroupId")).ToList();
                 return db.Rows("GroupMembers").Where(m => groups.Contains(m.I("GroupId")) && m.B("IsAgreed")).Select(m => m.I("UserId")).Distinct().ToList();
             }
             return db.Rows("Users").Select(u => db.UserView(u)).Where(u => (kind == 1 ? u.S("CityKey") : kind == 2 ? u.S("CountyKey") : kind == 3 ? u.S("SchoolKey") : null) == key &&

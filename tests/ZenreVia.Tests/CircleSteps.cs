@@ -22,6 +22,10 @@ namespace ZenreVia.Tests
                 app.WaitFor(() => app.CurrentPage is LoginOwnerPasswordPage);
                 var login = (LoginOwnerPasswordPage)app.CurrentPage;
                 var root = app.MainPage;
+                // the user types for a while: by then the sign-out that the page does has dropped the cache's tables, which
+                // the sign-in makes again
+                app.WaitFor(() => !System.Threading.Tasks.Task.Run(() => App.DataModel.Db.TabbleIsExist("View_Circle_InformInUser")).Result);
+                System.Threading.Thread.Sleep(300);
                 app.Run(() =>
                 {
                     login.FindByName<Entry>("TxtUserName").Text = user;

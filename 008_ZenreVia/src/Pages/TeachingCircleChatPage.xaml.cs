@@ -114,10 +114,10 @@ namespace ZenreVia.Pages
 
                 ViewModel.ChatTo = chatTo;
 
-                // Key for incoming messages and progress of this chat: a name from Utility for a
-                // group, the plain Id for a person.
+                // Key for incoming messages and progress of this chat, the message's TargetID: the
+                // messaging name from Utility for a person, the plain Id for a group.
                 var romePushId = string.Empty;
-                if (chatTo.ConversationType == ChatType.Group)
+                if (chatTo.ConversationType == ChatType.Single)
                 {
                     romePushId = Utility.GetJiguangUserName((int)chatTo.Id);
 

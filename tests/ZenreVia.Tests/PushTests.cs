@@ -1,0 +1,68 @@
+// J24 push and IM events: JPush's broadcasts to the Droid head's Receiver and the IM SDK's events to
+// LorbeNiaEventReceiver, handed on through MessagingCenter to the pages.
+using System;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Server;
+using Xamarin.Forms;
+using Xunit;
+using ZenreVia.Models;
+using ZenreVia.Pages;
+using static ZenreVia.Tests.CircleSteps;
+
+namespace ZenreVia.Tests
+{
+    [Collection("App")]
+    public class PushTests
+    {
+        readonly AppFixture app;
+
+        public PushTests(AppFixture app)
+        {
+            this.app = app;
+        }
+
+        [Fact]
+        public void AnInformPushedWhileItsGroupsInformsAreOpenComesOnTop()
+        {
+            var circle = SignIn(app, "student1", "study123");
+            app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
+            Push("NOTIFICATION_OPENED", "{\"GroupId\":1,\"InformId\":1,\"InformLb\":1}");
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains("第一单元小测"));
+            var informs = app.CurrentPage;
+            var text = "今天下午放学后大扫除 " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            long id;
+            lock (app.Store)
+            {
+                id = app.Store.Add("Informs", "InformId", new JsonObject
+                {
+                    ["SendUserId"] = 1, ["GroupId"] = 1, ["InformLb"] = 1, ["OtherId"] = 0, ["ActionJson"] = "", ["InformToJson"] = "{\"ToGroupType\":5,\"ChatGroupId\":1}",
+                    ["InformContentJson"] = new JsonObject { ["ContentText"] = text }.ToJsonString(), ["CreateDate"] = DateTime.UtcNow.ToString("o")
+                });
+                app.Store.Add("InformTos", "InformToId", new JsonObject { ["InformId"] = id, ["UserId"] = 2, ["IsRead"] = false, ["IsReply"] = false, ["ReplyResult"] = 0 });
+            }
+            var unread = app.Run(() => App.DataModel.UnReadInformCount);
+            Push("NOTIFICATION_RECEIVED", $"{{\"GroupId\":1,\"InformId\":{id},\"InformLb\":1}}");
+            app.WaitFor(() => app.Describe(informs).Contains(text));
+            var list = informs.FindByName<ListView>("InformListView");
+            Assert.Equal(id, app.Run(() => ((ViewModels.InformVm)Cells(list).First().BindingContext).InformId));
+            Assert.Equal(informs, app.CurrentPage);
+            Assert.Equal(unread + 1, app.Run(() => App.DataModel.UnReadInformCount));
+        }
+
+        [Fact]
+        public void AMessageToAGroupShowsInItsOpenChat()
+        {
+            var circle = SignIn(app, "teacher1", "teach123");
+            app.WaitFor(() => app.Describe(circle).Contains("三年级二班(3)"));
+            var groups = (TeachingCircleChatGroupPage)app.CurrentPage;
+            app.Run(() => Tap(Views(Row<View_Chat_UserInGroup>(groups.FindByName<ListView>("ListChatGroupView"), g => g.GroupId == 1)).OfType<Label>().First()));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatPage);
+            // what LorbeNiaEventReceiver hands on for a text that the IM service delivers to the group: its TargetID is
+            // the group's IM id
+            var message = new ChatMessage { MsgId = Guid.NewGuid().ToString("N"), UserId = 2, ChatMsgType = MsgType.Text, NiceName = "李明", Text = "老师，作业写完了", IsIncoming = true };
+            app.Run(() => MessagingCenter.Send(message, "20000001"));
+            app.WaitFor(() => app.Describe(app.CurrentPage).Contains("老师，作业写完了"));
+        }
+    }
+}
