@@ -1,11 +1,14 @@
 // Stands in for the StoreServer's file calls (chunked upload, download with ranges, delete, media and office
-// conversion) and the ResourceServer's binary fields (avatars, group icons) and generated downloads.
+// conversion) and the ResourceServer's binary fields (avatars, group icons), generated downloads and QR code images.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Http;
+using SkiaSharp;
+using ZXing;
+using ZXing.QrCode;
 
 namespace Server
 {
@@ -62,8 +65,20 @@ namespace Server
             return $"{table}/{(table == "UserProfile" ? row.I("UserId") : row.I("GroupId"))}/{r["fieldName"]}";
         }
 
+        /// <summary>The QR code of a text as a PNG image of size pixels square.</summary>
+        static byte[] Qr(string text, int size)
+        {
+            var writer = new BarcodeWriterPixelData { Format = BarcodeFormat.QR_CODE, Options = new QrCodeEncodingOptions { Width = size, Height = size, Margin = 1, CharacterSet = "UTF-8" } };
+            var pixels = writer.Write(text);
+            using var bitmap = new SKBitmap(new SKImageInfo(pixels.Width, pixels.Height, SKColorType.Bgra8888, SKAlphaType.Premul));
+            System.Runtime.InteropServices.Marshal.Copy(pixels.Pixels, 0, bitmap.GetPixels(), pixels.Pixels.Length);
+            return bitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray();
+        }
+
         public static void Map(Api api)
         {
+            // the QR code of text, 250 pixels as PopupQRPage shows it (it downloads the same URL as a .png)
+            api.Map("BarCode/Qr", r => string.IsNullOrEmpty(r["text"]) ? Results.BadRequest() : Results.Bytes(Qr(r["text"], 250), "image/png"));
             api.Map("AzureDown", Download);
             api.Map("Down/Get", Download);
             api.Map("AzureDown/FileInfo", r => r.Db.Files.TryGetValue(r["Id"] ?? "", out var f) ?
