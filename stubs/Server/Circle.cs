@@ -266,6 +266,19 @@ namespace Server
                 }
                 return r.Db.Add("Friends", "FriendId", new JsonObject { ["UserId"] = r.UserId, ["FriendUserId"] = r.L("friendUserId"), ["IsAgreed"] = r.B("isAgreed") });
             });
+            // messaging users for the friend pages: with no keyword the caller's friends, with one the other users whose name holds
+            // it; skip rows, then a page of pagesize
+            api.Map("Circle/FriendJiguangUserList", r =>
+            {
+                var users = (r.Has("keyword") ? r.Db.Rows("Users").Where(u => u.I("UserId") != r.UserId && (u.S("Name") ?? "").Contains(r["keyword"])) :
+                    r.Db.Rows("Friends").Where(f => f.I("UserId") == r.UserId).Select(f => r.Db.Find("Users", "UserId", f.I("FriendUserId"))).Where(u => u != null)).ToList();
+                return Store.Array(users.Skip(r.I("skip")).Take(r.I("pagesize", 20)).Select(u =>
+                {
+                    var v = r.Db.UserView(u);
+                    v["ReCount"] = users.Count;
+                    return v;
+                }));
+            });
             api.Map("Circle/DelFriend", r => (long)r.Db.Remove("Friends", f => f.I("UserId") == r.UserId && f.I("FriendUserId") == r.L("friendUserId")));
 
             api.Map("Jiguang/SetRegistrationID", r =>

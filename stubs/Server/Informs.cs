@@ -130,6 +130,45 @@ namespace Server
 
         static IEnumerable<JsonObject> Questions(JsonObject task) => (task?["Questions"] as JsonArray ?? new JsonArray()).Select(q => q.AsObject());
 
+        /// <summary>
+        /// Inform/AddQuestion (body QuestionPush) and Inform/AddLearn (body LearnPush): a task of the pushed questions (Qid and
+        /// answer; title and choices from the question bank) and its inform (InformLb 4 / 3, OtherId the task) to the group or the
+        /// chosen members. A learn task also keeps its chapter and the documents uploaded under learn/{UpGuid}.
+        /// </summary>
+        static long AddTask(Req r, string kind)
+        {
+            var push = Parse(r.Body);
+            if (push == null) return 0;
+            var to = new JsonObject { ["ToGroupType"] = 5, ["ChatGroupId"] = push.I("GroupId"), ["GroupName"] = push.S("GroupName"), ["Members"] = push["Members"]?.DeepClone() ?? new JsonArray() };
+            var members = Recipients(r.Db, to).Where(id => id != r.UserId).ToList();
+            var task = new JsonObject
+            {
+                ["Kind"] = kind, ["UserId"] = r.UserId, ["GroupId"] = push.I("GroupId"), ["HeadTitle"] = push.S("HeadTitle"), ["CreateDate"] = Store.Now,
+                ["Questions"] = new JsonArray((push["Questions"] as JsonArray ?? new JsonArray()).Select((q, i) =>
+                {
+                    var bank = r.Db.Find("Questions", "Qid", q.I("Qid"));
+                    return (JsonNode)new JsonObject { ["QuestionID"] = q.I("Qid") > 0 ? q.I("Qid") : i + 1, ["Title"] = bank?.S("Title") ?? q.S("Title"), ["Options"] = bank?["Options"]?.DeepClone(), ["Answer"] = q.I("Answer") };
+                }).ToArray()),
+                ["Members"] = new JsonArray(members.Select(id => (JsonNode)id).ToArray())
+            };
+            if (kind == "Learn")
+            {
+                task["TocId"] = push.I("TocId");
+                task["KeyWord"] = push.S("KeyWord");
+                task["Description"] = push.S("Description");
+                task["Files"] = new JsonArray(new[] { push.S("DocFileName"), push.S("ExerciseFileName") }.Where(f => !string.IsNullOrEmpty(f))
+                    .Select(f => $"learn/{push.S("UpGuid")}/{f}").Where(r.Db.Files.ContainsKey).Select(f => (JsonNode)f).ToArray());
+            }
+            long taskId = r.Db.Add("TeacherTasks", "TaskId", task);
+            var id = Send(r, new JsonObject
+            {
+                ["GroupId"] = push.I("GroupId"), ["InformLb"] = kind == "Learn" ? 3 : 4, ["OtherId"] = taskId,
+                ["InformContentJson"] = new JsonObject { ["ContentText"] = push.S("HeadTitle") }.ToJsonString(), ["InformToJson"] = to.ToJsonString()
+            }, members);
+            if (id == 0) r.Db.Remove("TeacherTasks", t => t == task);
+            return id;
+        }
+
         static void MapTask(Api api, string kind)
         {
             string key = $"teacher{kind}Id";
@@ -178,6 +217,13 @@ namespace Server
                 return a == null ? new JsonArray() : Store.Array(Questions(Task(r, kind, "id")).Select(q => new JsonObject { ["QuestionID"] = q.I("QuestionID"), ["AnswerTo"] = Given(a, q.I("QuestionID")), ["Answer"] = q.I("Answer") }));
             });
         }
+
+        /// <summary>The caller's copies of the informs of gathering gatherDataId.</summary>
+        static IEnumerable<JsonObject> GatherCopies(Req r, long gatherDataId) => Mine(r).Where(t => r.Db.Find("Informs", "InformId", t.I("InformId")) is JsonObject i && i.I("InformLb") == 5 && i.I("OtherId") == gatherDataId);
+
+        /// <summary>A gathering for its gatherer or one who got its inform.</summary>
+        static JsonObject Gathering(Req r, long gatherDataId) => r.Db.Find("GatherDatas", "GatherDataId", gatherDataId) is JsonObject g &&
+            (g.I("UserId") == r.UserId || GatherCopies(r, gatherDataId).Any()) ? g : null;
 
         public static void Map(Api api)
         {
@@ -292,24 +338,8 @@ namespace Server
                 }
                 return first;
             });
-            // body QuestionPush: a question task and its inform (OtherId the task)
-            api.Map("Inform/AddQuestion", r =>
-            {
-                var push = Parse(r.Body);
-                if (push == null) return 0;
-                var to = new JsonObject { ["ToGroupType"] = 5, ["ChatGroupId"] = push.I("GroupId"), ["GroupName"] = push.S("GroupName"), ["Members"] = push["Members"]?.DeepClone() ?? new JsonArray() };
-                var members = Recipients(r.Db, to).Where(id => id != r.UserId).ToList();
-                var task = new JsonObject
-                {
-                    ["Kind"] = "Question", ["UserId"] = r.UserId, ["GroupId"] = push.I("GroupId"), ["HeadTitle"] = push.S("HeadTitle"), ["CreateDate"] = Store.Now,
-                    ["Questions"] = new JsonArray((push["Questions"] as JsonArray ?? new JsonArray()).Select((q, i) => (JsonNode)new JsonObject { ["QuestionID"] = q.I("Qid") > 0 ? q.I("Qid") : i + 1, ["Title"] = q.S("Title"), ["Answer"] = q.I("Answer") }).ToArray()),
-                    ["Members"] = new JsonArray(members.Select(id => (JsonNode)id).ToArray())
-                };
-                long taskId = r.Db.Add("TeacherTasks", "TaskId", task);
-                var id = Send(r, new JsonObject { ["GroupId"] = push.I("GroupId"), ["InformLb"] = 4, ["OtherId"] = taskId, ["InformContentJson"] = new JsonObject { ["ContentText"] = push.S("HeadTitle") }.ToJsonString(), ["InformToJson"] = to.ToJsonString() }, members);
-                if (id == 0) r.Db.Remove("TeacherTasks", t => t == task);
-                return id;
-            });
+            api.Map("Inform/AddQuestion", r => AddTask(r, "Question"));
+            api.Map("Inform/AddLearn", r => AddTask(r, "Learn"));
             MapTask(api, "Question");
             MapTask(api, "Learn");
 
@@ -328,6 +358,37 @@ namespace Server
                 }, Recipients(r.Db, to));
                 if (id == 0) r.Db.Remove("GatherDatas", x => x == gather);
                 return id;
+            });
+            api.Map("Inform/GatherDataInfo", r => Gathering(r, r.L("id"))?.Copy());
+            // one user's data: the caller's own for gatherDataId, or by gatherDataUserId for that user or the gatherer
+            api.Map("Inform/GatherDataDetail", r =>
+            {
+                var data = r.Has("gatherDataUserId") ? r.Db.Find("GatherDataUsers", "GatherDataUserId", r.L("gatherDataUserId")) :
+                    r.Db.Rows("GatherDataUsers").FirstOrDefault(u => u.I("GatherDataId") == r.L("gatherDataId") && u.I("UserId") == r.UserId);
+                if (data == null || data.I("UserId") != r.UserId && r.Db.Find("GatherDatas", "GatherDataId", data.I("GatherDataId"))?.I("UserId") != r.UserId) return null;
+                var v = data.Copy();
+                v["Name"] = r.Db.Find("Users", "UserId", data.I("UserId"))?.S("Name");
+                return v;
+            });
+            // body GatherDataDetail: the caller fills in (or again) a gathering it got that is not stopped; its copy of the inform
+            // shows it replied; the answer is the GatherDataUserId
+            api.Map("Inform/AddGatherDataDetail", r =>
+            {
+                var detail = Parse(r.Body);
+                var gather = Gathering(r, detail?.I("GatherDataId") ?? 0);
+                if (gather == null || gather.B("IsEnd")) return 0;
+                var data = r.Db.Rows("GatherDataUsers").FirstOrDefault(u => u.I("GatherDataId") == gather.I("GatherDataId") && u.I("UserId") == r.UserId);
+                if (data == null) r.Db.Add("GatherDataUsers", "GatherDataUserId", data = new JsonObject { ["GatherDataId"] = gather.I("GatherDataId"), ["UserId"] = r.UserId, ["Comment"] = "" });
+                data["DataResultJson"] = detail.S("DataResultJson") ?? "";
+                data["CreateDate"] = Store.Now;
+                foreach (var copy in GatherCopies(r, gather.I("GatherDataId")).Where(t => r.Db.Find("Informs", "InformId", t.I("InformId")).I("SendUserId") != r.UserId))
+                {
+                    copy["IsRead"] = true;
+                    copy["IsReply"] = true;
+                    copy["ReplyResult"] = 1;
+                    copy["ReplyDate"] = DateTime.UtcNow.ToString("o");
+                }
+                return data.I("GatherDataUserId");
             });
             // the sender stops the gathering its copy informToId belongs to
             api.Map("Inform/GatherDataStop", r =>

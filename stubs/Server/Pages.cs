@@ -1,8 +1,10 @@
 // Stands in for the web pages (RedirectUrl and ResourceServer) that the app's jobs open in its web view, signed in
 // by the access_token in their query: a learn resource, a thematic guide entry, the cart checkout, orders and balance,
-// a teacher's question or learn task (students answer it here), and a gathering's results. Page scripts reach the
-// app through the web view's bridge as Native(name, data).
+// a teacher's question or learn task (students answer it here), a gathering's results, a resource's exercises from the
+// question bank (and a teacher's pick of them), a resource's purchase page, a search, a learn resource's outside item and
+// the sign-up agreement. Page scripts reach the app through the web view's bridge as Native(name, data).
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -24,6 +26,38 @@ namespace Server
 
         static string Money(decimal d) => "¥" + d.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
 
+        static string Token(Req r) => Uri.EscapeDataString(r["access_token"] ?? "");
+
+        static string Letters(long answer) => string.Concat("ABCD".Where((c, i) => (answer & (1 << i)) != 0));
+
+        /// <summary>The choices posted for question id, a bit for each of A-D.</summary>
+        static long Posted(Req r, long id) => "ABCD".Select((c, i) => (r[$"q{id}"] ?? "").Contains(c) ? 1 << i : 0).Sum();
+
+        /// <summary>A question's title and its choices A-D: as check boxes named q{id}, those of the bits of given checked, or as text when given is null.</summary>
+        static string Question(long id, string title, JsonArray options, long? given) => $"<p>{H(title)}</p><p>" + string.Concat("ABCD".Select((c, i) =>
+        {
+            var text = c + (options?.Count > i ? ". " + H(options[i].GetValue<string>()) : "");
+            return given is long g ? $"<label><input type=\"checkbox\" name=\"q{id}\" value=\"{c}\"{((g & (1 << i)) != 0 ? " checked" : "")}>{text}</label> " : text + " ";
+        })) + "</p>";
+
+        /// <summary>Questions of the bank as a form; posted, each is marked right or wrong with the right answer (nothing is stored).</summary>
+        static IResult Quiz(Req r, string title, string head, List<JsonObject> questions, Func<JsonObject, string> after)
+        {
+            bool posted = HttpMethods.IsPost(r.Http.Request.Method);
+            var body = new StringBuilder(head + "<form method=\"post\">");
+            foreach (var q in questions)
+            {
+                long given = posted ? Posted(r, q.I("Qid")) : 0;
+                body.Append(Question(q.I("Qid"), q.S("Title"), q["Options"] as JsonArray, given));
+                if (posted) body.Append(given == q.I("Answer") ? "<p>正确</p>" : $"<p>错误，正确答案：{Letters(q.I("Answer"))}</p>");
+                body.Append(after(q));
+            }
+            body.Append(questions.Count == 0 ? "</form><p>没有习题</p>" : "<p><button type=\"submit\">提交</button></p></form>");
+            return Html(title, body.ToString());
+        }
+
+        static bool MayOpen(Req r, JsonObject res) => res.D("Price") == 0 || r.Db.OwnsResource(r.UserId, res.I("ResourceId"));
+
         /// <summary>A question or learn task as a form: each question's choices A-D; posting it stores the caller's answers.</summary>
         static IResult Task(Req r, string kind)
         {
@@ -33,37 +67,40 @@ namespace Server
             var mine = r.Db.Rows("TaskAnswers").FirstOrDefault(a => a.I("TaskId") == task.I("TaskId") && a.I("UserId") == r.UserId);
             if (HttpMethods.IsPost(r.Http.Request.Method) && task.I("UserId") != r.UserId && mine == null)
             {
-                var answers = questions.Select(q => (JsonNode)new JsonObject
-                {
-                    ["QuestionID"] = q.I("QuestionID"),
-                    ["AnswerTo"] = "ABCD".Select((c, i) => r.Http.Request.Form[$"q{q.I("QuestionID")}"].Contains(c.ToString()) ? 1 << i : 0).Sum()
-                });
+                var answers = questions.Select(q => (JsonNode)new JsonObject { ["QuestionID"] = q.I("QuestionID"), ["AnswerTo"] = Posted(r, q.I("QuestionID")) });
                 r.Db.Add("TaskAnswers", "AnswerId", mine = new JsonObject { ["TaskId"] = task.I("TaskId"), ["UserId"] = r.UserId, ["CreateDate"] = Store.Now, ["Answers"] = new JsonArray(answers.ToArray()) });
             }
-            var body = new StringBuilder($"<form method=\"post\" action=\"?access_token={Uri.EscapeDataString(r["access_token"] ?? "")}\">");
+            // a learn task's documents open through the app's store download
+            var body = new StringBuilder(string.Concat((task["Files"] as JsonArray ?? new JsonArray()).Select(f =>
+                $"<p><a href=\"#\" onclick=\"call('openChatstoreFile','{H(f.GetValue<string>())}')\">{H(System.IO.Path.GetFileName(f.GetValue<string>()))}</a></p>")) + "<form method=\"post\">");
             foreach (var q in questions)
-            {
-                body.Append($"<p>{H(q.S("Title"))}</p>");
-                foreach (var (c, i) in "ABCD".Select((c, i) => (c, i)))
-                {
-                    var given = (mine?["Answers"] as JsonArray)?.FirstOrDefault(a => a.I("QuestionID") == q.I("QuestionID"))?.I("AnswerTo") ?? 0;
-                    body.Append($"<label><input type=\"checkbox\" name=\"q{q.I("QuestionID")}\" value=\"{c}\"{((given & (1 << i)) != 0 ? " checked" : "")}>{c}</label> ");
-                }
-            }
-            body.Append(mine == null && task.I("UserId") != r.UserId ? "<p><button type=\"submit\">提交</button></p></form>" : "</form><p>已提交</p>");
+                body.Append(Question(q.I("QuestionID"), q.S("Title"), q["Options"] as JsonArray,
+                    (mine?["Answers"] as JsonArray)?.FirstOrDefault(a => a.I("QuestionID") == q.I("QuestionID"))?.I("AnswerTo") ?? 0));
+            body.Append(mine == null && task.I("UserId") != r.UserId ? (questions.Count > 0 ? "<p><button type=\"submit\">提交</button></p></form>" : "</form>") : "</form><p>已提交</p>");
             return Html(task.S("HeadTitle"), body.ToString());
         }
 
         public static void Map(Api api)
         {
+            // a learn resource: open, its outside items and the resources of its chapter; else its price and a form that puts it into
+            // the cart or takes it out (the app then counts the cart again)
             api.Map("/App/LearnView/{id}", r =>
             {
                 var learn = r.Db.Find("Learns", "ResLearnId", Id(r));
                 if (learn == null) return Results.NotFound();
-                Resources.Visit(r, "Learn", learn.I("ResLearnId"), learn);
-                bool open = learn.D("Price") == 0 || r.Db.OwnsLearn(r.UserId, learn.I("ResLearnId"));
-                return Html(learn.S("HeadTitle"), $"<p>{H(learn.S("Description"))}</p><p>题目数：{learn.I("QuestionCount")}</p>" + (open ? "" :
-                    $"<p>价格：{Money(learn.D("Price"))}（尚未购买）</p><p><button onclick=\"call('addOrDelCart','{learn.I("ResLearnId")}')\">加入购物车</button></p>"));
+                long id = learn.I("ResLearnId");
+                Resources.Visit(r, "Learn", id, learn);
+                bool open = learn.D("Price") == 0 || r.Db.OwnsLearn(r.UserId, id);
+                var body = $"<p>{H(learn.S("Description"))}</p><p>题目数：{learn.I("QuestionCount")}</p>";
+                if (open)
+                    return Html(learn.S("HeadTitle"), body + string.Concat(r.Db.Rows("ResourceOthers").Where(o => o.I("ResLearnId") == id)
+                        .Select(o => $"<p><a href=\"#\" onclick=\"call('playOtherMedia','{o.I("ResourceOtherId")}')\">{H(o.S("HeadTitle"))}</a></p>")) +
+                        string.Concat(r.Db.Rows("Resources").Where(x => r.Db.Under(x.I("TocId"), learn.I("TocId")))
+                        .Select(x => $"<p><a href=\"#\" onclick=\"call('playResourceMedia','{x.I("ResourceId")}')\">{H(x.S("HeadTitle"))}</a></p>")));
+                bool posted = HttpMethods.IsPost(r.Http.Request.Method);
+                if (posted) Pay.ToggleCart(r, 2, id);
+                return Html(learn.S("HeadTitle"), body + $"<p>价格：{Money(learn.D("Price"))}（尚未购买）</p><form method=\"post\"><button type=\"submit\">{(Pay.InCart(r, 2, id) ? "移出购物车" : "加入购物车")}</button></form>" +
+                    (posted ? $"<script>call('addOrDelCart','{id}')</script>" : ""));
             });
             api.Map("/App/ThematicDocView/{id}", r => r.Db.Find("ThematicTocs", "ThematicTocId", Id(r)) is JsonObject t ? Html(t.S("Title"), $"<p>{H(t.S("Description"))}</p>") : Results.NotFound());
             api.Map("/App/ThematicQuestionView/{id}", r => r.Db.Find("ThematicTocs", "ThematicTocId", Id(r)) is JsonObject t ? Html(t.S("Title"), $"<p>{H(t.S("Description"))}</p>") : Results.NotFound());
@@ -86,6 +123,63 @@ namespace Server
             api.Map("/App/CardActivate", r => Html("激活卡/充值卡", "<p>此处不能激活卡或充值。</p>"));
             api.Map("/App/TeacherResourceQuestions/{id}", r => Task(r, "Question"));
             api.Map("/App/TeacherLearnView/{id}", r => Task(r, "Learn"));
+            // a resource's exercises (its video plays from here), and those of the other resources of its course that the caller may open
+            api.Map("/App/ResourceQuestions/{id}", r =>
+            {
+                var res = r.Db.Find("Resources", "ResourceId", Id(r));
+                if (res == null) return Results.NotFound();
+                if (!MayOpen(r, res)) return Html(res.S("HeadTitle"), "<p>尚未购买</p>");
+                return Quiz(r, res.S("HeadTitle"), $"<p><button onclick=\"call('playMedia','{res.I("ResourceId")}')\">观看视频</button></p>",
+                    r.Db.Rows("Questions").Where(q => q.I("ResourceId") == res.I("ResourceId")).ToList(), q => "");
+            });
+            api.Map("/App/ResourceRelevantQuestions/{id}", r =>
+            {
+                var res = r.Db.Find("Resources", "ResourceId", Id(r));
+                if (res == null) return Results.NotFound();
+                long courseId = r.Db.WithToc(res).I("CourseId");
+                var others = r.Db.Rows("Resources").Where(x => x != res && r.Db.WithToc(x).I("CourseId") == courseId && MayOpen(r, x)).ToList();
+                return Quiz(r, "相关习题", "", r.Db.Rows("Questions").Where(q => others.Any(x => x.I("ResourceId") == q.I("ResourceId"))).Take(r.I("num", 5)).ToList(),
+                    q => $"<p>{H(r.Db.Find("Resources", "ResourceId", q.I("ResourceId")).S("HeadTitle"))} <button type=\"button\" onclick=\"call('playMedia','{q.I("ResourceId")}')\">看讲解</button></p>");
+            });
+            // a page of the bank's questions of the resources in a chapter and below, for a teacher to pick (those of qIds are picked)
+            api.Map("/Home/ResourceQuestionsPage/{id}", r =>
+            {
+                var picked = (r["qIds"] ?? "").Split(',');
+                var page = r.Page(r.Db.Rows("Questions").Where(q => r.Db.Find("Resources", "ResourceId", q.I("ResourceId")) is JsonObject x && r.Db.Under(x.I("TocId"), Id(r)))).Select(q => q.AsObject()).ToList();
+                return Html("挑选习题", "<script>function pick(b,id){var on=b.dataset.on=='1';call(on?'removeQuestion':'addQuestion',id);b.dataset.on=on?'0':'1';b.textContent=on?'选用':'移除';}</script>" +
+                    string.Concat(page.Select(q => Question(q.I("Qid"), q.S("Title"), q["Options"] as JsonArray, null) +
+                        $"<p><button onclick=\"pick(this,'{q.I("Qid")}')\" data-on=\"{(picked.Contains(q.S("Qid")) ? 1 : 0)}\">{(picked.Contains(q.S("Qid")) ? "移除" : "选用")}</button></p>")) +
+                    (page.Count == 0 ? "<p>没有习题</p>" : "") + $"<script>call('questionCount','{page.Count}')</script>");
+            });
+            api.Map("/Home/QuestionPreView", r => r.Db.Find("Questions", "Qid", r.L("qid")) is JsonObject q ?
+                Html("习题预览", Question(q.I("Qid"), q.S("Title"), q["Options"] as JsonArray, null)) : Results.NotFound(), Api.Open);
+            // a resource the caller may not open yet: its price, and a form that puts it into the cart or takes it out for the checkout
+            // (nothing here buys it); one it may open plays from here
+            api.Map("/App/ResourceLearn_Res_Purchase/{id}", r =>
+            {
+                var res = r.Db.Find("Resources", "ResourceId", Id(r));
+                if (res == null) return Results.NotFound();
+                long id = res.I("ResourceId");
+                if (MayOpen(r, res))
+                    return Html(res.S("HeadTitle"), $"<p>{(res.D("Price") == 0 ? "免费" : "已购买")}</p><p><button onclick=\"call('playResourceMedia','{id}')\">观看</button></p>");
+                if (HttpMethods.IsPost(r.Http.Request.Method)) Pay.ToggleCart(r, 0, id);
+                bool inCart = Pay.InCart(r, 0, id);
+                return Html(res.S("HeadTitle"), $"<p>{H(res.S("Description"))}</p><p>价格：{Money(res.D("Price"))}（尚未购买）</p>" +
+                    $"<form method=\"post\"><button type=\"submit\">{(inCart ? "移出购物车" : "加入购物车")}</button></form>" + (inCart ? $"<p><a href=\"/App/ToCheckout?access_token={Token(r)}\">去结算</a></p>" : ""));
+            });
+            // a search of the resources (they open through the app, which checks the purchase) and the learn resources
+            api.Map("/App/MyQuery", r =>
+            {
+                var q = r["q"] ?? "";
+                var body = new StringBuilder($"<form><input type=\"hidden\" name=\"access_token\" value=\"{H(r["access_token"])}\"><input name=\"q\" value=\"{H(q)}\"> <button type=\"submit\">查询</button></form>");
+                if (q.Length == 0) return Html("我要查询", body.ToString());
+                var found = r.Db.Rows("Resources").Where(x => Resources.Matches(x, q)).Select(x => $"<p><a href=\"#\" onclick=\"call('playResourceMedia','{x.I("ResourceId")}')\">{H(x.S("HeadTitle"))}</a> {(x.D("Price") == 0 ? "免费" : Money(x.D("Price")))}</p>")
+                    .Concat(r.Db.Rows("Learns").Where(x => Resources.Matches(x, q)).Select(x => $"<p><a href=\"/App/LearnView/{x.I("ResLearnId")}?access_token={Token(r)}\">{H(x.S("HeadTitle"))}</a> {(x.D("Price") == 0 ? "免费" : Money(x.D("Price")))}</p>")).ToList();
+                return Html("我要查询", body.Append(found.Count == 0 ? "<p>没有找到</p>" : string.Concat(found)).ToString());
+            });
+            api.Map("/App/Torsavio_AddIn_ShowOther/{id}", r => r.Db.Find("ResourceOthers", "ResourceOtherId", Id(r)) is JsonObject o ? Html(o.S("HeadTitle"), $"<p>{H(o.S("Description"))}</p>" +
+                (string.IsNullOrEmpty(o.S("Url")) ? "" : $"<p><a href=\"{H(o.S("Url"))}\">{H(o.S("Url"))}</a></p>")) : Results.NotFound());
+            api.Map("/home/SignupAgreement", r => Html("用户注册协议", string.Concat((r.Db.Data["SignupAgreement"] as JsonArray ?? new JsonArray()).Select(p => $"<p>{H(p.GetValue<string>())}</p>"))), Api.Open);
             // a gathering's results for its gatherer, with the spreadsheet download
             api.Map("/Home/GatherDataResultPage/{id}", r =>
             {

@@ -37,20 +37,23 @@ namespace Server
             return row == null ? null : (row.S(category == 0 || category == 2 ? "HeadTitle" : "TocTitle"), row.D("Price"));
         }
 
+        /// <summary>Puts a product into the caller's cart or takes it out; the answer is the cart's new count.</summary>
+        public static int ToggleCart(Req r, long category, long id)
+        {
+            if (r.Db.Remove("Carts", c => c.I("UserId") == r.UserId && c.I("Category") == category && c.I("ProductId") == id) == 0 &&
+                Product(r.Db, category, id) != null && r.Db.Purchase(r.UserId, category, id) == null)
+                r.Db.Add("Carts", "ShopId", new JsonObject { ["UserId"] = r.UserId, ["Category"] = category, ["ProductId"] = id, ["CreateDate"] = Store.Now });
+            return r.Db.Rows("Carts").Count(c => c.I("UserId") == r.UserId);
+        }
+
+        public static bool InCart(Req r, long category, long id) => r.Db.Rows("Carts").Any(c => c.I("UserId") == r.UserId && c.I("Category") == category && c.I("ProductId") == id);
+
         static JsonObject Order(Req r) => r.Db.Rows("Orders").FirstOrDefault(o => o.I("OrderId") == r.L("id") && o.I("UserId") == r.UserId);
 
         public static void Map(Api api)
         {
             api.Map("AccountRelevant/ShoppingCartCount", r => r.Db.Rows("Carts").Count(c => c.I("UserId") == r.UserId));
-            // puts a product into the caller's cart or takes it out; the answer is the cart's new count
-            api.Map("Cw/AddOrDelCart", r =>
-            {
-                long category = r.L("category"), id = r.L("id");
-                if (r.Db.Remove("Carts", c => c.I("UserId") == r.UserId && c.I("Category") == category && c.I("ProductId") == id) == 0 &&
-                    Product(r.Db, category, id) != null && r.Db.Purchase(r.UserId, category, id) == null)
-                    r.Db.Add("Carts", "ShopId", new JsonObject { ["UserId"] = r.UserId, ["Category"] = category, ["ProductId"] = id, ["CreateDate"] = Store.Now });
-                return r.Db.Rows("Carts").Count(c => c.I("UserId") == r.UserId);
-            });
+            api.Map("Cw/AddOrDelCart", r => ToggleCart(r, r.L("category"), r.L("id")));
             api.Map("Cw/GetUserJe", r => (double)r.User.D("Je"));
             api.Map("Cw/GetIOS_IAP_Product", r => r.Db.Data["IAPProduct"]?.DeepClone());
             // id 0 makes an order of the caller's cart (the cart is emptied); else the caller's order id

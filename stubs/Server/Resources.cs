@@ -13,7 +13,7 @@ namespace Server
         public static string FileUrl(Req r, string file) =>
             string.IsNullOrEmpty(file) ? "" : $"{r.Http.Request.Scheme}://{r.Http.Request.Host}/api/AzureDown?id={Uri.EscapeDataString(file)}";
 
-        static bool Matches(JsonObject row, string text) => string.IsNullOrEmpty(text) ||
+        public static bool Matches(JsonObject row, string text) => string.IsNullOrEmpty(text) ||
             new[] { "HeadTitle", "KeyWord", "Description" }.Any(k => (row.S(k) ?? "").Contains(text, StringComparison.OrdinalIgnoreCase));
 
         /// <summary>A resource as View_Resource reads it; its media only for a free resource or one the caller owns.</summary>
