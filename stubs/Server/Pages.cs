@@ -70,8 +70,8 @@ namespace Server
                 var answers = questions.Select(q => (JsonNode)new JsonObject { ["QuestionID"] = q.I("QuestionID"), ["AnswerTo"] = Posted(r, q.I("QuestionID")) });
                 r.Db.Add("TaskAnswers", "AnswerId", mine = new JsonObject { ["TaskId"] = task.I("TaskId"), ["UserId"] = r.UserId, ["CreateDate"] = Store.Now, ["Answers"] = new JsonArray(answers.ToArray()) });
             }
-            // a learn task's documents open through the app's store download
-            var body = new StringBuilder(string.Concat((task["Files"] as JsonArray ?? new JsonArray()).Select(f =>
+            // a learn task's chapter, and its documents, which open through the app's store download
+            var body = new StringBuilder((string.IsNullOrEmpty(task.S("Description")) ? "" : $"<p>{H(task.S("Description"))}</p>") + string.Concat((task["Files"] as JsonArray ?? new JsonArray()).Select(f =>
                 $"<p><a href=\"#\" onclick=\"call('openChatstoreFile','{H(f.GetValue<string>())}')\">{H(System.IO.Path.GetFileName(f.GetValue<string>()))}</a></p>")) + "<form method=\"post\">");
             foreach (var q in questions)
                 body.Append(Question(q.I("QuestionID"), q.S("Title"), q["Options"] as JsonArray,
