@@ -17,7 +17,7 @@ namespace ZenreVia.Tests
         {
             if (app.Run(() => Helpers.Settings.UserName) != user || Helpers.Settings.UserId <= 0)
             {
-                var groups = (TeachingCircleChatGroupPage)app.Run(() => ShowCircle(app).Children[0]);
+                var groups = (TeachingCircleChatGroupPage)ShowCircle(app).Children[0];
                 app.Run(() => groups.FindByName<Button>("BtnLogin").SendClicked());
                 app.WaitFor(() => app.CurrentPage is LoginOwnerPasswordPage);
                 var login = (LoginOwnerPasswordPage)app.CurrentPage;
@@ -34,19 +34,19 @@ namespace ZenreVia.Tests
                 });
                 app.WaitFor(() => app.MainPage != root && Helpers.Settings.UserName == user);
             }
-            return app.Run(() => ShowCircle(app));
+            return ShowCircle(app);
         }
 
         // Picks 教学圈 in the menu and goes back to its first tab, the groups.
         public static TeachingCircleTabbedPage ShowCircle(AppFixture app)
         {
-            var root = (RootPage)Application.Current.MainPage;
-            var menu = Views(root.Master).OfType<Label>().First(l => l.Text == "教学圈");
-            Tap(menu.Parent as View);
-            var navigation = (NavigationPage)root.Detail;
-            navigation.PopToRootAsync(false);
-            var circle = (TeachingCircleTabbedPage)navigation.RootPage;
-            circle.CurrentPage = circle.Children[0];
+            var root = (RootPage)app.MainPage;
+            app.Run(() => Tap(Views(root.Master).OfType<Label>().First(l => l.Text == "教学圈").Parent as View));
+            var navigation = app.Run(() => (NavigationPage)root.Detail);
+            app.Run(() => navigation.PopToRootAsync(false));
+            var circle = app.Run(() => (TeachingCircleTabbedPage)navigation.RootPage);
+            app.Run(() => circle.CurrentPage = circle.Children[0]);
+            app.WaitFor(() => app.CurrentPage == circle.Children[0]);
             return circle;
         }
 
@@ -66,6 +66,13 @@ namespace ZenreVia.Tests
 
         // The row of a list whose item matches.
         public static Cell Row<T>(ListView list, Func<T, bool> match) => Cells(list).FirstOrDefault(c => c.BindingContext is T item && match(item));
+
+        // A tap on the row of a list whose item matches.
+        public static void TapRow<T>(ListView list, Func<T, bool> match)
+        {
+            var cell = Row(list, match);
+            list.NotifyRowTapped(list.TemplatedItems.IndexOf(cell), cell);
+        }
 
         // A tap on the view (its tap gestures), else on the view above it that has them.
         public static void Tap(View view)

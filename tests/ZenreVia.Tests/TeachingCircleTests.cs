@@ -63,5 +63,33 @@ namespace ZenreVia.Tests
             app.Run(() => manager.Navigation.PopAsync());
             app.WaitFor(() => app.Describe(circle).Contains(name + "(1)"));
         }
+
+        [Fact]
+        public void TheStudentFindsATeacherAndMakesHimAFriend()
+        {
+            var circle = SignIn(app, "student1", "study123");
+            lock (app.Store)
+                app.Store.Remove("Friends", f => f.I("UserId") == 2 && f.I("FriendUserId") == 1);
+            app.Run(() => circle.CurrentPage = circle.Children[1]);
+            app.WaitFor(() => app.CurrentPage is TeachingFriendListPage && app.Describe(app.CurrentPage).Contains("张丽"));
+            var friends = app.CurrentPage;
+            app.Run(() => TapRow<view_Jiguang_User>(Views(friends).OfType<ListView>().First(), u => u.Name == "张丽"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleFriendPage && app.Describe(app.CurrentPage).Contains("张丽"));
+            app.Run(() => app.CurrentPage.Navigation.PopAsync());
+            app.Run(() => Toolbar(friends, "添加"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleFriendAddPage);
+            var add = app.CurrentPage;
+            app.Run(() =>
+            {
+                var search = add.FindByName<SearchBar>("TxtSearch");
+                search.Text = "王";
+                search.OnSearchButtonPressed();
+            });
+            app.WaitFor(() => app.Describe(add).Contains("王芳"));
+            app.Run(() => TapRow<view_Jiguang_User>(add.FindByName<ListView>("FriendListView"), u => u.Name == "王芳"));
+            app.WaitFor(() => app.CurrentPage == friends && app.Describe(friends).Contains("王芳"));
+            lock (app.Store)
+                Assert.Contains(app.Store.Rows("Friends"), f => f.I("UserId") == 2 && f.I("FriendUserId") == 1 && f.B("IsAgreed"));
+        }
     }
 }

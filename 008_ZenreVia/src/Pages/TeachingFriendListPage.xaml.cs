@@ -24,8 +24,9 @@ namespace ZenreVia.Pages
         protected override async void OnAppearing()
         {
             base.OnAppearing();
-            // Skips the load when paging is off or a load is already under way.
-            if (ViewModel == null || !ViewModel.CanLoadMore || ViewModel.IsBusy)
+            // Skips the load when a load is already under way; a list that is complete (paging
+            // off) is still loaded again below after a friend was added.
+            if (ViewModel == null || ViewModel.IsBusy)
                 return;
 
 

@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Plugin.Connectivity;
 
 namespace ZenreVia.ViewModels
 {
@@ -52,12 +53,13 @@ namespace ZenreVia.ViewModels
         public ICommand AddFriendTapCommand { get; set; }
 
         /// <summary>
-        /// A refresh lets paging run again; then the next page is asked for through
-        /// LoadMoreCommand. The items already held stay: the page clears them when it wants a
-        /// list from the start.
+        /// A refresh reads the connection (the subclasses start as offline) and lets paging run
+        /// again; then the next page is asked for through LoadMoreCommand. The items already held
+        /// stay: the page clears them when it wants a list from the start.
         /// </summary>
         public Task RefreshItems(bool isRefresh)
         {
+            IsInline = CrossConnectivity.Current.IsConnected;
             if (isRefresh)
                 CanLoadMore = true;
             if (CanLoadMore)
