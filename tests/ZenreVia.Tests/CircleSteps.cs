@@ -71,7 +71,14 @@ namespace ZenreVia.Tests
         public static void TapRow<T>(ListView list, Func<T, bool> match)
         {
             var cell = Row(list, match);
-            list.NotifyRowTapped(list.TemplatedItems.IndexOf(cell), cell);
+            if (!list.IsGroupingEnabled)
+            {
+                list.NotifyRowTapped(list.TemplatedItems.IndexOf(cell), cell);
+                return;
+            }
+            var items = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+            var group = Enumerable.Range(0, items.Count).First(g => items.GetGroup(g).Contains(cell));
+            list.NotifyRowTapped(group, items.GetGroup(group).IndexOf(cell), cell);
         }
 
         // A tap on the view (its tap gestures), else on the view above it that has them.

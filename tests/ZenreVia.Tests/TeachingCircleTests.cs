@@ -1,6 +1,7 @@
 // J18 teaching circle groups and chat, J19 group management, J20 friends.
 using System;
 using System.Linq;
+using System.Text.Json.Nodes;
 using Xamarin.Forms;
 using Server;
 using Xunit;
@@ -23,12 +24,7 @@ namespace ZenreVia.Tests
         [Fact]
         public void TheTeacherOpensTheChatOfAGroupInTheCircle()
         {
-            var circle = SignIn(app, "teacher1", "teach123");
-            app.WaitFor(() => app.Describe(circle).Contains("三年级二班(3)"));
-            var groups = (TeachingCircleChatGroupPage)app.CurrentPage;
-            app.Run(() => Tap(Views(Row<View_Chat_UserInGroup>(groups.FindByName<ListView>("ListChatGroupView"), g => g.GroupId == 1)).OfType<Label>().First()));
-            app.WaitFor(() => app.CurrentPage is TeachingCircleChatPage);
-            var chat = (TeachingCircleChatPage)app.CurrentPage;
+            var chat = ClassChat(SignIn(app, "teacher1", "teach123"));
             Assert.Equal("三年级二班", app.Run(() => chat.Title));
             app.WaitFor(() => chat.FindByName<Editor>("MsgText").IsEnabled);
             app.Run(() =>
@@ -90,6 +86,146 @@ namespace ZenreVia.Tests
             app.WaitFor(() => app.CurrentPage == friends && app.Describe(friends).Contains("王芳"));
             lock (app.Store)
                 Assert.Contains(app.Store.Rows("Friends"), f => f.I("UserId") == 2 && f.I("FriendUserId") == 1 && f.B("IsAgreed"));
+        }
+
+        // Opens the chat of class group 1 from the group list.
+        TeachingCircleChatPage ClassChat(TeachingCircleTabbedPage circle)
+        {
+            app.WaitFor(() => app.Describe(circle).Contains("三年级二班(3)"));
+            var groups = (TeachingCircleChatGroupPage)app.CurrentPage;
+            app.Run(() => Tap(Views(Row<View_Chat_UserInGroup>(groups.FindByName<ListView>("ListChatGroupView"), g => g.GroupId == 1)).OfType<Label>().First()));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatPage);
+            return (TeachingCircleChatPage)app.CurrentPage;
+        }
+
+        // A student may write to a teacher, not to another student (the chat setting the server gives allows no student to student
+        // chat).
+        [Theory]
+        [InlineData("王芳", true)]
+        [InlineData("张丽", false)]
+        public void AStudentWritesToAMemberOfHisGroupWhoTeaches(string member, bool allowed)
+        {
+            var chat = ClassChat(SignIn(app, "student1", "study123"));
+            app.WaitFor(() => chat.ToolbarItems.Any(t => t.Text == "成员"));
+            app.Run(() => Toolbar(chat, "成员"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupMemberPage && app.Describe(app.CurrentPage).Contains(member));
+            var members = app.CurrentPage;
+            app.Run(() => TapRow<view_Chat_UserInGroup_User>(members.FindByName<ListView>("ListUserView"), u => u.Name == member));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatPage page && page.Title == member);
+            var editor = app.Run(() => app.CurrentPage.FindByName<Editor>("MsgText"));
+            app.WaitFor(() => editor.IsEnabled == allowed);
+            System.Threading.Thread.Sleep(300);
+            Assert.Equal(allowed, app.Run(() => editor.IsEnabled));
+        }
+
+        // A group of teacher1's class that he made earlier, with him in it as its manager: the server's rows.
+        long OwnGroup(string name)
+        {
+            lock (app.Store)
+            {
+                var group = new JsonObject { ["GroupName"] = name, ["Description"] = "", ["Lb"] = 4, ["OwnKey"] = "1", ["UserId"] = 1, ["CreateDate"] = "2024-09-20T08:00:00", ["IsVisible"] = true };
+                var id = app.Store.Add("ChatGroups", "GroupId", group);
+                group["JiguangGroupId"] = 20000000 + id;
+                app.Store.Add("GroupMembers", "UserInGroupId", new JsonObject { ["GroupId"] = id, ["UserId"] = 1, ["IsAgreed"] = true, ["IsManager"] = true, ["CreateDate"] = "2024-09-20T08:00:00" });
+                return id;
+            }
+        }
+
+        // Opens the group manager and in it the edit page of teacher1's group name.
+        Page Manage(string name)
+        {
+            SignIn(app, "teacher1", "teach123");
+            app.Run(() => Toolbar(app.CurrentPage, "管理群"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerPage && app.Describe(app.CurrentPage).Contains(name + "(1)"));
+            app.Run(() => TapRow<View_Chat_Group>(app.CurrentPage.FindByName<ListView>("GroupListView"), g => g.GroupName == name));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerEditPage && app.Describe(app.CurrentPage).Contains("王芳"));
+            return app.CurrentPage;
+        }
+
+        static string NewName(string name) => name + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+        [Fact]
+        public void TheOwnerRenamesHisGroup()
+        {
+            var name = NewName("书法组");
+            var id = OwnGroup(name);
+            var edit = Manage(name);
+            var alerts = Alerts();
+            app.Run(() =>
+            {
+                Views(edit).OfType<Entry>().First(e => e.Text == name).Text = name + "二";
+                Press(edit, "更新");
+            });
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerPage && app.Describe(app.CurrentPage).Contains(name + "二(1)"));
+            Assert.Contains("信息: 已经成功更新了组！", alerts);
+            lock (app.Store)
+                Assert.Equal(name + "二", app.Store.Find("ChatGroups", "GroupId", id).S("GroupName"));
+        }
+
+        [Fact]
+        public void TheOwnerAddsAStudentOfHisSchoolToHisGroup()
+        {
+            var name = NewName("合唱团");
+            var id = OwnGroup(name);
+            var edit = Manage(name);
+            app.Run(() => Press(edit, "添加成员"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerAddMemberPage && app.Describe(app.CurrentPage).Contains("李明"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerAddMemberPage && app.Describe(app.CurrentPage).Contains("李明"));
+            var add = app.CurrentPage;
+            app.Run(() => Tap(Views(Row<UserAllInfo_Ext>(add.FindByName<ListView>("ListUserView"), u => u.Name == "李明")).OfType<XamControls.ImageTap>().First()));
+            app.WaitFor(() =>
+            {
+                lock (app.Store)
+                    return app.Store.Rows("GroupMembers").Any(m => m.I("GroupId") == id && m.I("UserId") == 2 && m.B("IsAgreed"));
+            });
+            app.Run(() => add.Navigation.PopAsync());
+            app.WaitFor(() => app.CurrentPage == edit && app.Describe(edit).Contains("李明"));
+        }
+
+        // Nothing is deleted unless the owner confirms.
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void TheOwnerDeletesHisGroupOnceHeConfirms(bool confirm)
+        {
+            var name = NewName("棋社");
+            var id = OwnGroup(name);
+            var edit = Manage(name);
+            Xamarin.Forms.Platform.Android.Platform.NextAlertAnswer = confirm;
+            app.Run(() => Press(edit, "删除"));
+            if (confirm)
+                app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerPage && !app.Describe(app.CurrentPage).Contains(name));
+            else
+                System.Threading.Thread.Sleep(300);
+            lock (app.Store)
+                Assert.Equal(!confirm, app.Store.Find("ChatGroups", "GroupId", id) != null);
+        }
+
+        // A new group needs a name of at most 50 characters.
+        [Theory]
+        [InlineData("", "组名不能为空！")]
+        [InlineData("一二三四五六七八九十一二三四五六七八九十一二三四五六七八九十一二三四五六七八九十一二三四五六七八九十一", "组名不能超过50字！")]
+        public void ANewGroupsNameIsChecked(string name, string alert)
+        {
+            SignIn(app, "teacher1", "teach123");
+            app.Run(() => Toolbar(app.CurrentPage, "管理群"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerPage);
+            app.Run(() => Toolbar(app.CurrentPage, "创建"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerAddPage && app.Describe(app.CurrentPage).Contains("王芳"));
+            var add = app.CurrentPage;
+            var alerts = Alerts();
+            int groups;
+            lock (app.Store)
+                groups = app.Store.Rows("ChatGroups").Count();
+            app.Run(() =>
+            {
+                Views(add).OfType<Entry>().First(e => e.Placeholder == "群组名称").Text = name;
+                Press(add, "创建组");
+            });
+            app.WaitFor(() => alerts.Contains("信息: " + alert));
+            Assert.Equal(add, app.CurrentPage);
+            lock (app.Store)
+                Assert.Equal(groups, app.Store.Rows("ChatGroups").Count());
         }
     }
 }

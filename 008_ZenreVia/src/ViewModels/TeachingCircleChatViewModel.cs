@@ -261,12 +261,12 @@ namespace ZenreVia.ViewModels
                      // command does nothing.
                      if (this.ChatTo.ConversationType == Models.ChatType.Group)
                      {
-                         // Chat pages already on the navigation stack are removed before the
-                         // member page is pushed, so going back does not pass through stale
-                         // copies.
+                         // Chat pages on the navigation stack are removed once the member page
+                         // is pushed, so going back does not pass through stale copies (removed
+                         // first, this page would be popped and could push nothing).
+                         await this.ContentPage.Navigation.PushAsync(new TeachingCircleChatGroupMemberPage(this.ChatTo));
                          Utility.RemovePage(this.Navigation, "TeachingCircleChatPage");
                          Utility.RemovePage(this.Navigation, "TeachingCircleInformDetailPage"); ;
-                         await this.ContentPage.Navigation.PushAsync(new TeachingCircleChatGroupMemberPage(this.ChatTo));
                      }
                  });
             }
