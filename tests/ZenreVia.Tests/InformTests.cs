@@ -116,5 +116,75 @@ namespace ZenreVia.Tests
             app.Run(() => Press(results, "未做"));
             app.WaitFor(() => app.Describe(results).Contains("张丽"));
         }
+
+        // The owner answers a join request in his informs (those of no group): 同意 adds the applicant to the group, 拒绝 does
+        // not; the applicant's copy is answered too.
+        [Theory]
+        [InlineData("同意", 1)]
+        [InlineData("拒绝", 0)]
+        public void TheOwnerAnswersARequestToJoinHisGroup(string answer, int result)
+        {
+            long group, id;
+            lock (app.Store)
+            {
+                var name = "书法组" + Guid.NewGuid().ToString("N").Substring(0, 4);
+                var groupRow = new JsonObject { ["GroupName"] = name, ["Description"] = "", ["Lb"] = 4, ["OwnKey"] = "1", ["UserId"] = 1, ["CreateDate"] = "2024-09-20T08:00:00", ["IsVisible"] = true };
+                group = app.Store.Add("ChatGroups", "GroupId", groupRow);
+                groupRow["JiguangGroupId"] = 20000000 + group;
+                app.Store.Add("GroupMembers", "UserInGroupId", new JsonObject { ["GroupId"] = group, ["UserId"] = 1, ["IsAgreed"] = true, ["IsManager"] = true, ["CreateDate"] = "2024-09-20T08:00:00" });
+                // as Utility.ApplyforAddGroupAsync sends it for teacher2, and the server stores it
+                id = app.Store.Add("Informs", "InformId", new JsonObject
+                {
+                    ["SendUserId"] = 5, ["GroupId"] = 0, ["InformLb"] = 0, ["OtherId"] = 0, ["ActionJson"] = "{\"AcceptText\":\"同意\",\"CancelText\":\"拒绝\",\"WaitText\":\"待审\"}",
+                    ["InformToJson"] = $"{{\"ToGroupType\":5,\"ChatGroupId\":{group},\"GroupName\":\"{name}\",\"Members\":[{{\"UserId\":1}}]}}",
+                    ["InformContentJson"] = $"{{\"ContentText\":\"赵强 申请加入群组：“{name}”。\"}}", ["CreateDate"] = DateTime.UtcNow.ToString("o")
+                });
+                foreach (var user in new[] { 1, 5 })
+                    app.Store.Add("InformTos", "InformToId", new JsonObject { ["InformId"] = id, ["UserId"] = user, ["IsRead"] = user == 5, ["IsReply"] = false, ["ReplyResult"] = 0 });
+            }
+            var circle = SignIn(app, "teacher1", "teach123");
+            app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
+            Push("NOTIFICATION_OPENED", $"{{\"GroupId\":0,\"InformId\":{id},\"InformLb\":0}}");
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains("赵强 申请加入群组"));
+            var informs = app.CurrentPage;
+            var row = app.Run(() => Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformId == id));
+            app.Run(() => Press(row, answer));
+            app.WaitFor(() => Copy(id, 5).B("IsReply"));
+            Assert.Equal(result, Copy(id, 5).I("ReplyResult"));
+            lock (app.Store)
+                Assert.Equal(result == 1, app.Store.Rows("GroupMembers").Any(m => m.I("GroupId") == group && m.I("UserId") == 5));
+            var request = (InformVm)row.BindingContext;
+            app.WaitFor(() => request.ResultText == answer && !request.IsNotReply);
+        }
+
+        [Fact]
+        public void TheTeacherSeesWhoSignedForHisInform()
+        {
+            var informs = Informs("teacher1", "teach123");
+            app.Run(() => Press(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformId == 1), "签收情况"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformGeneralHasReplyPage && app.Describe(app.CurrentPage).Contains("张丽"));
+            var replies = app.CurrentPage;
+            Assert.DoesNotContain("李明", app.Describe(replies));
+            app.Run(() => Press(replies, "已签收"));
+            app.WaitFor(() => app.Describe(replies).Contains("李明") && !app.Describe(replies).Contains("张丽"));
+        }
+
+        [Fact]
+        public void TheStudentFillsInTheDataHisTeacherGathers()
+        {
+            var phone = "139" + new Random().Next(10000000, 99999999);
+            var informs = Informs("student1", "study123");
+            app.Run(() => Tap(Views(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformLb == 5 && i.OtherId == 1)).OfType<Label>().First(l => l.Text == "家庭联系方式登记")));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformEditGatherDataPage && app.Describe(app.CurrentPage).Contains("李强"));
+            var edit = app.CurrentPage;
+            app.Run(() =>
+            {
+                Views(edit).OfType<Entry>().First(e => e.Placeholder == "联系电话").Text = phone;
+                Toolbar(edit, "提交");
+            });
+            app.WaitFor(() => app.CurrentPage == informs);
+            lock (app.Store)
+                Assert.Contains(phone, app.Store.Rows("GatherDataUsers").Single(u => u.I("GatherDataId") == 1 && u.I("UserId") == 2).S("DataResultJson"));
+        }
     }
 }

@@ -64,5 +64,25 @@ namespace ZenreVia.Tests
             app.Run(() => MessagingCenter.Send(message, "20000001"));
             app.WaitFor(() => app.Describe(app.CurrentPage).Contains("老师，作业写完了"));
         }
+
+        [Fact]
+        public void AGroupThatTookTheUserInComesIntoHisGroupsWithThePush()
+        {
+            var circle = SignIn(app, "teacher2", "teach456");
+            app.WaitFor(() => app.Describe(circle).Contains("初二物理兴趣组(1)"));
+            var name = "物理竞赛组" + Guid.NewGuid().ToString("N").Substring(0, 4);
+            long group;
+            lock (app.Store)
+            {
+                // the owner accepted teacher2's request: the server's rows
+                var row = new JsonObject { ["GroupName"] = name, ["Description"] = "", ["Lb"] = 4, ["OwnKey"] = "1", ["UserId"] = 1, ["CreateDate"] = "2024-09-20T08:00:00", ["IsVisible"] = true };
+                group = app.Store.Add("ChatGroups", "GroupId", row);
+                row["JiguangGroupId"] = 20000000 + group;
+                foreach (var user in new[] { 1, 5 })
+                    app.Store.Add("GroupMembers", "UserInGroupId", new JsonObject { ["GroupId"] = group, ["UserId"] = user, ["IsAgreed"] = true, ["IsManager"] = user == 1, ["CreateDate"] = "2024-09-20T08:00:00" });
+            }
+            Push("NOTIFICATION_RECEIVED", $"{{\"GroupId\":{group},\"InformId\":0,\"InformLb\":0,\"ReplyResult\":1}}");
+            app.WaitFor(() => app.Describe(circle).Contains(name + "(2)"));
+        }
     }
 }
