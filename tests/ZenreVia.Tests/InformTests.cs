@@ -186,5 +186,55 @@ namespace ZenreVia.Tests
             lock (app.Store)
                 Assert.Contains(phone, app.Store.Rows("GatherDataUsers").Single(u => u.I("GatherDataId") == 1 && u.I("UserId") == 2).S("DataResultJson"));
         }
+
+        // An inform needs its text, and one to some members needs them picked.
+        [Theory]
+        [InlineData("", false, "你还没有填写通知内容！")]
+        [InlineData("明天停课", true, "你选择了发给部分人员，但还没有指定！")]
+        public void AnInformIsCheckedBeforeItIsSent(string text, bool someMembers, string alert)
+        {
+            var page = Compose("一般通知");
+            var alerts = Alerts();
+            int informs;
+            lock (app.Store)
+                informs = app.Store.Rows("Informs").Count();
+            app.Run(() =>
+            {
+                Views(page).OfType<Editor>().First().Text = text;
+                if (someMembers)
+                    page.FindByName<XamControls.RadioGroup>("SendRadioGroup").SelectedItem = ((TeachingCircleInformAddGeneralViewModel)page.BindingContext).SendUserLb[1];
+                Toolbar(page, "发送");
+            });
+            app.WaitFor(() => alerts.Contains("信息: " + alert));
+            Assert.Equal(page, app.CurrentPage);
+            lock (app.Store)
+                Assert.Equal(informs, app.Store.Rows("Informs").Count());
+        }
+
+        [Fact]
+        public void TheTeacherGathersDataFromHisClass()
+        {
+            var title = "校服尺码登记 " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            var page = Compose("信息采集");
+            Assert.IsType<TeachingCircleInformAddGatherDataPage>(page);
+            app.Run(() =>
+            {
+                Views(page).OfType<Editor>().First().Text = title;
+                Tap(Views(page).OfType<XamControls.ImageTap>().First(i => i.Command == ((TeachingCircleInformAddGatherDataViewModel)page.BindingContext).AddCommand));
+            });
+            app.Run(() =>
+            {
+                Views(page).OfType<Entry>().First(e => e.Placeholder == "填写项目名称").Text = "身高";
+                Toolbar(page, "发送");
+            });
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupPage);
+            lock (app.Store)
+            {
+                var gather = app.Store.Rows("GatherDatas").Single(g => g.S("HeadTitle") == title);
+                Assert.Equal("身高", JsonNode.Parse(gather.S("GatherDataJson"))[0].S("Name"));
+                var inform = app.Store.Rows("Informs").Single(i => i.I("InformLb") == 5 && i.I("OtherId") == gather.I("GatherDataId"));
+                Assert.Equal(new long[] { 1, 2, 3 }, app.Store.Rows("InformTos").Where(t => t.I("InformId") == inform.I("InformId")).Select(t => t.I("UserId")).OrderBy(u => u));
+            }
+        }
     }
 }
