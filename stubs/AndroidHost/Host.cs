@@ -58,7 +58,7 @@ namespace AndroidHost
 
         /// <summary>
         /// The visible page tree under page, one line a page or text: master and detail of a master-detail page, the
-        /// current page of a navigation or tabbed page, and a page's title and the texts of its visible views.
+        /// current page of a navigation or tabbed page, and a page's title and the texts of its visible views (a list's cells).
         /// </summary>
         public static string Describe(Page page)
         {
@@ -98,7 +98,8 @@ namespace AndroidHost
                 case CarouselPage carousel:
                     return new[] { carousel.CurrentPage };
                 case ListView list:
-                    return list.TemplatedItems.Cast<Element>();
+                    // a grouped list: each group's header, then its items
+                    return list.TemplatedItems.Cast<Element>().SelectMany((cell, i) => list.IsGroupingEnabled ? ((ITemplatedItemsList<Cell>)list.TemplatedItems).GetGroup(i).Cast<Element>().Prepend(cell) : new[] { cell });
                 default:
                     return ((IElementController)element).LogicalChildren;
             }

@@ -52,8 +52,11 @@ namespace Xamarin.Forms.Platform.Android
 				}
 				foreach (var gone in shown.Except (now).Reverse ())
 					((IPageController) gone).SendDisappearing ();
-				foreach (var come in now.Except (shown))
+				foreach (var come in now.Except (shown)) {
+					// a renderer now stands behind the page: what it put off until then (an alert ...) goes ahead
+					come.IsPlatformEnabled = true;
 					((IPageController) come).SendAppearing ();
+				}
 				shown = now;
 				return showing == application;
 			});

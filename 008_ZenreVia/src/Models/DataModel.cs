@@ -100,7 +100,8 @@ namespace ZenreVia.Models
         public WaitVisitObjectStatue WaitVisitObjectStatue { get; set; }
 
         /// <summary>
-        /// Signs in with the password grant; the password may also be the encrypted phone ticket.
+        /// Signs in with the password grant; the password may also be the encrypted phone ticket. The cache
+        /// tables that signing out dropped are made again, as at the start.
         /// </summary>
         public async Task<bool> Login(string username, string password)
         {
@@ -114,6 +115,7 @@ namespace ZenreVia.Models
                 return false;
 
             SaveToken(tokenResponse.access_token, tokenResponse.refresh_token, tokenResponse.expires_in, tokenResponse.token_type);
+            await Db.InitDbAsync();
             return await Utility.GetLoginUserInfoAsync();
         }
 
@@ -129,6 +131,7 @@ namespace ZenreVia.Models
                 return false;
 
             SaveToken(accessToken, (string)json["refreshToken"], (int)json["expiresIn"], "Bearer");
+            await Db.InitDbAsync();
             return await Utility.GetLoginUserInfoAsync();
         }
 
