@@ -1,6 +1,7 @@
 // Steps of the tests of J7-J12, J16 and J17 (course bag, learning, teachers, QR): the menu as the user taps it, and
 // signing in through the app's own sign-in page.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Xamarin.Forms;
@@ -52,6 +53,56 @@ namespace ZenreVia.Tests
                 vm.LoginCommand.Execute(null);
             });
             app.WaitFor(() => app.MainPage != old && Helpers.Settings.UserId > 0);
+        }
+
+        // Taps, on the page, the innermost view that answers a tap and shows that text, else the list row that shows it.
+        public static void Tap(this AppFixture app, Page page, string text) => app.Run(() =>
+        {
+            bool Shows(Element e) => Views(e).OfType<Label>().Any(l => (l.FormattedText?.ToString() ?? l.Text) == text);
+            var view = Views(page).LastOrDefault(v => v.IsEnabled && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any() && Shows(v));
+            if (view == null)
+            {
+                var list = Views(page).OfType<ListView>().Last(Shows);
+                var rows = (ITemplatedItemsList<Cell>)list.TemplatedItems;
+                var (group, index, cell) = (list.IsGroupingEnabled ? Enumerable.Range(0, rows.Count).SelectMany(g => rows.GetGroup(g).Select((c, i) => (g, i, c)))
+                    : rows.Select((c, i) => (-1, i, c))).First(row => Shows(row.c));
+                if (group < 0)
+                    list.NotifyRowTapped(index, cell);
+                else
+                    list.NotifyRowTapped(group, index, cell);
+                return;
+            }
+            foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+                tap.SendTapped(view);
+        });
+
+        // Taps the tab of that title.
+        public static Page Tab(this AppFixture app, TabbedPage tabs, string title)
+        {
+            var tab = app.Run(() => tabs.CurrentPage = tabs.Children.First(p => p.Title == title));
+            app.WaitFor(() => app.CurrentPage == tab);
+            return tab;
+        }
+
+        // The activity on top of the app's task (Android's part, in the host stand-in).
+        public static Android.App.Activity TopActivity(this AppFixture app) => app.Run(() =>
+            ((System.Collections.IList)typeof(Android.App.Activity).Assembly.GetType("Android.App.ActivityThread")
+                .GetField("activities", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null))
+            .Cast<Android.App.Activity>().LastOrDefault());
+
+        // The visible views under element, each before those inside it; a list's cells count as inside it.
+        static IEnumerable<View> Views(Element element)
+        {
+            if (element is VisualElement visual && !visual.IsVisible)
+                yield break;
+            if (element is View view)
+                yield return view;
+            var children = element is ListView list ? list.TemplatedItems.Cast<Element>().SelectMany((cell, i) =>
+                list.IsGroupingEnabled ? ((ITemplatedItemsList<Cell>)list.TemplatedItems).GetGroup(i).Cast<Element>().Prepend(cell) : new[] { cell })
+                : element is ViewCell cell ? new Element[] { cell.View } : ((IElementController)element).LogicalChildren;
+            foreach (var child in children.ToList())
+                foreach (var inner in Views(child))
+                    yield return inner;
         }
 
         // Waits for a page of type T to be the one on screen and gives it back.

@@ -1,0 +1,55 @@
+// J12: my teachers (StudentTeacherPage), a teacher's resources (ResourcePage), following one more (StudentTeacherAddPage).
+using System.Linq;
+using Server;
+using Xunit;
+using ZenreVia.Pages;
+using ZenreVia.ViewModels;
+
+namespace ZenreVia.Tests
+{
+    [Collection("App")]
+    public class TeacherTests
+    {
+        readonly AppFixture app;
+
+        public TeacherTests(AppFixture app)
+        {
+            this.app = app;
+        }
+
+        bool Follows(long teacherId)
+        {
+            lock (app.Store)
+                return app.Store.Rows("Attentions").Any(a => a.I("UserId") == 2 && a.I("Add_UserId") == teacherId);
+        }
+
+        [Fact]
+        public void MyTeachersShowTheirResourcesAndATeacherFoundIsFollowed()
+        {
+            app.SignIn("student1", "study123");
+            var teachers = app.Menu("我的老师");
+            var vm = (StudentTeacherViewModel)teachers.BindingContext;
+            app.WaitFor(() => app.Describe(teachers).Contains("王芳"));
+            Assert.DoesNotContain("赵强", app.Describe(teachers));
+            app.Tap(teachers, "王芳");
+            var resources = app.WaitForPage<ResourcePage>();
+            app.WaitFor(() => app.Describe(resources).Contains("大青树下的小学 课文朗读") && app.Describe(resources).Contains("花的学校 重点讲解"));
+            Assert.DoesNotContain("认识秒", app.Describe(resources));
+            app.Run(() => resources.Navigation.PopAsync());
+
+            app.Run(() => vm.AddTeacherCommand.Execute(null));
+            var find = app.WaitForPage<StudentTeacherAddPage>();
+            var findVm = (StudentTeacherAddViewModel)find.BindingContext;
+            app.WaitFor(() => findVm.CourseItems.Count > 0);
+            app.Run(() => findVm.ExecSearchCommand.Execute(null));
+            app.WaitFor(() => findVm.TeacherItems.Any(t => t.Name == "赵强") && findVm.TeacherItems.Single(t => t.Name == "王芳").IsAttention);
+            app.Run(() => findVm.AttentionCommand.Execute(5));
+            app.WaitFor(() => Follows(5) && findVm.TeacherItems.First(t => t.Name == "赵强").IsAttention);
+            app.Run(() => find.Navigation.PopAsync());
+            app.WaitFor(() => app.Describe(teachers).Contains("赵强"));
+
+            app.Run(() => vm.RemoveAttentionCommand.Execute(5));
+            app.WaitFor(() => !Follows(5) && !app.Describe(teachers).Contains("赵强"));
+        }
+    }
+}
