@@ -1,11 +1,13 @@
 // Stands in for the StoreServer's file calls (chunked upload, download with ranges, delete, media and office
-// conversion) and the ResourceServer's binary fields (avatars, group icons) and generated downloads.
+// conversion) and the ResourceServer's binary fields (avatars, group icons), QR pictures and generated downloads.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Http;
+using SkiaSharp;
 
 namespace Server
 {
@@ -107,6 +109,14 @@ namespace Server
                 if (key == null || !r.Db.Binaries.TryGetValue(key, out var field)) return null;
                 long offset = Math.Min(r.L("offset"), field.Length);
                 return field.Skip((int)offset).Take(r.I("bufferSize", field.Length)).ToArray();
+            });
+            // a QR code of the text, as a PNG picture
+            api.Map("BarCode/Qr", r =>
+            {
+                var qr = new ZXing.BarcodeWriterPixelData { Format = ZXing.BarcodeFormat.QR_CODE, Options = new ZXing.Common.EncodingOptions { Width = 300, Height = 300 } }.Write(r["text"] ?? "");
+                using var bitmap = new SKBitmap(new SKImageInfo(qr.Width, qr.Height, SKColorType.Bgra8888));
+                Marshal.Copy(qr.Pixels, 0, bitmap.GetPixels(), qr.Pixels.Length);
+                return Results.Bytes(bitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray(), "image/png");
             });
             api.Map("BinaryDatabase/ReadImage", r => BinaryKey(r) is string key && r.Db.Binaries.TryGetValue(key, out var field) ? Results.Bytes(field, "image/jpeg") : Results.NotFound());
         }

@@ -55,26 +55,38 @@ namespace ZenreVia.Tests
             app.WaitFor(() => app.MainPage != old && Helpers.Settings.UserId > 0);
         }
 
-        // Taps, on the page, the innermost view that answers a tap and shows that text, else the list row that shows it.
-        public static void Tap(this AppFixture app, Page page, string text) => app.Run(() =>
+        // Taps, on the page, its toolbar item of that text, else the innermost button or view that answers a tap and shows
+        // that text (or image file), else the list row that shows it (a text that holds it when none is that text); waits
+        // for it to be there.
+        public static void Tap(this AppFixture app, Page page, string text)
         {
-            bool Shows(Element e) => Views(e).OfType<Label>().Any(l => (l.FormattedText?.ToString() ?? l.Text) == text);
-            var view = Views(page).LastOrDefault(v => v.IsEnabled && v.GestureRecognizers.OfType<TapGestureRecognizer>().Any() && Shows(v));
-            if (view == null)
-            {
-                var list = Views(page).OfType<ListView>().Last(Shows);
-                var rows = (ITemplatedItemsList<Cell>)list.TemplatedItems;
-                var (group, index, cell) = (list.IsGroupingEnabled ? Enumerable.Range(0, rows.Count).SelectMany(g => rows.GetGroup(g).Select((c, i) => (g, i, c)))
-                    : rows.Select((c, i) => (-1, i, c))).First(row => Shows(row.c));
-                if (group < 0)
-                    list.NotifyRowTapped(index, cell);
-                else
-                    list.NotifyRowTapped(group, index, cell);
-                return;
-            }
-            foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
-                tap.SendTapped(view);
-        });
+            Action tap = null;
+            app.WaitFor(() => (tap = Tapper(page, text, t => t == text) ?? Tapper(page, text, t => t?.Contains(text) == true)) != null);
+            app.Run(tap);
+        }
+
+        static Action Tapper(Page page, string text, Func<string, bool> match)
+        {
+            var tool = page.ToolbarItems.FirstOrDefault(t => t.Text == text);
+            if (tool != null)
+                return ((IMenuItemController)tool).Activate;
+            bool Shows(Element e) => Views(e).Any(v => v is Label l && match(l.FormattedText?.ToString() ?? l.Text) || v is Button b && match(b.Text) ||
+                                                       v is Image i && match((i.Source as FileImageSource)?.File));
+            var view = Views(page).LastOrDefault(v => v.IsEnabled && (v is Button || v.GestureRecognizers.OfType<TapGestureRecognizer>().Any()) && Shows(v));
+            if (view is Button button)
+                return button.SendClicked;
+            if (view != null)
+                return () => view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList().ForEach(t => t.SendTapped(view));
+            var list = Views(page).OfType<ListView>().LastOrDefault(Shows);
+            if (list == null)
+                return null;
+            var rows = (ITemplatedItemsList<Cell>)list.TemplatedItems;
+            var (group, index, cell) = (list.IsGroupingEnabled ? Enumerable.Range(0, rows.Count).SelectMany(g => rows.GetGroup(g).Select((c, i) => (g, i, c)))
+                : rows.Select((c, i) => (-1, i, c))).First(row => Shows(row.c));
+            if (group < 0)
+                return () => list.NotifyRowTapped(index, cell);
+            return () => list.NotifyRowTapped(group, index, cell);
+        }
 
         // Taps the tab of that title.
         public static Page Tab(this AppFixture app, TabbedPage tabs, string title)
@@ -105,11 +117,41 @@ namespace ZenreVia.Tests
                     yield return inner;
         }
 
+        // A QR code of text as a camera sees it.
+        public static ZXing.LuminanceSource QrImage(string text)
+        {
+            var image = new ZXing.BarcodeWriterPixelData { Format = ZXing.BarcodeFormat.QR_CODE, Options = new ZXing.Common.EncodingOptions { Width = 240, Height = 240 } }.Write(text);
+            return new ZXing.RGBLuminanceSource(image.Pixels, image.Width, image.Height, ZXing.RGBLuminanceSource.BitmapFormat.BGRA32);
+        }
+
         // Waits for a page of type T to be the one on screen and gives it back.
         public static T WaitForPage<T>(this AppFixture app) where T : Page
         {
             app.WaitFor(() => app.CurrentPage is T);
             return (T)app.CurrentPage;
         }
+    }
+
+    // The alerts the app shows while it lives, as "title: message".
+    sealed class AlertLog : IDisposable
+    {
+        readonly List<string> seen = new List<string>();
+
+        public AlertLog()
+        {
+            MessagingCenter.Subscribe<Page, Xamarin.Forms.Internals.AlertArguments>(this, Page.AlertSignalName, (page, alert) =>
+            {
+                lock (seen)
+                    seen.Add(alert.Title + ": " + alert.Message);
+            });
+        }
+
+        public bool Shown(string text)
+        {
+            lock (seen)
+                return seen.Any(a => a.Contains(text));
+        }
+
+        public void Dispose() => MessagingCenter.Unsubscribe<Page, Xamarin.Forms.Internals.AlertArguments>(this, Page.AlertSignalName);
     }
 }

@@ -1,0 +1,69 @@
+// J17: a group's QR code shown (PopupQRPage, from the group's management page) and saved as a picture; a QR code scanned
+// (ZXingScannerPage through DataModel.QrScaning and QrTextKnowAsync), here a group's join link scanned from the bag.
+using System.IO;
+using System.Linq;
+using System.Net;
+using Server;
+using Xunit;
+using ZenreVia.Pages;
+using Rg.Plugins.Popup.Services;
+using ZenreVia.ViewModels;
+using ZXing.Net.Mobile.Forms;
+
+namespace ZenreVia.Tests
+{
+    [Collection("App")]
+    public class QrTests
+    {
+        readonly AppFixture app;
+
+        public QrTests(AppFixture app)
+        {
+            this.app = app;
+        }
+
+        [Fact]
+        public void AGroupsQrCodeIsShownAndSavedAsAPicture()
+        {
+            app.SignIn("teacher1", "teach123");
+            app.Menu("教学圈");
+            app.Tap(app.CurrentPage, "管理群");
+            var manage = app.WaitForPage<TeachingCircleChatGroupManagerPage>();
+            app.WaitFor(() => app.Describe(manage).Contains("三年级二班"));
+            app.Tap(manage, "三年级二班");
+            var edit = app.WaitForPage<TeachingCircleChatGroupManagerEditPage>();
+            app.WaitFor(() => app.Describe(edit).Contains("王老师的班级群"));
+            app.Tap(edit, "QRCode.png");
+            app.WaitFor(() => PopupNavigation.Instance.PopupStack.LastOrDefault() is PopupQRPage);
+            var popup = app.Run(() => PopupNavigation.Instance.PopupStack.Last());
+            Assert.Contains("三年级二班" + System.Environment.NewLine + "  王老师的班级群", app.Describe(popup));
+
+            var picture = Path.Combine(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures).AbsolutePath, "三年级二班.jpg");
+            app.Tap(popup, "Download01.png");
+            app.WaitFor(() => File.Exists(picture));
+            var text = app.Run(() => Helpers.Utility.QRCodeDecodeAsync(File.ReadAllBytes(picture)));
+            Assert.Equal(WebUtility.UrlEncode(app.Url + "/Circle/AddInGroup/1"), text?.Single());
+            app.Run(() => PopupNavigation.Instance.PopAllAsync());
+        }
+
+        [Fact]
+        public void AScannedGroupLinkAppliesToJoinTheGroup()
+        {
+            app.SignIn("teacher2", "teach456");
+            app.Menu("我的书包");
+            var bag = app.WaitForPage<StudentBagAllPage>();
+            using var alerts = new AlertLog();
+            ZXingScannerPage.NextImage = LearnSteps.QrImage(WebUtility.UrlEncode(app.Url + "/Circle/AddInGroup/1"));
+            Xamarin.Forms.Platform.Android.Platform.NextAlertAnswer = true;
+            app.Tap(bag, "扫码");
+
+            app.WaitFor(() => alerts.Shown("你已经成功申请加入群组：“三年级二班”，请等待审核！"));
+            Assert.Same(bag, app.CurrentPage);
+            lock (app.Store)
+            {
+                var inform = app.Store.Rows("Informs").Last(i => i.I("SendUserId") == 5 && i.S("InformContentJson").Contains("赵强 申请加入群组：“三年级二班”。"));
+                Assert.Contains(app.Store.Rows("InformTos"), t => t.I("InformId") == inform.I("InformId") && t.I("UserId") == 1);
+            }
+        }
+    }
+}
