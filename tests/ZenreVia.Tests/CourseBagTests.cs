@@ -1,4 +1,5 @@
-// J7: the course bag (StudentBagTabbedPage, StudentBagAllPage), choosing a book into it (CourseBookPage) and taking it out.
+// J7: the course bag (StudentBagTabbedPage, StudentBagAllPage), choosing a book into it (CourseBookPage) and taking it out;
+// the books of the stage chosen, those owned marked.
 using System.Linq;
 using Xamarin.Forms;
 using Server;
@@ -38,6 +39,7 @@ namespace ZenreVia.Tests
             var books = app.WaitForPage<CourseBookPage>();
             Assert.Equal("选择网络课程", app.Run(() => books.Title));
             var root = app.Run(() => books.FindByName<TableRoot>("BooksTableRoot"));
+            app.Tap(books, "小学");
             app.WaitFor(() => root.Any(s => s.Title == "小学 - 数学"));
             app.Run(() =>
             {
@@ -50,6 +52,28 @@ namespace ZenreVia.Tests
             app.WaitFor(() => app.Describe(bag).Contains("小学-数学（江苏教育出版社）"));
             app.Run(() => vm.RemoveBookCommand.Execute(201));
             app.WaitFor(() => !InBag(201) && !app.Describe(bag).Contains("小学-数学"));
+        }
+
+        [Fact]
+        public void TheBooksShownAreTheChosenStagesWithTheOwnedOnesMarked()
+        {
+            using (var http = new System.Net.Http.HttpClient())
+                Assert.NotEqual("0", http.GetStringAsync(app.Url + "/test/Buy?userName=teacher2&category=1&id=301").Result);
+            app.SignIn("teacher2", "teach456");
+            app.Menu("我的书包");
+            var bag = app.WaitForPage<StudentBagAllPage>();
+            app.WaitFor(() => app.Describe(bag).Contains("书包空空的！"));
+            app.Run(() => ((StudentBagAllViewModel)bag.BindingContext).SelBookCommand.Execute(null));
+            var books = app.WaitForPage<CourseBookPage>();
+            var root = app.Run(() => books.FindByName<TableRoot>("BooksTableRoot"));
+            app.Tap(books, "初中");
+            app.WaitFor(() => root.Any(s => s.Title == "初中 - 英语") && root.All(s => s.Title.StartsWith("初中")));
+            var seventh = app.Run(() => (Models.Course_Book_Selected)root.Single(s => s.Title == "初中 - 英语").Single().BindingContext);
+            Assert.Equal(("七年级上册", "已拥有", false), (seventh.TocTitle, seventh.PriceString, seventh.IsSelected));
+
+            app.Tap(books, "小学");
+            app.WaitFor(() => root.Any(s => s.Title == "小学 - 语文") && root.All(s => s.Title.StartsWith("小学")));
+            Assert.All(app.Run(() => root.SelectMany(s => s).Select(c => ((Models.Course_Book_Selected)c.BindingContext).PriceString).ToList()), Assert.Empty);
         }
     }
 }

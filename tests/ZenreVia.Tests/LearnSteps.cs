@@ -17,12 +17,13 @@ namespace ZenreVia.Tests
         // Taps the menu entry of that title and goes back to the first page of the detail it shows.
         public static Page Menu(this AppFixture app, string title)
         {
+            View entry = null;
+            app.WaitFor(() => (entry = ((RootPage)Application.Current.MainPage).Master.FindByName<XamControls.SimpleListView>("SimpleListView")
+                .Children.FirstOrDefault(v => (v.BindingContext as HomeMenuItem)?.Title == title)) != null);
             var detail = app.Run(async () =>
             {
                 var root = (RootPage)Application.Current.MainPage;
-                var list = root.Master.FindByName<XamControls.SimpleListView>("SimpleListView");
-                var view = list.Children.First(v => (v.BindingContext as HomeMenuItem)?.Title == title);
-                ((TapGestureRecognizer)view.GestureRecognizers[0]).Command.Execute(null);
+                ((TapGestureRecognizer)entry.GestureRecognizers[0]).Command.Execute(null);
                 await root.Detail.Navigation.PopToRootAsync(false);
                 return ((NavigationPage)root.Detail).RootPage;
             });
@@ -44,6 +45,9 @@ namespace ZenreVia.Tests
             });
             Assert.IsType<LoginOwnerPasswordPage>(login);
             Assert.True(appeared.Wait(TimeSpan.FromSeconds(10)));
+            // the user types for a while: by then the sign-out that the page makes has dropped the local cache
+            for (int i = 0; i < 500 && app.Run(() => App.DataModel.Db.TabbleIsExist("View_Circle_InformInUser")); i++)
+                Thread.Sleep(20);
             var old = app.MainPage;
             app.Run(() =>
             {
@@ -120,9 +124,12 @@ namespace ZenreVia.Tests
         // A QR code of text as a camera sees it.
         public static ZXing.LuminanceSource QrImage(string text)
         {
-            var image = new ZXing.BarcodeWriterPixelData { Format = ZXing.BarcodeFormat.QR_CODE, Options = new ZXing.Common.EncodingOptions { Width = 240, Height = 240 } }.Write(text);
+            var image = new ZXing.BarcodeWriterPixelData { Format = ZXing.BarcodeFormat.QR_CODE, Options = new ZXing.QrCode.QrCodeEncodingOptions { Width = 240, Height = 240, CharacterSet = "UTF-8" } }.Write(text);
             return new ZXing.RGBLuminanceSource(image.Pixels, image.Width, image.Height, ZXing.RGBLuminanceSource.BitmapFormat.BGRA32);
         }
+
+        // The title of the page on top of the detail's navigation.
+        public static string TopTitle(this AppFixture app) => app.Run(() => ((NavigationPage)((RootPage)Application.Current.MainPage).Detail).CurrentPage.Title);
 
         // Waits for a page of type T to be the one on screen and gives it back.
         public static T WaitForPage<T>(this AppFixture app) where T : Page

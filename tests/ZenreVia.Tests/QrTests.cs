@@ -1,5 +1,6 @@
 // J17: a group's QR code shown (PopupQRPage, from the group's management page) and saved as a picture; a QR code scanned
-// (ZXingScannerPage through DataModel.QrScaning and QrTextKnowAsync), here a group's join link scanned from the bag.
+// (ZXingScannerPage through DataModel.QrScaning and QrTextKnowAsync), here a group's join link scanned from the bag; what
+// each kind of scanned text leads to.
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -44,6 +45,25 @@ namespace ZenreVia.Tests
             var text = app.Run(() => Helpers.Utility.QRCodeDecodeAsync(File.ReadAllBytes(picture)));
             Assert.Equal(WebUtility.UrlEncode(app.Url + "/Circle/AddInGroup/1"), text?.Single());
             app.Run(() => PopupNavigation.Instance.PopAllAsync());
+        }
+
+        // the alert or the page that a scanned text brings; {0} is the app's web address
+        [Theory]
+        [InlineData("student1", "study123", "课后请复习第一单元", "扫描的二维码/条码: 课后请复习第一单元")]
+        [InlineData("student1", "study123", "{0}/Circle/AddInGroup/99", "你扫描的群组不存在！")]
+        [InlineData("student1", "study123", "{0}/Circle/AddInGroup/1", "对不起，你不能加入群组：“三年级二班”!")]
+        [InlineData("teacher1", "teach123", "{0}/Circle/AddInGroup/1", "你已经加入了群组：“三年级二班”!")]
+        [InlineData("student1", "study123", "{0}/Home/Twk_AddIn_Play/1", "大青树下的小学 课文朗读")]
+        [InlineData("student1", "study123", "{0}/Home/Twk_AddIn_Play/3", "需要购买")]
+        public void AScannedTextLeadsWhereItsKindSays(string userName, string password, string text, string shown)
+        {
+            app.SignIn(userName, password);
+            app.Menu("我的书包");
+            var bag = app.WaitForPage<StudentBagAllPage>();
+            using var alerts = new AlertLog();
+            ZXingScannerPage.NextImage = LearnSteps.QrImage(string.Format(text, app.Url));
+            app.Tap(bag, "扫码");
+            app.WaitFor(() => alerts.Shown(shown) || app.TopTitle() == shown);
         }
 
         [Fact]

@@ -1,5 +1,7 @@
-// J12: my teachers (StudentTeacherPage), a teacher's resources (ResourcePage), following one more (StudentTeacherAddPage).
+// J12: my teachers (StudentTeacherPage), a teacher's resources (ResourcePage), following one more (StudentTeacherAddPage);
+// finding teachers by course and name.
 using System.Linq;
+using Xamarin.Forms;
 using Server;
 using Xunit;
 using ZenreVia.Pages;
@@ -50,6 +52,31 @@ namespace ZenreVia.Tests
 
             app.Run(() => vm.RemoveAttentionCommand.Execute(5));
             app.WaitFor(() => !Follows(5) && !app.Describe(teachers).Contains("赵强"));
+        }
+
+        // the teachers found for a course picked (as the picker lists it) and a name typed
+        [Theory]
+        [InlineData("全部课程", "王", "王芳")]
+        [InlineData("全部课程", "赵", "赵强")]
+        [InlineData("小学-数学", "", "赵强")]
+        [InlineData("小学-语文", "", "王芳,赵强")]
+        public void TeachersAreFoundByCourseAndName(string course, string name, string found)
+        {
+            app.SignIn("student1", "study123");
+            var teachers = app.Menu("我的老师");
+            app.Tap(teachers, "添加老师");
+            var find = app.WaitForPage<StudentTeacherAddPage>();
+            var vm = (StudentTeacherAddViewModel)find.BindingContext;
+            var picker = app.Run(() => find.FindByName<Picker>("PickerCourse"));
+            app.WaitFor(() => picker.Items.Contains(course));
+            app.Run(() =>
+            {
+                picker.SelectedIndex = picker.Items.IndexOf(course);
+                var search = find.FindByName<SearchBar>("TxtSearch");
+                search.Text = name;
+                search.OnSearchButtonPressed();
+            });
+            app.WaitFor(() => !vm.IsBusy && string.Join(",", vm.TeacherItems.Where(t => t.UserId > 0).Select(t => t.Name).Distinct().OrderBy(n => n)) == found);
         }
     }
 }

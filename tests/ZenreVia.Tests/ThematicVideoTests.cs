@@ -1,6 +1,6 @@
 // J9: thematic guides (StudentThematicPage, StudentThematicListPage, StudentThematicDetailPage); J10: video lessons
 // (StudentVideoPage); J16: playing a video lesson (IVideo -> the Droid head's Video service -> VideoActivity with 005's
-// VideoView). The bag's tabs hold them.
+// VideoView). The bag's tabs hold them. Where the device is not in a free region, the video does not open.
 using System;
 using System.Linq;
 using Plugin.Geolocator;
@@ -61,6 +61,22 @@ namespace ZenreVia.Tests
             app.Tap(videos, "专题讲座");
             app.WaitFor(() => !app.Describe(videos).Contains("古诗朗读的方法"));
             Assert.Contains("数学思维训练：画图法", app.Describe(videos));
+        }
+
+        // no place (no location provider), or a place outside the free regions
+        [Theory]
+        [InlineData(null, null)]
+        [InlineData(39.9, 116.4)]
+        public void OutsideTheFreeRegionsAVideoLessonDoesNotOpen(double? latitude, double? longitude)
+        {
+            GeolocatorImplementation.Location = latitude == null ? null : new Position { Latitude = latitude.Value, Longitude = longitude.Value };
+            var videos = BagTab("点播");
+            app.WaitFor(() => app.Describe(videos).Contains("古诗朗读的方法"));
+            var main = app.TopActivity();
+            using var alerts = new AlertLog();
+            app.Tap(videos, "(小学语文)古诗朗读的方法");
+            app.WaitFor(() => alerts.Shown("你所在的地区暂时没有开放该资源的访问！"));
+            Assert.Same(main, app.TopActivity());
         }
 
         [Fact]
