@@ -1,13 +1,14 @@
 // Stands in for the StoreServer's file calls (chunked upload, download with ranges, delete, media and office
-// conversion) and the ResourceServer's binary fields (avatars, group icons), QR pictures and generated downloads.
+// conversion) and the ResourceServer's binary fields (avatars, group icons), generated downloads and QR code images.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Http;
 using SkiaSharp;
+using ZXing;
+using ZXing.QrCode;
 
 namespace Server
 {
@@ -64,8 +65,20 @@ namespace Server
             return $"{table}/{(table == "UserProfile" ? row.I("UserId") : row.I("GroupId"))}/{r["fieldName"]}";
         }
 
+        /// <summary>The QR code of a text as a PNG image of size pixels square.</summary>
+        static byte[] Qr(string text, int size)
+        {
+            var writer = new BarcodeWriterPixelData { Format = BarcodeFormat.QR_CODE, Options = new QrCodeEncodingOptions { Width = size, Height = size, Margin = 1, CharacterSet = "UTF-8" } };
+            var pixels = writer.Write(text);
+            using var bitmap = new SKBitmap(new SKImageInfo(pixels.Width, pixels.Height, SKColorType.Bgra8888, SKAlphaType.Premul));
+            System.Runtime.InteropServices.Marshal.Copy(pixels.Pixels, 0, bitmap.GetPixels(), pixels.Pixels.Length);
+            return bitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray();
+        }
+
         public static void Map(Api api)
         {
+            // the QR code of text, 250 pixels as PopupQRPage shows it (it downloads the same URL as a .png)
+            api.Map("BarCode/Qr", r => string.IsNullOrEmpty(r["text"]) ? Results.BadRequest() : Results.Bytes(Qr(r["text"], 250), "image/png"));
             api.Map("AzureDown", Download);
             api.Map("Down/Get", Download);
             api.Map("AzureDown/FileInfo", r => r.Db.Files.TryGetValue(r["Id"] ?? "", out var f) ?
@@ -109,14 +122,6 @@ namespace Server
                 if (key == null || !r.Db.Binaries.TryGetValue(key, out var field)) return null;
                 long offset = Math.Min(r.L("offset"), field.Length);
                 return field.Skip((int)offset).Take(r.I("bufferSize", field.Length)).ToArray();
-            });
-            // a QR code of the text, as a PNG picture
-            api.Map("BarCode/Qr", r =>
-            {
-                var qr = new ZXing.BarcodeWriterPixelData { Format = ZXing.BarcodeFormat.QR_CODE, Options = new ZXing.Common.EncodingOptions { Width = 300, Height = 300 } }.Write(r["text"] ?? "");
-                using var bitmap = new SKBitmap(new SKImageInfo(qr.Width, qr.Height, SKColorType.Bgra8888));
-                Marshal.Copy(qr.Pixels, 0, bitmap.GetPixels(), qr.Pixels.Length);
-                return Results.Bytes(bitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray(), "image/png");
             });
             api.Map("BinaryDatabase/ReadImage", r => BinaryKey(r) is string key && r.Db.Binaries.TryGetValue(key, out var field) ? Results.Bytes(field, "image/jpeg") : Results.NotFound());
         }

@@ -53,7 +53,7 @@ namespace Xamarin.Forms.Platform.Android
 				foreach (var gone in shown.Except (now).Reverse ())
 					((IPageController) gone).SendDisappearing ();
 				foreach (var come in now.Except (shown)) {
-					// a renderer now stands behind the page: what it put off until then (an alert ...) goes ahead
+					// a page on screen has its renderer: its DisplayAlert calls, held until then, go out
 					come.IsPlatformEnabled = true;
 					((IPageController) come).SendAppearing ();
 				}

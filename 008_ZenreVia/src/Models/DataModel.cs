@@ -100,8 +100,7 @@ namespace ZenreVia.Models
         public WaitVisitObjectStatue WaitVisitObjectStatue { get; set; }
 
         /// <summary>
-        /// Signs in with the password grant; the password may also be the encrypted phone ticket. The cache
-        /// tables that signing out dropped are made again, as at the start.
+        /// Signs in with the password grant; the password may also be the encrypted phone ticket.
         /// </summary>
         public async Task<bool> Login(string username, string password)
         {
@@ -115,8 +114,7 @@ namespace ZenreVia.Models
                 return false;
 
             SaveToken(tokenResponse.access_token, tokenResponse.refresh_token, tokenResponse.expires_in, tokenResponse.token_type);
-            await Db.InitDbAsync();
-            return await Utility.GetLoginUserInfoAsync();
+            return await LoginSucceedAsync();
         }
 
         /// <summary>
@@ -131,8 +129,7 @@ namespace ZenreVia.Models
                 return false;
 
             SaveToken(accessToken, (string)json["refreshToken"], (int)json["expiresIn"], "Bearer");
-            await Db.InitDbAsync();
-            return await Utility.GetLoginUserInfoAsync();
+            return await LoginSucceedAsync();
         }
 
         /// <summary>
@@ -155,7 +152,22 @@ namespace ZenreVia.Models
         {
             Utility.Logout();
             HasChanged = true;
+            MessagingCenter.Send(nameof(DataModel), "LogoutSucceed");
             return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Creates again the local cache tables that a sign-out dropped and reads the signed-in
+        /// user; the pages that show who is signed in hear of it through "LoginSucceed", as they
+        /// hear of a sign-out through "LogoutSucceed".
+        /// </summary>
+        async Task<bool> LoginSucceedAsync()
+        {
+            await Db.InitDbAsync();
+            bool isGetUserInfo = await Utility.GetLoginUserInfoAsync();
+            if (isGetUserInfo)
+                MessagingCenter.Send(nameof(DataModel), "LoginSucceed");
+            return isGetUserInfo;
         }
 
         async Task<TokenResponse> RequestTokenAsync(Dictionary<string, string> formContent)
