@@ -1,4 +1,5 @@
-// J11: comments (ContentCommentPage, ContentCommentAddPage), here on a video lesson: a comment, and a reply to it.
+// J11: comments (ContentCommentPage, ContentCommentAddPage), here on a video lesson: a comment, and a reply to it; a like,
+// kept for its user and taken back by a second tap.
 using System.Linq;
 using Rg.Plugins.Popup.Services;
 using Server;
@@ -33,12 +34,7 @@ namespace ZenreVia.Tests
         [Fact]
         public void ACommentAndAReplyAreStoredAndShown()
         {
-            app.SignIn("student1", "study123");
-            var videos = app.Tab((TabbedPage)app.Menu("我的书包"), "点播");
-            var videoVm = (StudentVideoViewModel)videos.BindingContext;
-            app.WaitFor(() => videoVm.VideoItems.Any(v => v.VideoId == 1));
-            app.Run(() => videoVm.CommentCommand.Execute(videoVm.VideoItems.First(v => v.VideoId == 1)));
-            var comments = app.WaitForPage<ContentCommentPage>();
+            var comments = VideoComments();
             var vm = (ContentCommentViewModel)comments.BindingContext;
             app.WaitFor(() => app.Describe(comments).Contains("古诗的节奏原来是这样读的。"));
 
@@ -55,6 +51,39 @@ namespace ZenreVia.Tests
                 Assert.Contains(app.Store.Rows("Comments"), c => c.S("CommentText") == "同意！" && c.I("ParentId") == id);
             app.Run(() => vm.ViewCommentCommand.Execute(vm.CommentItems.First(c => c.CommentId == id)));
             app.WaitFor(() => app.CurrentPage != comments && app.Describe(app.CurrentPage).Contains("同意！"));
+        }
+
+        ContentCommentPage VideoComments()
+        {
+            app.SignIn("student1", "study123");
+            var videos = app.Tab((TabbedPage)app.Menu("我的书包"), "点播");
+            var videoVm = (StudentVideoViewModel)videos.BindingContext;
+            app.WaitFor(() => videoVm.VideoItems.Any(v => v.VideoId == 1));
+            app.Run(() => videoVm.CommentCommand.Execute(videoVm.VideoItems.First(v => v.VideoId == 1)));
+            var comments = app.WaitForPage<ContentCommentPage>();
+            app.WaitFor(() => ((ContentCommentViewModel)comments.BindingContext).CommentItems.Any(c => c.CommentId == 3));
+            return comments;
+        }
+
+        [Fact]
+        public void ALikeIsKeptForItsUserAndASecondTapTakesItBack()
+        {
+            var comments = VideoComments();
+            var vm = (ContentCommentViewModel)comments.BindingContext;
+            var comment = app.Run(() => vm.CommentItems.First(c => c.CommentId == 3));
+            Assert.False(comment.IsLike);
+            app.Run(() => vm.LikeCommand.Execute(comment));
+            app.WaitFor(() => comment.IsLike && comment.LikeCount == 1);
+
+            app.Run(() => comments.Navigation.PopAsync());
+            comments = VideoComments();
+            vm = (ContentCommentViewModel)comments.BindingContext;
+            comment = app.Run(() => vm.CommentItems.First(c => c.CommentId == 3));
+            Assert.True(comment.IsLike && comment.LikeCount == 1);
+            app.Run(() => vm.LikeCommand.Execute(comment));
+            app.WaitFor(() => !comment.IsLike && comment.LikeCount == 0);
+            lock (app.Store)
+                Assert.DoesNotContain(app.Store.Rows("Likes"), l => l.I("CommentId") == 3);
         }
     }
 }

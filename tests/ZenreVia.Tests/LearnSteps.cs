@@ -1,5 +1,6 @@
-// Steps of the tests of J7-J12, J16 and J17 (course bag, learning, teachers, QR): the menu as the user taps it, and
-// signing in through the app's own sign-in page.
+// Steps of the tests of J7-J12, J16 and J17 (course bag, learning, teachers, QR): the menu, taps and tabs as the user
+// makes them, signing in through the app's own sign-in page, the activity on top, a QR code before the camera, the
+// alerts shown.
 using System;
 using System.Collections.Generic;
 using System.Linq;
