@@ -90,6 +90,7 @@ namespace ZenreVia.Tests
             var video = app.TopActivity();
             Assert.Equal(app.Url.Replace("http://", "https://") + "/api/AzureDown?id=videos%2Fv1.mp4&access_token=" + Helpers.Settings.AccessToken,
                          video.Intent.GetStringExtra("url"));
+            Assert.IsAssignableFrom<Com.Solnonor.Videoplayer.Player.VideoView>(app.Run(() => ((Android.Views.ViewGroup)video.Window.DecorView).GetChildAt(0)));
             app.Run(() => video.OnBackPressed());
             app.WaitFor(() => app.TopActivity() == main);
         }
