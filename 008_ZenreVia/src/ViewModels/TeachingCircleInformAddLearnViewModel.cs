@@ -44,9 +44,9 @@ namespace ZenreVia.ViewModels
             SendUserLb.Add(new RadioItem() { ID = 0, Name = "全体" });
             SendUserLb.Add(new RadioItem() { ID = 1, Name = "部分人员" });
 
-            // The options of a choice question, numbered from 1 as Question.Answer holds them.
+            // The options of a choice question, as the bits of Question.Answer (Utility.GetAnswerString): A 1, B 2, C 4, D 8.
             foreach (var option in new[] { "A", "B", "C", "D" })
-                QuestionAnswerItems.Add(new QuestionAnswer() { Aid = QuestionAnswerItems.Count + 1, Title = option });
+                QuestionAnswerItems.Add(new QuestionAnswer() { Aid = 1 << QuestionAnswerItems.Count, Title = option });
 
             // Root crumb of the chapter trail: Lb 0 lists the school stages.
             TocPathItems.Add(new TocPath { Lb = 0, id = 0, title = "学段" });
