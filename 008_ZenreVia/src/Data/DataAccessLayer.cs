@@ -144,7 +144,7 @@ namespace ZenreVia.Data
                 isTableNotExist = await TabbleIsExist("view_Chat_UserInGroup_User");
                 if (isTableNotExist)
                 {
-                    await DeleteViewInformInUserAsync();
+                    await _database.DeleteAllAsync<view_Chat_UserInGroup_User>();
                     await _database.DropTableAsync<view_Chat_UserInGroup_User>();
                 }
             }
