@@ -41,7 +41,7 @@ namespace ZenreVia.Pages
             }
             // Started without awaiting, so logout may still be running when the form loads its
             // data.
-            Task.Run(async () => await Utility.LogoutAsync());
+            Task.Run(async () => await App.DataModel.LogoutAsync());
 
             BindingContext = new LoginViewModel();
             ViewModel.Navigation = this.Navigation;
@@ -51,7 +51,7 @@ namespace ZenreVia.Pages
         {
             base.OnAppearing();
             // Runs on every appearance, so returning to this page reloads the sign-in data.
-            await ViewModel.ExecuteLoadDataAsync(false);
+            await ViewModel.ExecuteLoadData(false);
         }
     }
 }

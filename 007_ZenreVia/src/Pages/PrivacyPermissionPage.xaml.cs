@@ -30,7 +30,7 @@ namespace ZenreVia.Pages
         {
             base.OnAppearing();
             // Runs on every appearance, reloading terms whenever the page returns to view.
-            await ViewModel.ExecuteLoadDataAsync(false);
+            await ViewModel.ExecuteLoadData(false);
         }
         #endregion
     }

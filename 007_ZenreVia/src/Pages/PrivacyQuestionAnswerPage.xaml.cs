@@ -43,7 +43,7 @@ namespace ZenreVia.Pages
             if (ViewModel == null || ViewModel.IsBusy)
                 return;
 
-            await ViewModel.ExecuteLoadDataAsync();
+            await ViewModel.ExecuteLoadData();
         }
 
     }

@@ -24,7 +24,7 @@ namespace ZenreVia.Pages {
 						// The native player is chosen only here; every other path falls through to
 						// the web view below.
 						mediaPlayer!.PlayerType = PlayerType.MediaElement;
-						ViewModel.VideoUrl = ViewModel.VideoUrl + ( ViewModel.VideoUrl?.IndexOf( "?" ) <= 10 ? "?" : "&" ) + "access_token=" + ZenreVia.Helpers.ShareData.Token!.AccessToken;
+						ViewModel.VideoUrl = ViewModel.VideoUrl + ( ViewModel.VideoUrl?.IndexOf( "?" ) <= 10 ? "?" : "&" ) + "access_token=" + App.DataModel.Token!.AccessToken;
 						return;
 					}
 				}

@@ -4,7 +4,6 @@ using System.Windows.Input;
 using System.Text.RegularExpressions;
 using ZenreVia.Helpers;
 using ZenreVia.Models;
-using ZenreVia.Views;
 
 using Xamarin.Forms;
 using Xamarin.Essentials;
@@ -170,9 +169,9 @@ namespace ZenreVia.ViewModels
             set { SetProperty(ref _isAgreePrivacy, value); }
         }
 
-        public override async Task ExecuteLoadDataAsync(bool isrefresh = false)
+        public override async Task ExecuteLoadData(bool isrefresh = false)
         {
-            await base.ExecuteLoadDataAsync(isrefresh);
+            await base.ExecuteLoadData(isrefresh);
 
         }
 
@@ -229,17 +228,17 @@ namespace ZenreVia.ViewModels
                         return;
                     }
 
-                    if (string.IsNullOrEmpty(ShareData.Token.AccessToken))
+                    if (string.IsNullOrEmpty(App.DataModel.Token.AccessToken))
                     {
-                        await Utility.GetAccessTokenCredentialsGrant();
+                        await App.DataModel.GetAccessTokenCredentialsGrant();
                     }
 
-                    WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.AuthServer);
+                    WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.AuthServer);
 
                     Dictionary<string, object> dict = new Dictionary<string, object>();
                     dict.Add("phoneNumber", PhoneNumber);
 
-                    var response = await WebApi.PostAsync<int>(ShareData.AuthHelper.AuthServer, "User/IsBindPhoneNumber", dict);
+                    var response = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/IsBindPhoneNumber", dict);
                     if (response.ResponseResult <= 0)
                     {
                         await ContentPage.DisplayAlert("错误", "该手机号没有绑定相关账号！", "确定");
@@ -287,9 +286,9 @@ namespace ZenreVia.ViewModels
                         IsBusy = true;
                         BtnEnabled = false;
 
-                        if (string.IsNullOrEmpty(ShareData.Token.AccessToken))
+                        if (string.IsNullOrEmpty(App.DataModel.Token.AccessToken))
                         {
-                            await Utility.GetAccessTokenCredentialsGrant();
+                            await App.DataModel.GetAccessTokenCredentialsGrant();
                         }
 
                         if (LoginLb == 0)
@@ -363,18 +362,17 @@ namespace ZenreVia.ViewModels
             try
             {
                 
-                if (await Utility.LoginAsync(username, password))
+                if (await App.DataModel.Login(username, password))
                 {
-                    IsLogin = true;
                     
                     if (OnlyLogin)
                     {
-                        WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.AuthServer);
+                        WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.AuthServer);
 
                         Dictionary<string, object> dict = new Dictionary<string, object>();
                         dict.Add("AppleProviderKey", Settings.AppleUserId);
 
-                        await WebApi.PostAsync<int>(ShareData.AuthHelper.AuthServer, "User/BindAppleId", dict);
+                        await WebApi.PostAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/BindAppleId", dict);
                     }
                 }
                 else
@@ -433,8 +431,7 @@ namespace ZenreVia.ViewModels
                 return _registerCommand ?? (_registerCommand = new Command(() => {
                     Device.BeginInvokeOnMainThread(async () => {
                         await Navigation.PopAsync();
-                        ShellNavigationState CURRENT = Shell.Current.CurrentState;
-                        await Shell.Current.GoToAsync($"{CURRENT.Location}/MyRegisterPage");
+                        await Navigation.PushAsync(new Pages.MyRegisterPage());
                     });
                 }));
             }

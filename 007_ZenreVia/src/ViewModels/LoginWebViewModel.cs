@@ -1,12 +1,9 @@
 using ZenreVia.Common;
-using ZenreVia.Model;
+using ZenreVia.Models;
 
 using Xamarin.Forms;
-using SQLite.Net;
-using SQLite.Net.Async;
 using Newtonsoft.Json;
 using System.Net.Http;
-using ZenreVia.Helper;
 namespace ZenreVia.ViewModels
 {
     /// <summary>

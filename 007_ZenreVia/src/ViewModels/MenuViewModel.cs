@@ -1,7 +1,7 @@
 using Xamarin.Forms;
 
 using ZenreVia.Common;
-using ZenreVia.Model;
+using ZenreVia.Models;
 using ZenreVia.Pages;
 using System.Collections.ObjectModel;
 

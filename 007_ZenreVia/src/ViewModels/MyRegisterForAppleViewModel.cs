@@ -118,13 +118,13 @@ namespace ZenreVia.ViewModels
                     }
 
                     //获取AccessToken票据
-                    if (string.IsNullOrEmpty(ShareData.Token.AccessToken))
+                    if (string.IsNullOrEmpty(App.DataModel.Token.AccessToken))
                     {
-                        await Utility.GetAccessTokenCredentialsGrant();
+                        await App.DataModel.GetAccessTokenCredentialsGrant();
                     }
 
                     //登录进行绑定
-                    WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.AuthServer);
+                    WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.AuthServer);
                     Dictionary<string, object> pairs = new Dictionary<string, object>
                     {
                         { "AppleProviderKey", Settings.AppleUserId },
@@ -132,12 +132,12 @@ namespace ZenreVia.ViewModels
                         { "Name", UserXm },
                         { "UserLb", UserLb }
                     };
-                    var result = await WebApi.PostAsync<int>(ShareData.AuthHelper.AuthServer, "User/RegisterForAppleId", pairs);
+                    var result = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/RegisterForAppleId", pairs);
                     if (result.ResponseResult > 0)
                     {
                         var encOperator = new SymmetricEncrypt();
                         string encTimeTicket = encOperator.EncryptString(string.Format("{0},{1}", DateTime.UtcNow.Ticks, "Apple"));
-                        await Utility.LoginAsync(Settings.AppleUserId, encTimeTicket);
+                        await App.DataModel.Login(Settings.AppleUserId, encTimeTicket);
                         await ContentPage.Navigation.PopAsync();
                     }
                     else if (result.ResponseResult == -2)
@@ -164,7 +164,7 @@ namespace ZenreVia.ViewModels
                 {
                     IsAgree = true;
                     BtnCompleteEnabled = true;
-                    await Xamarin.Essentials.Browser.OpenAsync(new Uri(new Uri(ShareData.AuthHelper.AuthServer), "home/SignupAgreement"));
+                    await Xamarin.Essentials.Browser.OpenAsync(new Uri(new Uri(App.DataModel.AuthHelper.AuthServer), "home/SignupAgreement"));
                 });
             }
         }

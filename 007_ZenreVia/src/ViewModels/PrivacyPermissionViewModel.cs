@@ -69,9 +69,9 @@ namespace ZenreVia.ViewModels
         /// The flags are only ever set to true, never reset, so a permission revoked while the page
         /// is open still shows as granted until a new view model is created.
         /// </summary>
-        public override async Task ExecuteLoadDataAsync(bool isrefresh = false)
+        public override async Task ExecuteLoadData(bool isrefresh = false)
         {
-            await base.ExecuteLoadDataAsync(isrefresh);
+            await base.ExecuteLoadData(isrefresh);
 
             // The status checks run on the main thread without being awaited, so this method
             // returns before the flags are updated.

@@ -37,9 +37,9 @@ namespace ZenreVia.ViewModels
         /// A load that starts while one is already running is skipped, and nothing loads while
         /// offline.
         /// </summary>
-        public override async Task ExecuteLoadDataAsync(bool isrefresh = false)
+        public override async Task ExecuteLoadData(bool isrefresh = false)
         {
-            await base.ExecuteLoadDataAsync(isrefresh);
+            await base.ExecuteLoadData(isrefresh);
 
             if (IsBusy || !IsInline)
             {
@@ -55,11 +55,11 @@ namespace ZenreVia.ViewModels
 
         private async Task LoadPrivacyQuestionAnswerAsync()
         {
-            WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
+            WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
 
             Dictionary<string, object> d = new Dictionary<string, object>();
             d.Add("id", QId);
-            var response = await WebApi.GetAsync<string>(ShareData.AuthHelper.ResourceServer, "Privacy/GetAnswer", d);
+            var response = await WebApi.GetAsync<string>(App.DataModel.AuthHelper.ResourceServer, "Privacy/GetAnswer", d);
             // A failed request leaves Answer null, replacing any earlier text.
             Answer = response.ResponseResult;
         }

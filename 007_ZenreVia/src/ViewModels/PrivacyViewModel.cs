@@ -27,8 +27,7 @@ namespace ZenreVia.ViewModels
         /// </summary>
         public ICommand AccessPermissionCommand => new Command(async () =>
         {
-            ShellNavigationState state = Shell.Current.CurrentState;
-            await Shell.Current.GoToAsync($"{state.Location}/PrivacyPermissionPage");
+            await Navigation.PushAsync(new Pages.PrivacyPermissionPage());
         });
 
         public ICommand QuestionCommand => new Command(async () =>

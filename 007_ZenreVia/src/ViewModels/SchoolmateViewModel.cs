@@ -1,9 +1,9 @@
 using Xamarin.Forms;
 using ZenreVia.Common;
-using ZenreVia.Model;
+using ZenreVia.Models;
 using ZenreVia.Pages;
 using System.ComponentModel;
-using ZenreVia.Extensions;
+using XamControls.Helpers;
 using ZenreVia.Helpers;
 
 namespace ZenreVia.ViewModels

@@ -3,7 +3,6 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using ZenreVia.Helpers;
-using ZenreVia.Views;
 using Xamarin.Forms;
 
 namespace ZenreVia.ViewModels
@@ -26,9 +25,9 @@ namespace ZenreVia.ViewModels
             set => SetProperty(ref _isManagerGroup, value);
         }
 
-        public override async Task ExecuteLoadDataAsync(bool isrefresh = false)
+        public override async Task ExecuteLoadData(bool isrefresh = false)
         {
-            await base.ExecuteLoadDataAsync(isrefresh);
+            await base.ExecuteLoadData(isrefresh);
 
             // The role check is skipped when the base load failed, the user is logged out, another
             // load is running or the device is offline. IsManagerGroup then keeps its previous
@@ -54,10 +53,8 @@ namespace ZenreVia.ViewModels
                 return new Command(async () => {
                     // The popup is closed before navigating.
                     await PopupNavigation.Instance.PopAsync(true);
-                    ShellNavigationState state = Shell.Current.CurrentState;
-                    // The route is relative to the current location, so the add page is stacked on
-                    // the current shell page.
-                    await Shell.Current.GoToAsync($"{state.Location}/TeachingCircleChatGroupAddPage");
+                    // The add page is stacked on the current page.
+                    await Navigation.PushAsync(new Pages.TeachingCircleChatGroupAddPage());
                 });
             }
         }
@@ -68,8 +65,7 @@ namespace ZenreVia.ViewModels
             {
                 return new Command(async () => {
                     await PopupNavigation.Instance.PopAsync(true);
-                    ShellNavigationState state = Shell.Current.CurrentState;
-                    await Shell.Current.GoToAsync($"{state.Location}/TeachingCircleChatGroupManagerPage");
+                    await Navigation.PushAsync(new Pages.TeachingCircleChatGroupManagerPage());
                 });
             }
         }
