@@ -4,18 +4,18 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 
 using Xamarin.Forms;
-using ZenreVia.Model;
+using ZenreVia.Models;
 
 using Newtonsoft.Json;
 
-using ZenreVia.Common;
+using XamControls.Helpers;
 
 namespace ZenreVia.ViewModels
 {
     /// <summary>
     /// Loads one lesson's details by id and uses its HeadTitle as the page title.
     /// </summary>
-    public class ResourceItemViewModel : ZenreVia.Common.BaseViewModel
+    public class ResourceItemViewModel : BaseViewModel
     {
         public bool FirstLoad { get; set; }
 		DataModel dataModel;
@@ -46,7 +46,7 @@ namespace ZenreVia.ViewModels
 			{
 				{ "resourceId", resourceId },
 			};
-            var data = await WebApi.GetAsync<View_Resource>("http://contents.example", "Resource/ResourceInfo", valuePairs);
+            var data = await WebApi.GetAsync<View_Resource>(App.DataModel.AuthHelper.ResourceServer, "Resource/ResourceInfo", valuePairs);
             if (data.ResponseResult != null)
             {
 				// Writes the field, not ResItem, so bindings are told through the

@@ -1,5 +1,5 @@
 using Xamarin.Forms;
-using ZenreVia.Model;
+using ZenreVia.Models;
 using Newtonsoft.Json;
 using ZenreVia.Common;
 
@@ -8,7 +8,7 @@ namespace ZenreVia.ViewModels
     /// <summary>
     /// View model for the resource tab container; holds the selected book.
     /// </summary>
-    public class ResourceTabbedViewModel : ZenreVia.Common.BaseViewModel
+    public class ResourceTabbedViewModel : BaseViewModel
     {
         public bool FirstLoad { get; set; }
 		DataModel dataModel;
