@@ -58,7 +58,7 @@ namespace AndroidHost
 
         /// <summary>
         /// The visible page tree under page, one line a page or text: master and detail of a master-detail page, the
-        /// current page of a navigation or tabbed page, and a page's title and the texts of its visible views.
+        /// current page of a navigation or tabbed page, and a page's title and the texts of its visible views (a list's cells).
         /// </summary>
         public static string Describe(Page page)
         {
@@ -102,7 +102,8 @@ namespace AndroidHost
                     var groups = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
                     return Enumerable.Range(0, groups.Count).Select(groups.GetGroup).SelectMany(g => g.Cast<Element>().Prepend(g.HeaderContent));
                 case ListView list:
-                    return list.TemplatedItems.Cast<Element>();
+                    // a grouped list: each group's header, then its items
+                    return list.TemplatedItems.Cast<Element>().SelectMany((cell, i) => list.IsGroupingEnabled ? ((ITemplatedItemsList<Cell>)list.TemplatedItems).GetGroup(i).Cast<Element>().Prepend(cell) : new[] { cell });
                 default:
                     return ((IElementController)element).LogicalChildren;
             }
