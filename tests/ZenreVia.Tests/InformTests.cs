@@ -236,5 +236,76 @@ namespace ZenreVia.Tests
                 Assert.Equal(new long[] { 1, 2, 3 }, app.Store.Rows("InformTos").Where(t => t.I("InformId") == inform.I("InformId")).Select(t => t.I("UserId")).OrderBy(u => u));
             }
         }
+
+        [Fact]
+        public void TheTeacherSetsHisClassALearnTaskOnAChapter()
+        {
+            var title = "第二单元预习 " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            var doc = System.IO.Path.Combine(app.Home, "预习单.docx");
+            System.IO.File.WriteAllBytes(doc, new byte[] { 0x50, 0x4B, 3, 4, 1, 2, 3 });
+            var page = Compose("泰微学案");
+            var learn = (TeachingCircleInformAddLearnViewModel)page.BindingContext;
+            app.Run(() => Press(page, ">"));
+            // down the chapter trail: a stage, a course, a chapter (and its sub-chapters) until one is the task's
+            var toc = page.FindByName<ListView>("TocListView");
+            while (app.Run(() => learn.TocId) == 0)
+            {
+                Models.TocPath first = null;
+                app.WaitFor(() => !learn.IsBusy && learn.TocItems.Count > 0 && learn.TocItems[0] != first);
+                app.Run(() => TapRow<Models.TocPath>(toc, t => (first = t) != null));
+                app.WaitFor(() => learn.TocId != 0 || learn.IsBusy || learn.TocItems.FirstOrDefault() != first);
+            }
+            Plugin.FilePicker.CrossFilePicker.NextFile = doc;
+            app.Run(() =>
+            {
+                Views(page).OfType<Entry>().First(e => e.Placeholder == "输入标题").Text = title;
+                Press(page, "选择Word");
+            });
+            app.WaitFor(() => learn.DocFileName == "doc.docx");
+            app.Run(() => Toolbar(page, "发送"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupPage);
+            lock (app.Store)
+            {
+                var task = app.Store.Rows("TeacherTasks").Single(t => t.S("Kind") == "Learn" && t.S("HeadTitle") == title);
+                Assert.Equal(learn.TocId, task.I("TocId"));
+                Assert.Single(task["Files"].AsArray());
+                var inform = app.Store.Rows("Informs").Single(i => i.I("InformLb") == 3 && i.I("OtherId") == task.I("TaskId"));
+                Assert.Equal(new long[] { 1, 2, 3 }, app.Store.Rows("InformTos").Where(t => t.I("InformId") == inform.I("InformId")).Select(t => t.I("UserId")).OrderBy(u => u));
+            }
+        }
+
+        [Fact]
+        public void TheTeacherSetsHisClassQuestionsFromTheBank()
+        {
+            var title = "课后小测 " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            var page = Compose("泰微习题");
+            var questions = (TeachingCircleInformAddQuestionViewModel)page.BindingContext;
+            app.Run(() =>
+            {
+                Views(page).OfType<Entry>().First(e => e.Placeholder == "输入标题").Text = title;
+                Tap(Views(Views(page).OfType<Label>().First(l => l.Text == "挑选习题：").Parent.Parent).OfType<XamControls.ImageTap>().First());
+            });
+            app.WaitFor(() => app.CurrentPage is ResourceQuestionsSelPage);
+            var bank = app.CurrentPage;
+            var web = app.Run(() => bank.FindByName<XamControls.HybridWebView>("hybridWebView"));
+            // the bank's web page loads, and the teacher picks question 11 in it: its script calls the app
+            app.Run(() =>
+            {
+                web.OnLoadFinished();
+                Assert.True(web.InvokeCallback("addQuestion", "11"));
+            });
+            app.WaitFor(() => questions.QuestionItems.Count == 1);
+            app.Run(() => bank.Navigation.PopAsync());
+            Acr.UserDialogs.UserDialogs.NextConfirm = true;
+            app.Run(() => Toolbar(page, "发送"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupPage);
+            lock (app.Store)
+            {
+                var task = app.Store.Rows("TeacherTasks").Single(t => t.S("Kind") == "Question" && t.S("HeadTitle") == title);
+                Assert.Equal(11, task["Questions"][0].I("QuestionID"));
+                Assert.Equal(new long[] { 2, 3 }, task["Members"].AsArray().Select(m => m.N()).OrderBy(u => u));
+                Assert.Single(app.Store.Rows("Informs"), i => i.I("InformLb") == 4 && i.I("OtherId") == task.I("TaskId"));
+            }
+        }
     }
 }
