@@ -307,5 +307,44 @@ namespace ZenreVia.Tests
                 Assert.Single(app.Store.Rows("Informs"), i => i.I("InformLb") == 4 && i.I("OtherId") == task.I("TaskId"));
             }
         }
+
+        // Each student of the sheet that the teacher picks gets his own row's published columns.
+        [Fact]
+        public void TheTeacherSendsEachStudentHisOwnMarksFromASheet()
+        {
+            var text = "期中成绩 " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            var sheet = System.IO.Path.Combine(app.Home, "成绩.xlsx");
+            System.IO.File.WriteAllBytes(sheet, Excel.Write("成绩", new[] { new[] { "学号", "姓名", "语文" }, new[] { "15", "李明", "95" }, new[] { "16", "张丽", "88" } }));
+            var page = Compose("个性化通知");
+            var custom = (TeachingCircleInformAddCustomViewModel)page.BindingContext;
+            Plugin.FilePicker.CrossFilePicker.NextFile = sheet;
+            app.Run(() => Press(page, "选择Excel"));
+            app.WaitFor(() => custom.TableItems.Contains("成绩"));
+            app.Run(() => page.FindByName<Picker>("PickerTable").SelectedItem = "成绩");
+            app.WaitFor(() => custom.PulishFieldItems.Count == 3);
+            app.Run(() =>
+            {
+                Views(page).OfType<Editor>().First().Text = text;
+                page.FindByName<Picker>("PickerKeyField").SelectedItem = custom.KeyFieldItems.First(k => k.Title == "学号/工号");
+                page.FindByName<Picker>("PickerKeyTableField").SelectedItem = custom.TableFieldItems.First(k => k.Title == "学号");
+                var chinese = Views(page).OfType<View>().Where(v => (v.BindingContext as KeyField)?.Title == "语文").ToList();
+                Tap(chinese.OfType<XamControls.ImageTap>().First());
+                chinese.OfType<Entry>().First().Text = "语文成绩";
+                Views(page).OfType<Entry>().First(e => e.Placeholder == "输入开始的行").Text = "2";
+                Toolbar(page, "发送");
+            });
+            app.WaitFor(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.LastOrDefault() is PopupExcelKeyValidPage);
+            var check = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last();
+            Assert.Contains("共有数据 2 条。正确匹配 2 条！", app.Run(() => string.Join("|", Views(check).OfType<Label>().Select(l => l.Text))));
+            app.Run(() => Press(check, "发送"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupPage);
+            lock (app.Store)
+            {
+                var sent = app.Store.Rows("Informs").Where(i => i.I("InformLb") == 2 && (JsonNode.Parse(i.S("InformContentJson")).S("ContentText") ?? "").StartsWith(text)).ToList();
+                Assert.Equal(2, sent.Count);
+                var toStudent1 = sent.Single(i => app.Store.Rows("InformTos").Any(t => t.I("InformId") == i.I("InformId") && t.I("UserId") == 2));
+                Assert.Contains("语文成绩：95", JsonNode.Parse(toStudent1.S("InformContentJson")).S("ContentText"));
+            }
+        }
     }
 }
