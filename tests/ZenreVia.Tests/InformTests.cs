@@ -346,5 +346,44 @@ namespace ZenreVia.Tests
                 Assert.Contains("语文成绩：95", JsonNode.Parse(toStudent1.S("InformContentJson")).S("ContentText"));
             }
         }
+
+        // A student's answers to each question, as letters (answers are bit sets: 1 A, 2 B, 4 C, 8 D), a wrong one marked.
+        [Fact]
+        public void TheTeacherSeesEachAnswerOfAStudent()
+        {
+            var informs = Informs("teacher1", "teach123");
+            app.Run(() => Press(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformLb == 4 && i.OtherId == 1), "答题情况"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformAddQuestionResultPage && app.Describe(app.CurrentPage).Contains("李明"));
+            app.Run(() => TapRow<Models.Inform.StudentTeacherQuestionAnswer>(app.CurrentPage.FindByName<ListView>("ListQaView"), a => a.Name == "李明"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformAddQuestionResultDetailPage page && page.Title == "李明 解答结果" && app.Describe(page).Contains("第3题"));
+            var answers = app.Run(() => Cells(app.CurrentPage.FindByName<ListView>("ListQaView")).Select(c => (Models.Inform.QuestionUserAnswer)c.BindingContext)
+                .Select(a => (a.Title, a.AnswerString, a.AnswerToString, a.IsError)).ToList());
+            Assert.Equal(new[] { ("第1题", "ABCD", "ABCD", false), ("第2题", "B", "A", true), ("第3题", "C", "C", false) }, answers);
+        }
+
+        [Fact]
+        public void TheTeacherStopsGatheringData()
+        {
+            long gather, id;
+            lock (app.Store)
+            {
+                gather = app.Store.Add("GatherDatas", "GatherDataId", new JsonObject { ["UserId"] = 1, ["HeadTitle"] = "春游报名", ["IsEnd"] = false, ["GatherDataJson"] = "[{\"Id\":\"g1\",\"Lb\":0,\"Name\":\"是否参加\",\"DataItems\":[]}]", ["CreateDate"] = "2024-09-20T08:00:00" });
+                id = app.Store.Add("Informs", "InformId", new JsonObject
+                {
+                    ["SendUserId"] = 1, ["GroupId"] = 1, ["InformLb"] = 5, ["OtherId"] = gather, ["ActionJson"] = "", ["InformToJson"] = "{\"ToGroupType\":5,\"ChatGroupId\":1}",
+                    ["InformContentJson"] = "{\"ContentText\":\"春游报名\"}", ["CreateDate"] = DateTime.UtcNow.ToString("o")
+                });
+                app.Store.Add("InformTos", "InformToId", new JsonObject { ["InformId"] = id, ["UserId"] = 1, ["IsRead"] = true, ["IsReply"] = false, ["ReplyResult"] = 0 });
+            }
+            var informs = Informs("teacher1", "teach123");
+            var row = app.Run(() => Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformId == id));
+            app.Run(() => Press(row, "停止采集"));
+            app.WaitFor(() =>
+            {
+                lock (app.Store)
+                    return app.Store.Find("GatherDatas", "GatherDataId", gather).B("IsEnd");
+            });
+            app.WaitFor(() => !((InformVm)row.BindingContext).IsNotReply);
+        }
     }
 }
