@@ -227,5 +227,36 @@ namespace ZenreVia.Tests
             lock (app.Store)
                 Assert.Equal(groups, app.Store.Rows("ChatGroups").Count());
         }
+
+        // A member leaves a group from his group list (its row's 移除); the owner may not leave his own.
+        [Theory]
+        [InlineData(4, true)]
+        [InlineData(1, false)]
+        public void AMemberLeavesAGroupButNotItsOwner(int owner, bool leaves)
+        {
+            var name = NewName("教研组");
+            long group;
+            lock (app.Store)
+            {
+                var row = new JsonObject { ["GroupName"] = name, ["Description"] = "", ["Lb"] = 3, ["OwnKey"] = "S01", ["UserId"] = owner, ["CreateDate"] = "2024-09-20T08:00:00", ["IsVisible"] = true };
+                group = app.Store.Add("ChatGroups", "GroupId", row);
+                row["JiguangGroupId"] = 20000000 + group;
+                foreach (var user in new[] { 1, 4 })
+                    app.Store.Add("GroupMembers", "UserInGroupId", new JsonObject { ["GroupId"] = group, ["UserId"] = user, ["IsAgreed"] = true, ["IsManager"] = user == owner, ["CreateDate"] = "2024-09-20T08:00:00" });
+            }
+            var circle = SignIn(app, "teacher1", "teach123");
+            var groups = (TeachingCircleChatGroupPage)app.CurrentPage;
+            var list = app.Run(() => groups.FindByName<ListView>("ListChatGroupView"));
+            app.Run(() => ((IListViewController)list).SendRefreshing());
+            app.WaitFor(() => app.Describe(circle).Contains(name + "(2)"));
+            var alerts = Alerts();
+            app.Run(() => ((IMenuItemController)((ViewCell)Row<View_Chat_UserInGroup>(list, g => g.GroupId == group)).ContextActions.First(m => m.Text == "移除")).Activate());
+            if (leaves)
+                app.WaitFor(() => !app.Describe(circle).Contains(name));
+            else
+                app.WaitFor(() => alerts.Contains("信息: 不能移除群组创建者！"));
+            lock (app.Store)
+                Assert.Equal(!leaves, app.Store.Rows("GroupMembers").Any(m => m.I("GroupId") == group && m.I("UserId") == 1));
+        }
     }
 }
