@@ -97,10 +97,6 @@ namespace AndroidHost
                     return new[] { tabbed.CurrentPage };
                 case CarouselPage carousel:
                     return new[] { carousel.CurrentPage };
-                case ListView list when list.IsGroupingEnabled:
-                    // a grouped list shows each group's header and then its rows
-                    var groups = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
-                    return Enumerable.Range(0, groups.Count).Select(groups.GetGroup).SelectMany(g => g.Cast<Element>().Prepend(g.HeaderContent));
                 case ListView list:
                     // a grouped list: each group's header, then its items
                     return list.TemplatedItems.Cast<Element>().SelectMany((cell, i) => list.IsGroupingEnabled ? ((ITemplatedItemsList<Cell>)list.TemplatedItems).GetGroup(i).Cast<Element>().Prepend(cell) : new[] { cell });
