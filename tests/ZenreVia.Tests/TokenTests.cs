@@ -33,19 +33,21 @@ namespace ZenreVia.Tests
                 return App.DataModel.Token.AccessToken;
             });
             if (refreshToken != null)
-            {
                 Assert.Equal("", token);
-                return;
-            }
-            Assert.NotEqual(old, token);
-            Assert.Equal(2, app.Store.CheckToken(token)?.UserId);
-            if (signedIn)
-            {
-                Thread.Sleep(1000);
-                Assert.Equal(token, Settings.AccessToken);
-            }
             else
-                app.WaitFor(() => Settings.AccessToken == "" && Settings.RefreshToken == "");
+            {
+                Assert.NotEqual(old, token);
+                Assert.Equal(2, app.Store.CheckToken(token)?.UserId);
+                if (signedIn)
+                {
+                    Thread.Sleep(1000);
+                    Assert.Equal(token, Settings.AccessToken);
+                }
+                else
+                    app.WaitFor(() => Settings.AccessToken == "" && Settings.RefreshToken == "");
+            }
+            // the session the test ended or left ending is signed out of
+            AccountSteps.OpenSignIn(app);
         }
     }
 }
