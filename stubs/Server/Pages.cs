@@ -1,6 +1,6 @@
 // Stands in for the web pages (RedirectUrl and ResourceServer) that the app's jobs open in its web view, signed in
-// by the access_token in their query: the web sign-in, a learn resource, a thematic guide entry, the cart checkout,
-// orders and balance, a teacher's question or learn task (students answer it here), a gathering's results, a
+// by the access_token in their query: a learn resource, a thematic guide entry, the cart checkout, orders and
+// balance, a teacher's question or learn task (students answer it here), a gathering's results, a
 // resource's exercises from the question bank (and a teacher's pick of them), a resource's purchase page, a search, a
 // learn resource's outside item and the sign-up agreement. Page scripts reach the app through the web view's bridge
 // as Native(name, data).
@@ -83,20 +83,6 @@ namespace Server
 
         public static void Map(Api api)
         {
-            // the web sign-in: a right user name and password get the app's client a token, which the page hands the app
-            // encrypted as its SymmetricEncrypt reads it (loginSuccess)
-            api.Map("/Account/Login", r =>
-            {
-                const string form = "<form method=\"post\"><p><input name=\"username\"></p><p><input name=\"password\" type=\"password\"></p><p><button type=\"submit\">登录</button></p></form>";
-                if (!HttpMethods.IsPost(r.Http.Request.Method)) return Html("登录", form);
-                var client = r.Db.Rows("Clients").First();
-                var grant = r.Db.TokenRequest("Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes(client.S("ClientId") + ":" + client.S("ClientSecret"))),
-                    new FormCollection(new() { ["grant_type"] = "password", ["username"] = r["username"], ["password"] = r["password"] }));
-                if (grant is IResult) return Html("登录", "<p>用户名或密码不正确</p>" + form);
-                var token = System.Text.Json.JsonSerializer.SerializeToNode(grant);
-                var handed = Store.Encrypt(System.Text.Json.JsonSerializer.Serialize(new { accessToken = token.S("access_token"), refreshToken = token.S("refresh_token"), expiresIn = token.I("expires_in") }));
-                return Html("登录", $"<p>已登录</p><script>call('loginSuccess','{handed}');</script>");
-            }, Api.Open);
             // a learn resource: open, its outside items and the resources of its chapter; else its price and a form that puts it into
             // the cart or takes it out (the app then counts the cart again)
             api.Map("/App/LearnView/{id}", r =>

@@ -1,12 +1,10 @@
-// J14 web pages with the JS bridge: the web sign-in page, whose script hands the app the tokens of the user who signed
-// in there (loginSuccess), as the web view's bridge passes the call on; the page shows once its load has finished.
-using System.Collections.Generic;
+// J14 web pages with the JS bridge: "我要查询" of the "我" tab opens the search page in a web page, which shows once its
+// load has finished; a resource found there opens in the app through the page's playResourceMedia call.
+using System;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using Xunit;
-using ZenreVia.Helpers;
 using ZenreVia.Pages;
-using ZenreVia.ViewModels;
 
 namespace ZenreVia.Tests
 {
@@ -21,29 +19,22 @@ namespace ZenreVia.Tests
         }
 
         [Fact]
-        public void TheWebSignInPageSignsInThroughTheBridge()
+        public void AResourceFoundOnTheSearchPageOpensInTheApp()
         {
-            var login = AccountSteps.OpenSignIn(app);
-            app.Run(() => ((LoginOwnerPasswordViewModel)login.BindingContext).WebLoginCommand.Execute(null));
+            app.SignIn("student1", "study123");
+            app.Tap(app.Menu("我"), "我要查询");
             var view = OrderTests.WebView(app);
-            Assert.Equal("/Account/Login/", view.Uri.AbsolutePath);
+            Assert.Equal("/App/MyQuery/", view.Uri.AbsolutePath);
             Assert.False(app.Run(() => view.IsVisible));
             app.Run(() => view.OnLoadFinished());
             Assert.True(app.Run(() => view.IsVisible));
 
-            // the user signs in on the page; the page that comes back hands the app the tokens
-            Assert.Contains("name=\"password\"", new HttpClient().GetStringAsync(view.Uri).Result);
-            var signedIn = new HttpClient().PostAsync(view.Uri, new FormUrlEncodedContent(new Dictionary<string, string> { ["username"] = "teacher2", ["password"] = "teach456" }))
-                .Result.Content.ReadAsStringAsync().Result;
-            var handed = Regex.Match(signedIn, @"call\('loginSuccess','([^']*)'\)").Groups[1].Value;
-            app.Run(() =>
-            {
-                view.OnLoadFinished();
-                view.InvokeCallback("loginSuccess", handed);
-            });
-
-            app.WaitFor(() => app.CurrentPage is OptionPage me && app.Describe(me).Contains("赵强"));
-            Assert.Equal(5, Settings.UserId);
+            // the user searches; the result links hand the app the resource
+            var found = new HttpClient().GetStringAsync(view.Uri + "&q=" + Uri.EscapeDataString("花的学校")).Result;
+            var id = Regex.Match(found, @"call\('playResourceMedia','([^']*)'\)").Groups[1].Value;
+            Assert.Equal("2", id);
+            app.Run(() => view.InvokeCallback("playResourceMedia", id));
+            app.WaitFor(() => app.CurrentPage.Parent is ResourceItemTabbedPage && app.TopTitle() == "花的学校 重点讲解");
         }
     }
 }
