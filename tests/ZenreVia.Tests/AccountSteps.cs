@@ -19,17 +19,22 @@ namespace ZenreVia.Tests
 {
     static class AccountSteps
     {
-        // Taps the menu entry of that title (once the menu is filled) and gives back the first page of the detail it shows,
-        // popped back to (or, not popped, the page on top).
+        // The local cache's tables, which a sign-out drops and a sign-in makes again.
+        static readonly string[] CacheTables = { "Course_Book_Ext", "Course_BookWk_Ext", "CourseBookUserExt", "View_Chat_UserInGroup", "View_Circle_Inform_UserInGroup", "View_Circle_InformInUser", "view_Chat_UserInGroup_User" };
+
+        public static bool CacheTablesExist(bool exist) => CacheTables.All(table => System.Threading.Tasks.Task.Run(() => App.DataModel.Db.TabbleIsExist(table)).Result == exist);
+
+        // Taps the menu entry of that title (once the menu of the root page on screen is filled) and gives back the first
+        // page of the detail it shows, popped back to (or, not popped, the page on top).
         public static Page OpenMenu(AppFixture app, string title, bool pop = true)
         {
-            var list = app.Run(() => ((RootPage)Application.Current.MainPage).Master.FindByName<XamControls.SimpleListView>("SimpleListView"));
-            app.WaitFor(() => list.SelectedItem != null);
+            View entry = null;
+            app.WaitFor(() => (entry = ((RootPage)Application.Current.MainPage).Master.FindByName<XamControls.SimpleListView>("SimpleListView")
+                .Children.FirstOrDefault(v => (v.BindingContext as HomeMenuItem)?.Title == title)) != null);
             var page = app.Run(async () =>
             {
                 var root = (RootPage)Application.Current.MainPage;
-                var view = list.Children.First(v => (v.BindingContext as HomeMenuItem)?.Title == title);
-                ((TapGestureRecognizer)view.GestureRecognizers[0]).Command.Execute(null);
+                ((TapGestureRecognizer)entry.GestureRecognizers[0]).Command.Execute(null);
                 if (pop)
                     await root.Detail.Navigation.PopToRootAsync(false);
                 return ((NavigationPage)root.Detail).CurrentPage;
@@ -38,7 +43,8 @@ namespace ZenreVia.Tests
             return page;
         }
 
-        // "我", then its sign-in (登录 / 注销): the sign-in page, once it has appeared (and so signed out).
+        // "我", then its sign-in (登录 / 注销): the sign-in page, once it has appeared and so signed out, and the sign-out
+        // has dropped the cache's tables (which a sign-in makes again).
         public static LoginOwnerPasswordPage OpenSignIn(AppFixture app)
         {
             var option = OpenMenu(app, "我");
@@ -51,18 +57,17 @@ namespace ZenreVia.Tests
                 return page;
             });
             Assert.True(appeared.Wait(TimeSpan.FromSeconds(10)));
-            // the user takes a while to type: by then the sign-out has dropped the cache tables, which a sign-in makes again
-            for (var end = DateTime.UtcNow.AddSeconds(10); DateTime.UtcNow < end && app.Run(() => App.DataModel.Db.TabbleIsExist("view_Chat_UserInGroup_User"));)
-                Thread.Sleep(50);
-            Thread.Sleep(300);
+            app.WaitFor(() => Settings.UserId <= 0 && CacheTablesExist(false));
             return login;
         }
 
-        // Signs in by user name and password; the app starts again from a new RootPage.
+        // Signs in by user name and password on the sign-in page of "我"; the app starts again from a new RootPage. Waits
+        // until the sign-in has ended: the new RootPage on screen with its menu, the cache's tables made again, and the
+        // pages of the old and the new RootPage done with the loads that the sign-in starts.
         public static void SignInAs(AppFixture app, string userName, string password)
         {
             var login = OpenSignIn(app);
-            var old = app.MainPage;
+            var old = (RootPage)app.MainPage;
             app.Run(() =>
             {
                 var vm = (LoginOwnerPasswordViewModel)login.BindingContext;
@@ -70,8 +75,14 @@ namespace ZenreVia.Tests
                 vm.Password = password;
                 vm.LoginCommand.Execute(null);
             });
-            app.WaitFor(() => app.MainPage != old && Settings.UserId > 0);
+            app.WaitFor(() => app.MainPage is RootPage root && root != old && Settings.UserId > 0 && Settings.UserName == userName &&
+                              root.Master.FindByName<XamControls.SimpleListView>("SimpleListView").SelectedItem != null && CacheTablesExist(true) &&
+                              !Loading(old) && !Loading(root));
         }
+
+        // Whether a page that the root page's menu opened (or one of its tabs) is loading.
+        static bool Loading(RootPage root) => root.Pages.Values.Select(n => n.RootPage)
+            .SelectMany(p => p is TabbedPage tabs ? tabs.Children.Prepend(p) : new[] { p }).Any(p => (p.BindingContext as BaseViewModel)?.IsBusy == true);
 
         // A new pupil on the server (password pw123), with that phone number (and user name); gives back the user's row.
         public static JsonObject NewUser(AppFixture app, string phone = "", string name = null)

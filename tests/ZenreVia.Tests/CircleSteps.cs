@@ -1,4 +1,4 @@
-// J18-J24: the steps a user takes in the teaching circle (sign in, the circle's pages, taps, a push from JPush), shared
+// J18-J24: the steps a user takes in the teaching circle (the circle's pages, taps, a push from JPush), shared
 // by the teaching circle's test files.
 using System;
 using System.Collections.Generic;
@@ -11,40 +11,10 @@ namespace ZenreVia.Tests
 {
     static class CircleSteps
     {
-        // Signs in through the sign-in page that the group list's 登录 button opens (unless that user is signed in already)
-        // and shows the teaching circle of the new RootPage.
-        public static TeachingCircleTabbedPage SignIn(AppFixture app, string user, string password)
-        {
-            if (app.Run(() => Helpers.Settings.UserName) != user || Helpers.Settings.UserId <= 0)
-            {
-                var groups = (TeachingCircleChatGroupPage)ShowCircle(app).Children[0];
-                app.Run(() => groups.FindByName<Button>("BtnLogin").SendClicked());
-                app.WaitFor(() => app.CurrentPage is LoginOwnerPasswordPage);
-                var login = (LoginOwnerPasswordPage)app.CurrentPage;
-                var root = app.MainPage;
-                // the user types for a while: by then the sign-out that the page does has dropped the cache's tables, which
-                // the sign-in makes again
-                app.WaitFor(() => !System.Threading.Tasks.Task.Run(() => App.DataModel.Db.TabbleIsExist("View_Circle_InformInUser")).Result);
-                System.Threading.Thread.Sleep(300);
-                app.Run(() =>
-                {
-                    login.FindByName<Entry>("TxtUserName").Text = user;
-                    login.FindByName<Entry>("TxtPassword").Text = password;
-                    login.FindByName<Button>("BtnLogin").SendClicked();
-                });
-                app.WaitFor(() => app.MainPage != root && Helpers.Settings.UserName == user);
-            }
-            return ShowCircle(app);
-        }
-
         // Picks 教学圈 in the menu and goes back to its first tab, the groups.
         public static TeachingCircleTabbedPage ShowCircle(AppFixture app)
         {
-            var root = (RootPage)app.MainPage;
-            app.Run(() => Tap(Views(root.Master).OfType<Label>().First(l => l.Text == "教学圈").Parent as View));
-            var navigation = app.Run(() => (NavigationPage)root.Detail);
-            app.Run(() => navigation.PopToRootAsync(false));
-            var circle = app.Run(() => (TeachingCircleTabbedPage)navigation.RootPage);
+            var circle = (TeachingCircleTabbedPage)AccountSteps.OpenMenu(app, "教学圈");
             app.Run(() => circle.CurrentPage = circle.Children[0]);
             app.WaitFor(() => app.CurrentPage == circle.Children[0]);
             return circle;
@@ -101,18 +71,6 @@ namespace ZenreVia.Tests
         }
 
         public static void Toolbar(Page page, string text) => ((IMenuItemController)page.ToolbarItems.First(t => t.Text == text)).Activate();
-
-        // Alerts the app shows from now on, as "title: message".
-        public static List<string> Alerts()
-        {
-            var alerts = new List<string>();
-            MessagingCenter.Subscribe<Page, Xamarin.Forms.Internals.AlertArguments>(alerts, Page.AlertSignalName, (page, alert) =>
-            {
-                lock (alerts)
-                    alerts.Add($"{alert.Title}: {alert.Message}");
-            });
-            return alerts;
-        }
 
         // A push that JPush delivers to the device: its broadcast with the push's extras, as the SDK sends it.
         public static void Push(string action, string extras)

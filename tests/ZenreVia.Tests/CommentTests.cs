@@ -55,8 +55,8 @@ namespace ZenreVia.Tests
 
         ContentCommentPage VideoComments()
         {
-            app.SignIn("student1", "study123");
-            var videos = app.Tab((TabbedPage)app.Menu("我的书包"), "点播");
+            AccountSteps.SignInAs(app, "student1", "study123");
+            var videos = app.Tab((TabbedPage)AccountSteps.OpenMenu(app, "我的书包"), "点播");
             var videoVm = (StudentVideoViewModel)videos.BindingContext;
             app.WaitFor(() => videoVm.VideoItems.Any(v => v.VideoId == 1));
             app.Run(() => videoVm.CommentCommand.Execute(videoVm.VideoItems.First(v => v.VideoId == 1)));

@@ -29,11 +29,12 @@ namespace ZenreVia.Tests
         [Fact]
         public void ABookChosenIntoTheBagShowsThereAndCanBeTakenOut()
         {
-            app.SignIn("student1", "study123");
-            app.Menu("我的书包");
+            AccountSteps.SignInAs(app, "student1", "study123");
+            AccountSteps.OpenMenu(app, "我的书包");
             var bag = app.WaitForPage<StudentBagAllPage>();
             var vm = (StudentBagAllViewModel)bag.BindingContext;
-            app.WaitFor(() => app.Describe(bag).Contains("小学-语文（人民教育出版社）") && app.Describe(bag).Contains("三年级上册"));
+            // the bag's load has ended: one still running when the book is chosen would clear the change that reloads the bag
+            app.WaitFor(() => vm.FirstLoad && !vm.IsBusy && app.Describe(bag).Contains("小学-语文（人民教育出版社）") && app.Describe(bag).Contains("三年级上册"));
 
             app.Run(() => vm.SelBookCommand.Execute(null));
             var books = app.WaitForPage<CourseBookPage>();
@@ -59,8 +60,8 @@ namespace ZenreVia.Tests
         {
             using (var http = new System.Net.Http.HttpClient())
                 Assert.NotEqual("0", http.GetStringAsync(app.Url + "/test/Buy?userName=teacher2&category=1&id=301").Result);
-            app.SignIn("teacher2", "teach456");
-            app.Menu("我的书包");
+            AccountSteps.SignInAs(app, "teacher2", "teach456");
+            AccountSteps.OpenMenu(app, "我的书包");
             var bag = app.WaitForPage<StudentBagAllPage>();
             app.WaitFor(() => app.Describe(bag).Contains("书包空空的！"));
             app.Run(() => ((StudentBagAllViewModel)bag.BindingContext).SelBookCommand.Execute(null));

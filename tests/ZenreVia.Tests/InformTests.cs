@@ -49,7 +49,8 @@ namespace ZenreVia.Tests
         {
             var text = "周五春游，请带午餐 " + Guid.NewGuid().ToString("N").Substring(0, 4);
             var id = Sent(text);
-            var circle = SignIn(app, "student1", "study123");
+            AccountSteps.SignInAs(app, "student1", "study123");
+            var circle = ShowCircle(app);
             app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
             Push("NOTIFICATION_OPENED", $"{{\"GroupId\":1,\"InformId\":{id},\"InformLb\":1}}");
             app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains(text));
@@ -65,7 +66,8 @@ namespace ZenreVia.Tests
         // Opens the compose page of an inform kind for class group 1 from the group list's inform button.
         Page Compose(string kind)
         {
-            var circle = SignIn(app, "teacher1", "teach123");
+            AccountSteps.SignInAs(app, "teacher1", "teach123");
+            var circle = ShowCircle(app);
             app.WaitFor(() => app.Describe(circle).Contains("三年级二班(3)"));
             var groups = (TeachingCircleChatGroupPage)app.CurrentPage;
             Acr.UserDialogs.UserDialogs.NextActionSheetChoice = kind;
@@ -97,7 +99,8 @@ namespace ZenreVia.Tests
         // Opens class group 1's informs, as a tapped push of one of them does, as user.
         Page Informs(string user, string password)
         {
-            var circle = SignIn(app, user, password);
+            AccountSteps.SignInAs(app, user, password);
+            var circle = ShowCircle(app);
             app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
             Push("NOTIFICATION_OPENED", "{\"GroupId\":1,\"InformId\":1,\"InformLb\":1}");
             app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains("第一单元小测"));
@@ -142,7 +145,8 @@ namespace ZenreVia.Tests
                 foreach (var user in new[] { 1, 5 })
                     app.Store.Add("InformTos", "InformToId", new JsonObject { ["InformId"] = id, ["UserId"] = user, ["IsRead"] = user == 5, ["IsReply"] = false, ["ReplyResult"] = 0 });
             }
-            var circle = SignIn(app, "teacher1", "teach123");
+            AccountSteps.SignInAs(app, "teacher1", "teach123");
+            var circle = ShowCircle(app);
             app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
             Push("NOTIFICATION_OPENED", $"{{\"GroupId\":0,\"InformId\":{id},\"InformLb\":0}}");
             app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains("赵强 申请加入群组"));
@@ -194,7 +198,7 @@ namespace ZenreVia.Tests
         public void AnInformIsCheckedBeforeItIsSent(string text, bool someMembers, string alert)
         {
             var page = Compose("一般通知");
-            var alerts = Alerts();
+            using var alerts = new AlertLog();
             int informs;
             lock (app.Store)
                 informs = app.Store.Rows("Informs").Count();
@@ -205,7 +209,7 @@ namespace ZenreVia.Tests
                     page.FindByName<XamControls.RadioGroup>("SendRadioGroup").SelectedItem = ((TeachingCircleInformAddGeneralViewModel)page.BindingContext).SendUserLb[1];
                 Toolbar(page, "发送");
             });
-            app.WaitFor(() => alerts.Contains("信息: " + alert));
+            app.WaitFor(() => alerts.Shown("信息: " + alert));
             Assert.Equal(page, app.CurrentPage);
             lock (app.Store)
                 Assert.Equal(informs, app.Store.Rows("Informs").Count());

@@ -15,51 +15,6 @@ namespace ZenreVia.Tests
 {
     static class LearnSteps
     {
-        // Taps the menu entry of that title and goes back to the first page of the detail it shows.
-        public static Page Menu(this AppFixture app, string title)
-        {
-            View entry = null;
-            app.WaitFor(() => (entry = ((RootPage)Application.Current.MainPage).Master.FindByName<XamControls.SimpleListView>("SimpleListView")
-                .Children.FirstOrDefault(v => (v.BindingContext as HomeMenuItem)?.Title == title)) != null);
-            var detail = app.Run(async () =>
-            {
-                var root = (RootPage)Application.Current.MainPage;
-                ((TapGestureRecognizer)entry.GestureRecognizers[0]).Command.Execute(null);
-                await root.Detail.Navigation.PopToRootAsync(false);
-                return ((NavigationPage)root.Detail).RootPage;
-            });
-            app.WaitFor(() => app.CurrentPage == detail || detail is TabbedPage tabs && app.CurrentPage == tabs.CurrentPage);
-            return detail;
-        }
-
-        // Signs in on the sign-in page that "我" opens; the app then starts again from a new RootPage.
-        public static void SignIn(this AppFixture app, string userName, string password)
-        {
-            var option = app.Menu("我");
-            var appeared = new ManualResetEventSlim();
-            var login = app.Run(() =>
-            {
-                ((OptionViewModel)option.BindingContext).LoginCommand.Execute(null);
-                var page = app.CurrentPage;
-                page.Appearing += (s, e) => appeared.Set();
-                return page;
-            });
-            Assert.IsType<LoginOwnerPasswordPage>(login);
-            Assert.True(appeared.Wait(TimeSpan.FromSeconds(10)));
-            // the user types for a while: by then the sign-out that the page makes has dropped the local cache
-            for (int i = 0; i < 500 && app.Run(() => App.DataModel.Db.TabbleIsExist("View_Circle_InformInUser")); i++)
-                Thread.Sleep(20);
-            var old = app.MainPage;
-            app.Run(() =>
-            {
-                var vm = (LoginOwnerPasswordViewModel)login.BindingContext;
-                vm.UserName = userName;
-                vm.Password = password;
-                vm.LoginCommand.Execute(null);
-            });
-            app.WaitFor(() => app.MainPage != old && Helpers.Settings.UserId > 0);
-        }
-
         // Taps, on the page, its toolbar item of that text, else the innermost button or view that answers a tap and shows
         // that text (or image file), else the list row that shows it (a text that holds it when none is that text); waits
         // for it to be there.

@@ -19,8 +19,8 @@ namespace ZenreVia.Tests
         [Fact]
         public void ALearnResourceOfABookUnitOpensOnItsWebPage()
         {
-            app.SignIn("student1", "study123");
-            app.Menu("我的书包");
+            AccountSteps.SignInAs(app, "student1", "study123");
+            AccountSteps.OpenMenu(app, "我的书包");
             var bag = app.WaitForPage<StudentBagAllPage>();
             app.WaitFor(() => app.Describe(bag).Contains("三年级上册"));
             app.Tap(bag, "网络课程");

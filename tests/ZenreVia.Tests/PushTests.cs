@@ -25,7 +25,8 @@ namespace ZenreVia.Tests
         [Fact]
         public void AnInformPushedWhileItsGroupsInformsAreOpenComesOnTop()
         {
-            var circle = SignIn(app, "student1", "study123");
+            AccountSteps.SignInAs(app, "student1", "study123");
+            var circle = ShowCircle(app);
             app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
             Push("NOTIFICATION_OPENED", "{\"GroupId\":1,\"InformId\":1,\"InformLb\":1}");
             app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains("第一单元小测"));
@@ -53,7 +54,8 @@ namespace ZenreVia.Tests
         [Fact]
         public void AMessageToAGroupShowsInItsOpenChat()
         {
-            var circle = SignIn(app, "teacher1", "teach123");
+            AccountSteps.SignInAs(app, "teacher1", "teach123");
+            var circle = ShowCircle(app);
             app.WaitFor(() => app.Describe(circle).Contains("三年级二班(3)"));
             var groups = (TeachingCircleChatGroupPage)app.CurrentPage;
             app.Run(() => Tap(Views(Row<View_Chat_UserInGroup>(groups.FindByName<ListView>("ListChatGroupView"), g => g.GroupId == 1)).OfType<Label>().First()));
@@ -68,7 +70,8 @@ namespace ZenreVia.Tests
         [Fact]
         public void AGroupThatTookTheUserInComesIntoHisGroupsWithThePush()
         {
-            var circle = SignIn(app, "teacher2", "teach456");
+            AccountSteps.SignInAs(app, "teacher2", "teach456");
+            var circle = ShowCircle(app);
             app.WaitFor(() => app.Describe(circle).Contains("初二物理兴趣组(1)"));
             var name = "物理竞赛组" + Guid.NewGuid().ToString("N").Substring(0, 4);
             long group;

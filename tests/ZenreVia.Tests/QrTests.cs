@@ -26,8 +26,8 @@ namespace ZenreVia.Tests
         [Fact]
         public void AGroupsQrCodeIsShownAndSavedAsAPicture()
         {
-            app.SignIn("teacher1", "teach123");
-            app.Menu("教学圈");
+            AccountSteps.SignInAs(app, "teacher1", "teach123");
+            AccountSteps.OpenMenu(app, "教学圈");
             app.Tap(app.CurrentPage, "管理群");
             var manage = app.WaitForPage<TeachingCircleChatGroupManagerPage>();
             app.WaitFor(() => app.Describe(manage).Contains("三年级二班"));
@@ -57,8 +57,8 @@ namespace ZenreVia.Tests
         [InlineData("student1", "study123", "{0}/Home/Twk_AddIn_Play/3", "需要购买")]
         public void AScannedTextLeadsWhereItsKindSays(string userName, string password, string text, string shown)
         {
-            app.SignIn(userName, password);
-            app.Menu("我的书包");
+            AccountSteps.SignInAs(app, userName, password);
+            AccountSteps.OpenMenu(app, "我的书包");
             var bag = app.WaitForPage<StudentBagAllPage>();
             using var alerts = new AlertLog();
             ZXingScannerPage.NextImage = LearnSteps.QrImage(string.Format(text, app.Url));
@@ -69,8 +69,8 @@ namespace ZenreVia.Tests
         [Fact]
         public void AScannedGroupLinkAppliesToJoinTheGroup()
         {
-            app.SignIn("teacher2", "teach456");
-            app.Menu("我的书包");
+            AccountSteps.SignInAs(app, "teacher2", "teach456");
+            AccountSteps.OpenMenu(app, "我的书包");
             var bag = app.WaitForPage<StudentBagAllPage>();
             using var alerts = new AlertLog();
             ZXingScannerPage.NextImage = LearnSteps.QrImage(WebUtility.UrlEncode(app.Url + "/Circle/AddInGroup/1"));

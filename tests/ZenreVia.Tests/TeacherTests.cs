@@ -28,8 +28,8 @@ namespace ZenreVia.Tests
         [Fact]
         public void MyTeachersShowTheirResourcesAndATeacherFoundIsFollowed()
         {
-            app.SignIn("student1", "study123");
-            var teachers = app.Menu("我的老师");
+            AccountSteps.SignInAs(app, "student1", "study123");
+            var teachers = AccountSteps.OpenMenu(app, "我的老师");
             var vm = (StudentTeacherViewModel)teachers.BindingContext;
             app.WaitFor(() => app.Describe(teachers).Contains("王芳"));
             Assert.DoesNotContain("赵强", app.Describe(teachers));
@@ -62,8 +62,8 @@ namespace ZenreVia.Tests
         [InlineData("小学-语文", "", "王芳,赵强")]
         public void TeachersAreFoundByCourseAndName(string course, string name, string found)
         {
-            app.SignIn("student1", "study123");
-            var teachers = app.Menu("我的老师");
+            AccountSteps.SignInAs(app, "student1", "study123");
+            var teachers = AccountSteps.OpenMenu(app, "我的老师");
             app.Tap(teachers, "添加老师");
             var find = app.WaitForPage<StudentTeacherAddPage>();
             var vm = (StudentTeacherAddViewModel)find.BindingContext;

@@ -24,7 +24,8 @@ namespace ZenreVia.Tests
         [Fact]
         public void TheTeacherOpensTheChatOfAGroupInTheCircle()
         {
-            var chat = ClassChat(SignIn(app, "teacher1", "teach123"));
+            AccountSteps.SignInAs(app, "teacher1", "teach123");
+            var chat = ClassChat(ShowCircle(app));
             Assert.Equal("三年级二班", app.Run(() => chat.Title));
             app.WaitFor(() => chat.FindByName<Editor>("MsgText").IsEnabled);
             app.Run(() =>
@@ -39,8 +40,9 @@ namespace ZenreVia.Tests
         public void TheTeacherCreatesAGroupForHisClass()
         {
             var name = "读书会" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            var circle = SignIn(app, "teacher1", "teach123");
-            var alerts = Alerts();
+            AccountSteps.SignInAs(app, "teacher1", "teach123");
+            var circle = ShowCircle(app);
+            using var alerts = new AlertLog();
             app.Run(() => Toolbar(app.CurrentPage, "管理群"));
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerPage && app.Describe(app.CurrentPage).Contains("三年级二班(3)"));
             var manager = app.CurrentPage;
@@ -53,7 +55,7 @@ namespace ZenreVia.Tests
                 Press(add, "创建组");
             });
             app.WaitFor(() => app.CurrentPage == manager && app.Describe(manager).Contains(name + "(1)"));
-            Assert.Contains("信息: 已经成功创建了组！", alerts);
+            Assert.True(alerts.Shown("信息: 已经成功创建了组！"));
             lock (app.Store)
                 Assert.Contains(app.Store.Rows("ChatGroups"), g => g.S("GroupName") == name && g.I("UserId") == 1 && g.I("Lb") == 4 && g.S("OwnKey") == "1");
             app.Run(() => manager.Navigation.PopAsync());
@@ -63,7 +65,8 @@ namespace ZenreVia.Tests
         [Fact]
         public void TheStudentFindsATeacherAndMakesHimAFriend()
         {
-            var circle = SignIn(app, "student1", "study123");
+            AccountSteps.SignInAs(app, "student1", "study123");
+            var circle = ShowCircle(app);
             lock (app.Store)
                 app.Store.Remove("Friends", f => f.I("UserId") == 2 && f.I("FriendUserId") == 1);
             app.Run(() => circle.CurrentPage = circle.Children[1]);
@@ -105,7 +108,8 @@ namespace ZenreVia.Tests
         [InlineData("张丽", false)]
         public void AStudentWritesToAMemberOfHisGroupWhoTeaches(string member, bool allowed)
         {
-            var chat = ClassChat(SignIn(app, "student1", "study123"));
+            AccountSteps.SignInAs(app, "student1", "study123");
+            var chat = ClassChat(ShowCircle(app));
             app.WaitFor(() => chat.ToolbarItems.Any(t => t.Text == "成员"));
             app.Run(() => Toolbar(chat, "成员"));
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupMemberPage && app.Describe(app.CurrentPage).Contains(member));
@@ -134,7 +138,8 @@ namespace ZenreVia.Tests
         // Opens the group manager and in it the edit page of teacher1's group name.
         Page Manage(string name)
         {
-            SignIn(app, "teacher1", "teach123");
+            AccountSteps.SignInAs(app, "teacher1", "teach123");
+            ShowCircle(app);
             app.Run(() => Toolbar(app.CurrentPage, "管理群"));
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerPage && app.Describe(app.CurrentPage).Contains(name + "(1)"));
             app.Run(() => TapRow<View_Chat_Group>(app.CurrentPage.FindByName<ListView>("GroupListView"), g => g.GroupName == name));
@@ -150,14 +155,14 @@ namespace ZenreVia.Tests
             var name = NewName("书法组");
             var id = OwnGroup(name);
             var edit = Manage(name);
-            var alerts = Alerts();
+            using var alerts = new AlertLog();
             app.Run(() =>
             {
                 Views(edit).OfType<Entry>().First(e => e.Text == name).Text = name + "二";
                 Press(edit, "更新");
             });
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerPage && app.Describe(app.CurrentPage).Contains(name + "二(1)"));
-            Assert.Contains("信息: 已经成功更新了组！", alerts);
+            Assert.True(alerts.Shown("信息: 已经成功更新了组！"));
             lock (app.Store)
                 Assert.Equal(name + "二", app.Store.Find("ChatGroups", "GroupId", id).S("GroupName"));
         }
@@ -207,13 +212,14 @@ namespace ZenreVia.Tests
         [InlineData("一二三四五六七八九十一二三四五六七八九十一二三四五六七八九十一二三四五六七八九十一二三四五六七八九十一", "组名不能超过50字！")]
         public void ANewGroupsNameIsChecked(string name, string alert)
         {
-            SignIn(app, "teacher1", "teach123");
+            AccountSteps.SignInAs(app, "teacher1", "teach123");
+            ShowCircle(app);
             app.Run(() => Toolbar(app.CurrentPage, "管理群"));
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerPage);
             app.Run(() => Toolbar(app.CurrentPage, "创建"));
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerAddPage && app.Describe(app.CurrentPage).Contains("王芳"));
             var add = app.CurrentPage;
-            var alerts = Alerts();
+            using var alerts = new AlertLog();
             int groups;
             lock (app.Store)
                 groups = app.Store.Rows("ChatGroups").Count();
@@ -222,7 +228,7 @@ namespace ZenreVia.Tests
                 Views(add).OfType<Entry>().First(e => e.Placeholder == "群组名称").Text = name;
                 Press(add, "创建组");
             });
-            app.WaitFor(() => alerts.Contains("信息: " + alert));
+            app.WaitFor(() => alerts.Shown("信息: " + alert));
             Assert.Equal(add, app.CurrentPage);
             lock (app.Store)
                 Assert.Equal(groups, app.Store.Rows("ChatGroups").Count());
@@ -244,17 +250,19 @@ namespace ZenreVia.Tests
                 foreach (var user in new[] { 1, 4 })
                     app.Store.Add("GroupMembers", "UserInGroupId", new JsonObject { ["GroupId"] = group, ["UserId"] = user, ["IsAgreed"] = true, ["IsManager"] = user == owner, ["CreateDate"] = "2024-09-20T08:00:00" });
             }
-            var circle = SignIn(app, "teacher1", "teach123");
+            AccountSteps.SignInAs(app, "teacher1", "teach123");
+            var circle = ShowCircle(app);
             var groups = (TeachingCircleChatGroupPage)app.CurrentPage;
             var list = app.Run(() => groups.FindByName<ListView>("ListChatGroupView"));
             app.Run(() => ((IListViewController)list).SendRefreshing());
-            app.WaitFor(() => app.Describe(circle).Contains(name + "(2)"));
-            var alerts = Alerts();
+            // the row is taken once the list has been loaded again (a load that ends after the tap puts the group back)
+            app.WaitFor(() => app.Describe(circle).Contains(name + "(2)") && !((ViewModels.BaseViewModel)groups.BindingContext).IsBusy);
+            using var alerts = new AlertLog();
             app.Run(() => ((IMenuItemController)((ViewCell)Row<View_Chat_UserInGroup>(list, g => g.GroupId == group)).ContextActions.First(m => m.Text == "移除")).Activate());
             if (leaves)
                 app.WaitFor(() => !app.Describe(circle).Contains(name));
             else
-                app.WaitFor(() => alerts.Contains("信息: 不能移除群组创建者！"));
+                app.WaitFor(() => alerts.Shown("信息: 不能移除群组创建者！"));
             lock (app.Store)
                 Assert.Equal(!leaves, app.Store.Rows("GroupMembers").Any(m => m.I("GroupId") == group && m.I("UserId") == 1));
         }

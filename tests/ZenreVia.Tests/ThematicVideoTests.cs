@@ -19,7 +19,7 @@ namespace ZenreVia.Tests
         public ThematicVideoTests(AppFixture app)
         {
             this.app = app;
-            app.SignIn("student1", "study123");
+            AccountSteps.SignInAs(app, "student1", "study123");
             // the device is in a region where the resources are open (ServerData.json's FreeRegions)
             GeolocatorImplementation.Location = new Position { Latitude = 32.0, Longitude = 118.8 };
         }
@@ -28,7 +28,7 @@ namespace ZenreVia.Tests
 
         Page BagTab(string title)
         {
-            var tabs = (TabbedPage)app.Menu("我的书包");
+            var tabs = (TabbedPage)AccountSteps.OpenMenu(app, "我的书包");
             return app.Tab(tabs, title);
         }
 
