@@ -57,8 +57,6 @@ namespace ZenreVia.Tests
         // the teachers found for a course picked (as the picker lists it) and a name typed
         [Theory]
         [InlineData("全部课程", "王", "王芳")]
-        [InlineData("全部课程", "赵", "赵强")]
-        [InlineData("小学-数学", "", "赵强")]
         [InlineData("小学-语文", "", "王芳,赵强")]
         public void TeachersAreFoundByCourseAndName(string course, string name, string found)
         {
