@@ -21,8 +21,8 @@ namespace ZenreVia.Tests
         [Fact]
         public void AResourceFoundOnTheSearchPageOpensInTheApp()
         {
-            app.SignIn("student1", "study123");
-            app.Tap(app.Menu("我"), "我要查询");
+            AccountSteps.SignInAs(app, "student1", "study123");
+            app.Tap(AccountSteps.OpenMenu(app, "我"), "我要查询");
             var view = OrderTests.WebView(app);
             Assert.Equal("/App/MyQuery/", view.Uri.AbsolutePath);
             Assert.False(app.Run(() => view.IsVisible));
