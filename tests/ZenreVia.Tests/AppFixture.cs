@@ -54,7 +54,8 @@ namespace ZenreVia.Tests
         public Page MainPage => Run(() => Application.Current.MainPage);
 
         // The page the user sees: the top modal page, else down the main page, a master-detail page's detail (its master
-        // while presented), a navigation page's top page, a tabbed page's current tab.
+        // while presented), a navigation page's top page, a tabbed page's current tab (the tabbed page itself until it
+        // has one).
         public Page CurrentPage => Run(() => Current(Application.Current.MainPage.Navigation.ModalStack.LastOrDefault() ?? Application.Current.MainPage));
 
         static Page Current(Page page)
@@ -67,7 +68,7 @@ namespace ZenreVia.Tests
                     return Current(flyout.IsPresented ? flyout.Flyout : flyout.Detail);
                 case NavigationPage navigation:
                     return Current(navigation.CurrentPage);
-                case TabbedPage tabbed:
+                case TabbedPage tabbed when tabbed.CurrentPage != null:
                     return Current(tabbed.CurrentPage);
                 default:
                     return page;
