@@ -198,7 +198,7 @@ namespace ZenreVia.Tests
         public void AnInformIsCheckedBeforeItIsSent(string text, bool someMembers, string alert)
         {
             var page = Compose("一般通知");
-            using var alerts = new AlertLog();
+            using var screen = new ScreenLog();
             int informs;
             lock (app.Store)
                 informs = app.Store.Rows("Informs").Count();
@@ -209,7 +209,7 @@ namespace ZenreVia.Tests
                     page.FindByName<XamControls.RadioGroup>("SendRadioGroup").SelectedItem = ((TeachingCircleInformAddGeneralViewModel)page.BindingContext).SendUserLb[1];
                 Toolbar(page, "发送");
             });
-            app.WaitFor(() => alerts.Shown("信息: " + alert));
+            app.WaitFor(() => screen.Shows("[alert] 信息: " + alert));
             Assert.Equal(page, app.CurrentPage);
             lock (app.Store)
                 Assert.Equal(informs, app.Store.Rows("Informs").Count());

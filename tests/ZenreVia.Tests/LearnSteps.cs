@@ -1,6 +1,5 @@
-// Steps of the tests of J7-J12, J16 and J17 (course bag, learning, teachers, QR): the menu, taps and tabs as the user
-// makes them, signing in through the app's own sign-in page, the activity on top, a QR code before the camera, the
-// alerts shown.
+// Steps of the tests of J7-J12, J16 and J17 (course bag, learning, teachers, QR): taps and tabs as the user makes them,
+// the activity on top, a QR code before the camera.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -93,28 +92,5 @@ namespace ZenreVia.Tests
             app.WaitFor(() => app.CurrentPage is T);
             return (T)app.CurrentPage;
         }
-    }
-
-    // The alerts the app shows while it lives, as "title: message".
-    sealed class AlertLog : IDisposable
-    {
-        readonly List<string> seen = new List<string>();
-
-        public AlertLog()
-        {
-            MessagingCenter.Subscribe<Page, Xamarin.Forms.Internals.AlertArguments>(this, Page.AlertSignalName, (page, alert) =>
-            {
-                lock (seen)
-                    seen.Add(alert.Title + ": " + alert.Message);
-            });
-        }
-
-        public bool Shown(string text)
-        {
-            lock (seen)
-                return seen.Any(a => a.Contains(text));
-        }
-
-        public void Dispose() => MessagingCenter.Unsubscribe<Page, Xamarin.Forms.Internals.AlertArguments>(this, Page.AlertSignalName);
     }
 }

@@ -50,9 +50,9 @@ namespace ZenreVia.Tests
         // the alert or the page that a scanned text brings; {0} is the app's web address
         [Theory]
         [InlineData("student1", "study123", "课后请复习第一单元", "扫描的二维码/条码: 课后请复习第一单元")]
-        [InlineData("student1", "study123", "{0}/Circle/AddInGroup/99", "你扫描的群组不存在！")]
-        [InlineData("student1", "study123", "{0}/Circle/AddInGroup/1", "对不起，你不能加入群组：“三年级二班”!")]
-        [InlineData("teacher1", "teach123", "{0}/Circle/AddInGroup/1", "你已经加入了群组：“三年级二班”!")]
+        [InlineData("student1", "study123", "{0}/Circle/AddInGroup/99", "错误: 你扫描的群组不存在！")]
+        [InlineData("student1", "study123", "{0}/Circle/AddInGroup/1", "信息: 对不起，你不能加入群组：“三年级二班”!")]
+        [InlineData("teacher1", "teach123", "{0}/Circle/AddInGroup/1", "信息: 你已经加入了群组：“三年级二班”!")]
         [InlineData("student1", "study123", "{0}/Home/Twk_AddIn_Play/1", "大青树下的小学 课文朗读")]
         [InlineData("student1", "study123", "{0}/Home/Twk_AddIn_Play/3", "需要购买")]
         public void AScannedTextLeadsWhereItsKindSays(string userName, string password, string text, string shown)
@@ -60,10 +60,10 @@ namespace ZenreVia.Tests
             AccountSteps.SignInAs(app, userName, password);
             AccountSteps.OpenMenu(app, "我的书包");
             var bag = app.WaitForPage<StudentBagAllPage>();
-            using var alerts = new AlertLog();
+            using var screen = new ScreenLog();
             ZXingScannerPage.NextImage = LearnSteps.QrImage(string.Format(text, app.Url));
             app.Tap(bag, "扫码");
-            app.WaitFor(() => alerts.Shown(shown) || app.TopTitle() == shown);
+            app.WaitFor(() => screen.Shows("[alert] " + shown) || app.TopTitle() == shown);
         }
 
         [Fact]
@@ -72,12 +72,12 @@ namespace ZenreVia.Tests
             AccountSteps.SignInAs(app, "teacher2", "teach456");
             AccountSteps.OpenMenu(app, "我的书包");
             var bag = app.WaitForPage<StudentBagAllPage>();
-            using var alerts = new AlertLog();
+            using var screen = new ScreenLog();
             ZXingScannerPage.NextImage = LearnSteps.QrImage(WebUtility.UrlEncode(app.Url + "/Circle/AddInGroup/1"));
             Xamarin.Forms.Platform.Android.Platform.NextAlertAnswer = true;
             app.Tap(bag, "扫码");
 
-            app.WaitFor(() => alerts.Shown("你已经成功申请加入群组：“三年级二班”，请等待审核！"));
+            app.WaitFor(() => screen.Shows("[alert] : 你已经成功申请加入群组：“三年级二班”，请等待审核！"));
             Assert.Same(bag, app.CurrentPage);
             lock (app.Store)
             {

@@ -42,7 +42,7 @@ namespace ZenreVia.Tests
             var name = "读书会" + Guid.NewGuid().ToString("N").Substring(0, 6);
             AccountSteps.SignInAs(app, "teacher1", "teach123");
             var circle = ShowCircle(app);
-            using var alerts = new AlertLog();
+            using var screen = new ScreenLog();
             app.Run(() => Toolbar(app.CurrentPage, "管理群"));
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerPage && app.Describe(app.CurrentPage).Contains("三年级二班(3)"));
             var manager = app.CurrentPage;
@@ -55,7 +55,7 @@ namespace ZenreVia.Tests
                 Press(add, "创建组");
             });
             app.WaitFor(() => app.CurrentPage == manager && app.Describe(manager).Contains(name + "(1)"));
-            Assert.True(alerts.Shown("信息: 已经成功创建了组！"));
+            Assert.True(screen.Shows("[alert] 信息: 已经成功创建了组！"));
             lock (app.Store)
                 Assert.Contains(app.Store.Rows("ChatGroups"), g => g.S("GroupName") == name && g.I("UserId") == 1 && g.I("Lb") == 4 && g.S("OwnKey") == "1");
             app.Run(() => manager.Navigation.PopAsync());
@@ -155,14 +155,14 @@ namespace ZenreVia.Tests
             var name = NewName("书法组");
             var id = OwnGroup(name);
             var edit = Manage(name);
-            using var alerts = new AlertLog();
+            using var screen = new ScreenLog();
             app.Run(() =>
             {
                 Views(edit).OfType<Entry>().First(e => e.Text == name).Text = name + "二";
                 Press(edit, "更新");
             });
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerPage && app.Describe(app.CurrentPage).Contains(name + "二(1)"));
-            Assert.True(alerts.Shown("信息: 已经成功更新了组！"));
+            Assert.True(screen.Shows("[alert] 信息: 已经成功更新了组！"));
             lock (app.Store)
                 Assert.Equal(name + "二", app.Store.Find("ChatGroups", "GroupId", id).S("GroupName"));
         }
@@ -219,7 +219,7 @@ namespace ZenreVia.Tests
             app.Run(() => Toolbar(app.CurrentPage, "创建"));
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerAddPage && app.Describe(app.CurrentPage).Contains("王芳"));
             var add = app.CurrentPage;
-            using var alerts = new AlertLog();
+            using var screen = new ScreenLog();
             int groups;
             lock (app.Store)
                 groups = app.Store.Rows("ChatGroups").Count();
@@ -228,7 +228,7 @@ namespace ZenreVia.Tests
                 Views(add).OfType<Entry>().First(e => e.Placeholder == "群组名称").Text = name;
                 Press(add, "创建组");
             });
-            app.WaitFor(() => alerts.Shown("信息: " + alert));
+            app.WaitFor(() => screen.Shows("[alert] 信息: " + alert));
             Assert.Equal(add, app.CurrentPage);
             lock (app.Store)
                 Assert.Equal(groups, app.Store.Rows("ChatGroups").Count());
@@ -257,12 +257,12 @@ namespace ZenreVia.Tests
             app.Run(() => ((IListViewController)list).SendRefreshing());
             // the row is taken once the list has been loaded again (a load that ends after the tap puts the group back)
             app.WaitFor(() => app.Describe(circle).Contains(name + "(2)") && !((ViewModels.BaseViewModel)groups.BindingContext).IsBusy);
-            using var alerts = new AlertLog();
+            using var screen = new ScreenLog();
             app.Run(() => ((IMenuItemController)((ViewCell)Row<View_Chat_UserInGroup>(list, g => g.GroupId == group)).ContextActions.First(m => m.Text == "移除")).Activate());
             if (leaves)
                 app.WaitFor(() => !app.Describe(circle).Contains(name));
             else
-                app.WaitFor(() => alerts.Shown("信息: 不能移除群组创建者！"));
+                app.WaitFor(() => screen.Shows("[alert] 信息: 不能移除群组创建者！"));
             lock (app.Store)
                 Assert.Equal(!leaves, app.Store.Rows("GroupMembers").Any(m => m.I("GroupId") == group && m.I("UserId") == 1));
         }

@@ -73,9 +73,9 @@ namespace ZenreVia.Tests
             var videos = BagTab("点播");
             app.WaitFor(() => app.Describe(videos).Contains("古诗朗读的方法"));
             var main = app.TopActivity();
-            using var alerts = new AlertLog();
+            using var screen = new ScreenLog();
             app.Tap(videos, "(小学语文)古诗朗读的方法");
-            app.WaitFor(() => alerts.Shown("你所在的地区暂时没有开放该资源的访问！"));
+            app.WaitFor(() => screen.Shows("[alert] 信息: 你所在的地区暂时没有开放该资源的访问！"));
             Assert.Same(main, app.TopActivity());
         }
 
