@@ -76,7 +76,8 @@ namespace ZenreVia.Tests
             app.WaitFor(() => app.CurrentPage is TeachingCircleFriendPage && app.Describe(app.CurrentPage).Contains("张丽"));
             app.Run(() => app.CurrentPage.Navigation.PopAsync());
             app.Run(() => Toolbar(friends, "添加"));
-            app.WaitFor(() => app.CurrentPage is TeachingCircleFriendAddPage);
+            // the user searches once the page has listed his friends
+            app.WaitFor(() => app.CurrentPage is TeachingCircleFriendAddPage page && page.BindingContext is ViewModels.ViewModelBase vm && vm.FirstLoad && !vm.IsMoreBusy);
             var add = app.CurrentPage;
             app.Run(() =>
             {

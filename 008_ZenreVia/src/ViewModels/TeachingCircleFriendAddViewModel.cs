@@ -35,8 +35,8 @@ namespace ZenreVia.ViewModels
         }
 
         /// <summary>
-        /// A new search replaces the results instead of adding to them, so the keyword is copied
-        /// before the refresh.
+        /// A new search replaces the results instead of adding to them: the keyword is copied and
+        /// the list started again before the refresh, which pages from the number of items held.
         /// </summary>
         public async Task ExecSearch ( )
         {
@@ -45,6 +45,7 @@ namespace ZenreVia.ViewModels
                 return;
             }
             this.Keyword = SearchBar.Text;
+            JiguangUserItems = new List<view_Jiguang_User> ( );
             await RefreshItems ( true );
         }
 
