@@ -23,8 +23,10 @@ namespace Android.Provider
 					var dir = System.IO.Path.Combine (Android.OS.Environment.ExternalStorage, Android.OS.Environment.DirectoryPictures);
 					Directory.CreateDirectory (dir);
 					var file = System.IO.Path.Combine (dir, System.IO.Path.ChangeExtension (title ?? DateTime.UtcNow.Ticks.ToString (), ".jpg"));
-					using (var stream = File.Create (file))
+					// written aside and moved in whole, as the media store shows a picture only once it is complete
+					using (var stream = File.Create (file + ".part"))
 						source.Compress (Bitmap.CompressFormat.Jpeg, 100, stream);
+					File.Move (file + ".part", file, true);
 					return Android.Net.Uri.FromFile (new Java.IO.File (file)).ToString ();
 				}
 			}
