@@ -58,7 +58,10 @@ namespace ZenreVia.Tests
             Assert.True(screen.Shows("[alert] 信息: 已经成功创建了组！"));
             lock (app.Store)
                 Assert.Contains(app.Store.Rows("ChatGroups"), g => g.S("GroupName") == name && g.I("UserId") == 1 && g.I("Lb") == 4 && g.S("OwnKey") == "1");
+            // back in the circle, the user pulls the groups to refresh: the circle pages of earlier sign-ins, still
+            // subscribed, race the tab to put the new group in the shared cache, and the one that finds it there adds none
             app.Run(() => manager.Navigation.PopAsync());
+            app.Run(() => circle.Children[0].FindByName<ListView>("ListChatGroupView").RefreshCommand.Execute(null));
             app.WaitFor(() => app.Describe(circle).Contains(name + "(1)"));
         }
 
