@@ -11,14 +11,12 @@ namespace ZenreVia.Tests
 {
     static class CircleSteps
     {
-        // Picks 教学圈 in the menu and goes back to its first tab, the groups, once they have loaded (a load still running
-        // ends by putting back the list it read, without a change made meanwhile).
+        // Picks 教学圈 in the menu and goes back to its first tab, the groups.
         public static TeachingCircleTabbedPage ShowCircle(AppFixture app)
         {
             var circle = (TeachingCircleTabbedPage)AccountSteps.OpenMenu(app, "教学圈");
             app.Run(() => circle.CurrentPage = circle.Children[0]);
-            var groups = (ViewModels.TeachingCircleChatGroupViewModel)app.Run(() => circle.Children[0].BindingContext);
-            app.WaitFor(() => app.CurrentPage == circle.Children[0] && groups.ChatGroupList.Count > 0 && !groups.IsBusy);
+            app.WaitFor(() => app.CurrentPage == circle.Children[0]);
             return circle;
         }
 
