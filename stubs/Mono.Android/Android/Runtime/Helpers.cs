@@ -49,7 +49,7 @@ namespace Android.Runtime
 		public static IntPtr ToLocalJniHandle (IDictionary dictionary) => IntPtr.Zero;
 	}
 
-	public static class JavaDictionary<K, V>
+	public partial class JavaDictionary<K, V>
 	{
 		public static IDictionary<K, V> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => null;
 		public static IntPtr ToLocalJniHandle (IDictionary<K, V> dictionary) => IntPtr.Zero;
