@@ -132,8 +132,9 @@ namespace Server
 
         /// <summary>
         /// Inform/AddQuestion (body QuestionPush) and Inform/AddLearn (body LearnPush): a task of the pushed questions (Qid and
-        /// answer; title and choices from the question bank) and its inform (InformLb 4 / 3, OtherId the task) to the group or the
-        /// chosen members. A learn task also keeps its chapter and the documents uploaded under learn/{UpGuid}.
+        /// answer; title, choices and an answer the push lacks from the question bank) and its inform (InformLb 4 / 3, OtherId the
+        /// task) to the group or the chosen members. A learn task also keeps its chapter and the documents uploaded under
+        /// learn/{UpGuid}.
         /// </summary>
         static long AddTask(Req r, string kind)
         {
@@ -147,7 +148,7 @@ namespace Server
                 ["Questions"] = new JsonArray((push["Questions"] as JsonArray ?? new JsonArray()).Select((q, i) =>
                 {
                     var bank = r.Db.Find("Questions", "Qid", q.I("Qid"));
-                    return (JsonNode)new JsonObject { ["QuestionID"] = q.I("Qid") > 0 ? q.I("Qid") : i + 1, ["Title"] = bank?.S("Title") ?? q.S("Title"), ["Options"] = bank?["Options"]?.DeepClone(), ["Answer"] = q.I("Answer") };
+                    return (JsonNode)new JsonObject { ["QuestionID"] = q.I("Qid") > 0 ? q.I("Qid") : i + 1, ["Title"] = bank?.S("Title") ?? q.S("Title"), ["Options"] = bank?["Options"]?.DeepClone(), ["Answer"] = q.I("Answer") > 0 ? q.I("Answer") : bank?.I("Answer") ?? 0 };
                 }).ToArray()),
                 ["Members"] = new JsonArray(members.Select(id => (JsonNode)id).ToArray())
             };

@@ -303,13 +303,29 @@ namespace ZenreVia.Tests
             Acr.UserDialogs.UserDialogs.NextConfirm = true;
             app.Run(() => Toolbar(page, "发送"));
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupPage);
+            long taskId;
             lock (app.Store)
             {
                 var task = app.Store.Rows("TeacherTasks").Single(t => t.S("Kind") == "Question" && t.S("HeadTitle") == title);
                 Assert.Equal(11, task["Questions"][0].I("QuestionID"));
                 Assert.Equal(new long[] { 2, 3 }, task["Members"].AsArray().Select(m => m.N()).OrderBy(u => u));
                 Assert.Single(app.Store.Rows("Informs"), i => i.I("InformLb") == 4 && i.I("OtherId") == task.I("TaskId"));
+                taskId = task.I("TaskId");
             }
+
+            // 李明 does the questions on their web page and answers B, the bank's answer: his teacher sees it right
+            var informs = Informs("student1", "study123");
+            app.Run(() => Press(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformLb == 4 && i.OtherId == taskId), "做题"));
+            var form = new System.Net.Http.FormUrlEncodedContent(new System.Collections.Generic.Dictionary<string, string> { ["q11"] = "B" });
+            Assert.Contains("已提交", new System.Net.Http.HttpClient().PostAsync(OrderTests.WebView(app).Uri, form).Result.Content.ReadAsStringAsync().Result);
+            informs = Informs("teacher1", "teach123");
+            app.Run(() => Press(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformLb == 4 && i.OtherId == taskId), "答题情况"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformAddQuestionResultPage && app.Describe(app.CurrentPage).Contains("李明"));
+            app.Run(() => TapRow<Models.Inform.StudentTeacherQuestionAnswer>(app.CurrentPage.FindByName<ListView>("ListQaView"), a => a.Name == "李明"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformAddQuestionResultDetailPage page && app.Describe(page).Contains("第1题"));
+            var answers = app.Run(() => Cells(app.CurrentPage.FindByName<ListView>("ListQaView")).Select(c => (Models.Inform.QuestionUserAnswer)c.BindingContext)
+                .Select(a => (a.Title, a.AnswerString, a.AnswerToString, a.IsError)).ToList());
+            Assert.Equal(new[] { ("第1题", "B", "B", false) }, answers);
         }
 
         // Each student of the sheet that the teacher picks gets his own row's published columns.
