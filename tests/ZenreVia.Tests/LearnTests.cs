@@ -1,4 +1,5 @@
-// J8: resource learning (ResourceLearnPage, ResourceLearnItemDetailPage), opened from a book of the bag.
+// J8: resource learning (ResourceLearnPage, ResourceLearnItemDetailPage) and the resource list (ResourcePage), opened from a
+// book of the bag.
 using System;
 using Xamarin.Forms;
 using Xunit;
@@ -23,8 +24,15 @@ namespace ZenreVia.Tests
             AccountSteps.OpenMenu(app, "我的书包");
             var bag = app.WaitForPage<StudentBagAllPage>();
             app.WaitFor(() => app.Describe(bag).Contains("三年级上册"));
+            // the book's resource list and learn pages name its course
+            app.Tap(bag, "微课程");
+            var resources = app.WaitForPage<ResourcePage>();
+            Assert.Equal("微课 - 语文", app.Run(() => resources.Title));
+            app.Run(() => resources.Navigation.PopAsync());
+            app.WaitFor(() => app.CurrentPage == bag);
             app.Tap(bag, "网络课程");
             var learn = app.WaitForPage<ResourceLearnPage>();
+            Assert.Equal("网络课程 - 语文", app.Run(() => learn.Title));
             app.WaitFor(() => app.Describe(learn).Contains("第一单元"));
             app.Tap(learn, "第一单元");
             app.WaitFor(() => app.Describe(learn).Contains("第一单元 提高练习") && app.Describe(learn).Contains("第一单元 学习单"));

@@ -82,6 +82,8 @@ namespace ZenreVia.Tests
             // the user searches once the page has listed his friends
             app.WaitFor(() => app.CurrentPage is TeachingCircleFriendAddPage page && page.BindingContext is ViewModels.ViewModelBase vm && vm.FirstLoad && !vm.IsMoreBusy);
             var add = app.CurrentPage;
+            // online, the page shows no offline banner
+            Assert.DoesNotContain("需要连接网络！", app.Describe(add));
             app.Run(() =>
             {
                 var search = add.FindByName<SearchBar>("TxtSearch");
@@ -160,9 +162,17 @@ namespace ZenreVia.Tests
             var id = OwnGroup(name);
             var edit = Manage(name);
             using var screen = new ScreenLog();
+            var entry = app.Run(() => Views(edit).OfType<Entry>().First(e => e.Text == name));
+            // an empty name is refused; the user corrects it and saves again
             app.Run(() =>
             {
-                Views(edit).OfType<Entry>().First(e => e.Text == name).Text = name + "二";
+                entry.Text = "";
+                Press(edit, "更新");
+            });
+            app.WaitFor(() => screen.Shows("[alert] 信息: 组名不能为空！"));
+            app.Run(() =>
+            {
+                entry.Text = name + "二";
                 Press(edit, "更新");
             });
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerPage && app.Describe(app.CurrentPage).Contains(name + "二(1)"));
@@ -210,7 +220,7 @@ namespace ZenreVia.Tests
                 Assert.Equal(!confirm, app.Store.Find("ChatGroups", "GroupId", id) != null);
         }
 
-        // A new group needs a name of at most 50 characters.
+        // A new group needs a name of at most 50 characters; after a refused name the user corrects it and creates the group.
         [Theory]
         [InlineData("", "组名不能为空！")]
         [InlineData("一二三四五六七八九十一二三四五六七八九十一二三四五六七八九十一二三四五六七八九十一二三四五六七八九十一", "组名不能超过50字！")]
@@ -236,6 +246,15 @@ namespace ZenreVia.Tests
             Assert.Equal(add, app.CurrentPage);
             lock (app.Store)
                 Assert.Equal(groups, app.Store.Rows("ChatGroups").Count());
+            var valid = NewName("读书会");
+            app.Run(() =>
+            {
+                Views(add).OfType<Entry>().First(e => e.Placeholder == "群组名称").Text = valid;
+                Press(add, "创建组");
+            });
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerPage && app.Describe(app.CurrentPage).Contains(valid + "(1)"));
+            lock (app.Store)
+                Assert.Contains(app.Store.Rows("ChatGroups"), g => g.S("GroupName") == valid);
         }
 
         // A member leaves a group from his group list (its row's 移除); the owner may not leave his own.

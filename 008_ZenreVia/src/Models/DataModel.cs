@@ -439,7 +439,7 @@ namespace ZenreVia.Models
             {
                 var list = (await Db.GetBagAllListForGroupAsync(group)).Select(item => new Course_Book_Show
                 {
-                    TocId = item.TocId, TocTitle = item.TocTitle, CurrentPage = item.CurrentPage, LearnCount = item.LearnCount, ResCount = item.ResCount
+                    TocId = item.TocId, TocTitle = item.TocTitle, CourseName = group.SubjectName, CurrentPage = item.CurrentPage, LearnCount = item.LearnCount, ResCount = item.ResCount
                 });
                 BagAllGroupItems.Add(new BagAllGroup(group.CourseId, group.SchoolParagraphId, group.SubjectName, group.PublisherName, group.SchoolParagraphName, list));
             }

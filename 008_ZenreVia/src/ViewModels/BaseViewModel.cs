@@ -104,9 +104,9 @@ namespace ZenreVia.ViewModels
             set
             {
                 SetProperty(ref isInline, value, nameof(IsInline));
-                // Writes the field rather than the property, so the two setters don't call each
-                // other in a loop. No change notification for IsOffline is raised from here.
-                isOffline = !value;
+                // Sets the field rather than the property, so the two setters don't call each
+                // other in a loop, and raises IsOffline's change for the banner bound to it.
+                SetProperty(ref isOffline, !value, nameof(IsOffline));
             }
         }
 

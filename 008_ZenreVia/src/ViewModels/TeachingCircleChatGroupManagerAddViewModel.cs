@@ -238,15 +238,12 @@ namespace ZenreVia.ViewModels
             }));
 
         /// <summary>
-        /// IsEdit is cleared before validation, and each early validation return leaves it false;
-        /// only the success-with-image-failure branch and the path that reaches the end set it back
-        /// to true.
+        /// IsEdit is cleared once the input has passed the checks, so a refused form can be
+        /// corrected and saved again; the image-failure branch and the end set it back to true.
         /// </summary>
         public ICommand SaveCommand => _saveCommand ??
             (_saveCommand = new Command(async () =>
             {
-                IsEdit = false;
-
                 await Task.Delay(0);
                 if (string.IsNullOrEmpty(GroupName))
                 {
@@ -272,7 +269,7 @@ namespace ZenreVia.ViewModels
                     return;
                 }
 
-
+                IsEdit = false;
                 var dlg = UserDialogs.Instance.Loading("数据保存中...", null, null, true, MaskType.Black);
                 dlg.Show();
 

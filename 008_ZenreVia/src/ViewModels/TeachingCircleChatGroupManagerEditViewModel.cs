@@ -487,9 +487,6 @@ namespace ZenreVia.ViewModels
             {
                 return _saveCommand ?? (_saveCommand = new Command(async () =>
                  {
-                     // IsEdit is false while a save is running and is set back to true on the
-                     // paths that reach the end. The validation returns above leave it false.
-                     IsEdit = false;
                      await Task.Delay(0);
 
                      if (string.IsNullOrEmpty(GroupName))
@@ -503,6 +500,9 @@ namespace ZenreVia.ViewModels
                          return;
                      }
 
+                     // IsEdit is false while a save is running (after the checks, so a refused
+                     // form can be corrected) and is set back to true on the paths that reach the end.
+                     IsEdit = false;
                      var dlg = UserDialogs.Instance.Loading("数据保存中...", null, null, true, MaskType.Black);
                      dlg.Show();
                      WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
