@@ -58,7 +58,8 @@ namespace AndroidHost
 
         /// <summary>
         /// The visible page tree under page, one line a page or text: master and detail of a master-detail page, the
-        /// current page of a navigation or tabbed page, and a page's title and the texts of its visible views (a list's cells).
+        /// current page of a navigation or tabbed page, and a page's title and the texts of its visible views (a list's cells, a
+        /// collection's rows).
         /// </summary>
         public static string Describe(Page page)
         {
@@ -100,8 +101,24 @@ namespace AndroidHost
                 case ListView list:
                     // a grouped list: each group's header, then its items
                     return list.TemplatedItems.Cast<Element>().SelectMany((cell, i) => list.IsGroupingEnabled ? ((ITemplatedItemsList<Cell>)list.TemplatedItems).GetGroup(i).Cast<Element>().Prepend(cell) : new[] { cell });
+                case ItemsView items:
+                    return Rows(items);
                 default:
                     return ((IElementController)element).LogicalChildren;
+            }
+        }
+
+        // A collection's rows as the platform's adapter makes them: each item in its template's view (its text without
+        // one), or, with no items, its empty view.
+        static IEnumerable<Element> Rows(ItemsView items)
+        {
+            var source = items.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
+            var template = source.Count > 0 ? items.ItemTemplate : items.EmptyViewTemplate;
+            foreach (var item in source.Count > 0 || items.EmptyView == null ? source : new List<object> { items.EmptyView })
+            {
+                var view = item as Element ?? ((template as DataTemplateSelector)?.SelectTemplate(item, items) ?? template)?.CreateContent() as Element ?? new Label { Text = item.ToString() };
+                view.BindingContext ??= item;
+                yield return view;
             }
         }
 

@@ -63,6 +63,48 @@ namespace ZenreVia.Tests
             app.WaitFor(() => !app.Describe(informs).Contains("签收"));
         }
 
+        // The lines the page shows.
+        System.Collections.Generic.List<string> Lines(Page page) => app.Describe(page).Split(Environment.NewLine).Select(l => l.Trim()).ToList();
+
+        // The unread informs of class group 1 that the informs tab shows beside its name (none: "").
+        string Unread(Page tab)
+        {
+            var next = Lines(tab).SkipWhile(l => l != "三年级二班").Skip(1).FirstOrDefault() ?? "";
+            return int.TryParse(next, out _) ? next : "";
+        }
+
+        // J21 from the circle: 通知 lists the student's groups with their unread informs; an inform signed for there is
+        // one fewer, on the launcher badge too; signed out, the tab says so.
+        [Fact]
+        public void TheStudentSignsForAnInformFromHisGroupsInTheInformsTab()
+        {
+            var text = "周三交作业本 " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            var id = Sent(text);
+            long unread;
+            lock (app.Store)
+                unread = app.Store.Rows("InformTos").Count(t => t.I("UserId") == 2 && !t.B("IsRead") && app.Store.Find("Informs", "InformId", t.I("InformId")).I("GroupId") == 1);
+            AccountSteps.SignInAs(app, "student1", "study123");
+            var circle = ShowCircle(app);
+            var tab = app.Run(() => circle.CurrentPage = circle.Children.Single(p => p.Title == "通知"));
+            app.WaitFor(() => Unread(tab) == unread.ToString());
+            var badge = app.Run(() => ME.Leolin.Shortcutbadger.ShortcutBadger.Count);
+            app.Run(() => Views(tab).OfType<CollectionView>().Single().SelectedItem = ((TeachingCircleInformViewModel)tab.BindingContext).InformGroupList.Single(g => g.GroupId == 1));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains(text));
+            var informs = app.CurrentPage;
+            Assert.Equal("三年级二班", app.Run(() => informs.Title));
+            app.Run(() => Press(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformId == id), "签收"));
+            app.WaitFor(() => Copy(id, 2).B("IsReply"));
+            app.Run(() => informs.Navigation.PopAsync());
+            app.WaitFor(() => app.CurrentPage == tab && Lines(tab).Contains("三年级二班") && Unread(tab) == (unread > 1 ? (unread - 1).ToString() : ""));
+            Assert.Equal(badge - 1, app.Run(() => ME.Leolin.Shortcutbadger.ShortcutBadger.Count));
+
+            var login = AccountSteps.OpenSignIn(app);
+            app.Run(() => login.Navigation.PopAsync());
+            circle = ShowCircle(app);
+            tab = app.Run(() => circle.CurrentPage = circle.Children.Single(p => p.Title == "通知"));
+            app.WaitFor(() => Lines(tab).Contains("对不起，你还没有登录泰微课！") && Lines(tab).Contains("登录") && !Lines(tab).Contains("三年级二班") && !Lines(tab).Contains("暂时没有所属的群组！"));
+        }
+
         // Opens the compose page of an inform kind for class group 1 from the group list's inform button.
         Page Compose(string kind)
         {

@@ -87,5 +87,33 @@ namespace ZenreVia.Tests
             Push("NOTIFICATION_RECEIVED", $"{{\"GroupId\":{group},\"InformId\":0,\"InformLb\":0,\"ReplyResult\":1}}");
             app.WaitFor(() => app.Describe(circle).Contains(name + "(2)"));
         }
+
+        // An inform push that comes while 我 is on screen counts on the launcher badge; tapped, it brings the circle to
+        // screen with the informs of its group.
+        [Fact]
+        public void ATappedInformPushWhileMeIsOnScreenShowsTheInforms()
+        {
+            AccountSteps.SignInAs(app, "student1", "study123");
+            var me = AccountSteps.OpenMenu(app, "我");
+            var text = "明天带水彩笔 " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            long id;
+            lock (app.Store)
+            {
+                id = app.Store.Add("Informs", "InformId", new JsonObject
+                {
+                    ["SendUserId"] = 1, ["GroupId"] = 1, ["InformLb"] = 1, ["OtherId"] = 0, ["ActionJson"] = "", ["InformToJson"] = "{\"ToGroupType\":5,\"ChatGroupId\":1}",
+                    ["InformContentJson"] = new JsonObject { ["ContentText"] = text }.ToJsonString(), ["CreateDate"] = DateTime.UtcNow.ToString("o")
+                });
+                app.Store.Add("InformTos", "InformToId", new JsonObject { ["InformId"] = id, ["UserId"] = 2, ["IsRead"] = false, ["IsReply"] = false, ["ReplyResult"] = 0 });
+            }
+            var unread = app.Run(() => App.DataModel.UnReadInformCount + App.DataModel.UnReadMsgCount);
+            var extras = $"{{\"GroupId\":1,\"InformId\":{id},\"InformLb\":1}}";
+            Push("NOTIFICATION_RECEIVED", extras);
+            app.WaitFor(() => ME.Leolin.Shortcutbadger.ShortcutBadger.Count == unread + 1);
+            Assert.Equal(me, app.CurrentPage);
+            Push("NOTIFICATION_OPENED", extras);
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains(text));
+            Assert.Equal("三年级二班", app.Run(() => app.CurrentPage.Title));
+        }
     }
 }

@@ -2,16 +2,10 @@ using System;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using XamControls2;
-using ZenreVia.Models;
-using Acr.UserDialogs;
-using ZenreVia.ViewModels.RazorViewModel;
 using ZenreVia.CustomControls;
-using ZenreVia.Common;
 
 namespace ZenreVia.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TeachingCircleInformPage : ContentPage
     {
         /// <summary>
@@ -21,22 +15,17 @@ namespace ZenreVia.Pages
         private TeachingCircleInformPage MainPage;
         private CollectionView InformGroupCollectionView;
 
-        public TeachingCircleInformPage()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
-        /// Builds the page in code: the error banner shows in row 0 and the refreshable list fills
-        /// row 2, with both visibilities bound to IsError.
+        /// Builds the page in code: the error banner shows in row 0 while IsError, and the
+        /// refreshable list fills row 2.
         /// </summary>
         private void InitializeComponent()
         {
             MainPage = this;
 
-            SetBinding(TitleProperty, "Title");
-            SetBinding(IconImageSourceProperty, "Icon");
-            SetBinding(IsBusyProperty, "IsBusy");
+            this.SetBinding(TitleProperty, "Title");
+            this.SetBinding(IconImageSourceProperty, "Icon");
+            this.SetBinding(IsBusyProperty, "IsBusy");
             Visual = VisualMarker.Material;
             this.SetAppThemeColor(BackgroundColorProperty,
                 (Color)Application.Current.Resources["BackgroundColor"],
@@ -47,7 +36,7 @@ namespace ZenreVia.Pages
             addToolbarItem.IconImageSource = new FontImageSource
             {
                 Glyph = "\uF067",
-                FontFamily = (string)Application.Current.Resources["fontawesome"],
+                FontFamily = Application.Current.Resources["fontawesome"] as OnPlatform<string>,
                 Size = 21d
             };
             ToolbarItems.Add(addToolbarItem);
@@ -57,25 +46,32 @@ namespace ZenreVia.Pages
             mainGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             mainGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
 
-            var loginStatus = new LoginStatus { HorizontalOptions = LayoutOptions.Fill };
+            // What the groups tab shows while offline or signed out: the reason, and 登录 for the latter.
+            var loginStatus = new StackLayout { Padding = 20d };
             Grid.SetRow(loginStatus, 0);
-            loginStatus.SetBinding(IsVisibleProperty, new Binding("IsError",
-                converter: (IValueConverter)Application.Current.Resources["BoolToVisibleConverter"]));
+            loginStatus.SetBinding(IsVisibleProperty, "IsError");
+            var errorLabel = new Label { FontSize = Device.GetNamedSize(NamedSize.Medium, typeof(Label)) };
+            errorLabel.SetBinding(Label.TextProperty, "ErrorMessage");
+            loginStatus.Children.Add(errorLabel);
+            var btnLogin = new Button { Text = "登录", HorizontalOptions = LayoutOptions.End };
+            btnLogin.SetBinding(IsVisibleProperty, "IsNotLogin");
+            btnLogin.Clicked += async (sender, e) => await Navigation.PushAsync(new LoginOwnerPasswordPage());
+            loginStatus.Children.Add(btnLogin);
             mainGrid.Children.Add(loginStatus);
 
             var refreshView = new RefreshView();
             Grid.SetRow(refreshView, 2);
-            refreshView.SetBinding(IsVisibleProperty, new Binding("IsError",
-                converter: (IValueConverter)Application.Current.Resources["BoolToVisibleConverter1"]));
             refreshView.SetBinding(RefreshView.IsRefreshingProperty, "IsRefreshing");
             refreshView.SetBinding(RefreshView.CommandProperty, "RefreshCommand");
 
             InformGroupCollectionView = new CollectionView { Margin = new Thickness(3d) };
-            InformGroupCollectionView.SetBinding(IsVisibleProperty, new Binding("IsError",
-                converter: (IValueConverter)Application.Current.Resources["BoolToVisibleConverter1"]));
             InformGroupCollectionView.SetBinding(ItemsView.EmptyViewProperty, "LoadStatus");
-            InformGroupCollectionView.EmptyViewTemplate =
-                (DataTemplate)Application.Current.Resources["ResourceEmptyViewDataTemplateSelector"];
+            InformGroupCollectionView.EmptyViewTemplate = new ResourceEmptyViewDataTemplateSelector
+            {
+                NoneTemplate = new DataTemplate(() => new Label()),
+                DefaultTemplate = new DataTemplate(() => new Label { Text = "加载中..." }),
+                LoadedTemplate = new DataTemplate(() => new Label { Text = "暂时没有所属的群组！" })
+            };
             InformGroupCollectionView.SetBinding(ItemsView.ItemsSourceProperty, "InformGroupList");
             InformGroupCollectionView.SetBinding(SelectableItemsView.SelectedItemProperty, "CurrentSelectedItem");
             InformGroupCollectionView.SelectionMode = SelectionMode.Single;
@@ -90,6 +86,24 @@ namespace ZenreVia.Pages
             mainGrid.Children.Add(refreshView);
 
             Content = mainGrid;
+        }
+
+        /// <summary>
+        /// A group's row: its name, and the number of its unread informs when there are any.
+        /// </summary>
+        private object LoadInformGroupItemTemplate()
+        {
+            var grid = new Grid { Padding = new Thickness(10d) };
+            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
+            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
+            var titleLabel = new Label { FontSize = Device.GetNamedSize(NamedSize.Medium, typeof(Label)), FontAttributes = FontAttributes.Bold };
+            titleLabel.SetBinding(Label.TextProperty, "Title");
+            grid.Children.Add(titleLabel);
+            var unReadLabel = new Label { TextColor = Color.Red, VerticalOptions = LayoutOptions.Center };
+            unReadLabel.SetBinding(Label.TextProperty, "UnReadText");
+            Grid.SetColumn(unReadLabel, 1);
+            grid.Children.Add(unReadLabel);
+            return grid;
         }
 
     }

@@ -8,6 +8,7 @@ using Java.Interop;
 using Newtonsoft.Json;
 using ZenreVia.Helpers;
 using ZenreVia.Models;
+using ZenreVia.Services;
 using Xamarin.Forms;
 namespace ZenreVia.Droid.Jiguang
 {
@@ -28,6 +29,7 @@ namespace ZenreVia.Droid.Jiguang
 				// This flag is set before any parsing, so the conversation list is marked changed
 				// even if the message below fails to convert.
 				App.DataModel.HasConversationChanged = true;
+				DependencyService.Get<IJiguang>().SetAppBadgeCount();
 				// When no chat is open, an empty ChatTo tells list screens to refresh.
 				if (App.DataModel.CurrentJMSGConversation == null)
 				{
@@ -151,6 +153,7 @@ namespace ZenreVia.Droid.Jiguang
 			try
 			{
 				App.DataModel.HasConversationChanged = true;
+				DependencyService.Get<IJiguang>().SetAppBadgeCount();
 				var conversation = ev.Conversation;
 				conversation.GetMessage(ev.OfflineMessageList.Count);//拉去用户未读消息列表
 				IList<Message> messages = ev.OfflineMessageList;

@@ -5,6 +5,7 @@ using ZenreVia.Models;
 using Newtonsoft.Json;
 using ZenreVia.Models.Inform;
 using Xamarin.Forms;
+using ZenreVia.Services;
 
 namespace ZenreVia.Droid.ReceiverHandlers
 {
@@ -32,6 +33,7 @@ namespace ZenreVia.Droid.ReceiverHandlers
                     // Every received notification with usable extras adds one to the unread count
                     // before it is published.
                     App.DataModel.UnReadInformCount++;
+                    DependencyService.Get<IJiguang>().SetAppBadgeCount();
                     // IsActive true marks a notification that arrived while the app handles it
                     // directly.
                     receiveInform.IsActive = true;
