@@ -1,7 +1,8 @@
 // The host example: it does what Android does for the app and no more. It gives the app a data folder of its own (HOME,
 // whose Documents folder is the app's Personal folder), stores the server settings the app reads (Helpers/Settings:
-// AuthServer, ResourceServer, StoreServer, RedirectUrl), launches the activity the app marks MainLauncher through the
-// host stand-in, waits for the page the app shows and prints it: its title and texts, down the visible page tree.
+// AuthServer, ResourceServer, StoreServer, RedirectUrl), loads the Java classes of the app's Java libraries, launches
+// the activity the app marks MainLauncher through the host stand-in, waits for the page the app shows and prints it:
+// its title and texts, down the visible page tree.
 // Command line: the server URL, then the data folder (appdata beside the host when none is given).
 using System;
 using System.Collections.Generic;
@@ -12,6 +13,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
+using Java.Interop;
 using Plugin.Settings;
 using Xamarin.Forms;
 using Application = Xamarin.Forms.Application;
@@ -23,6 +25,9 @@ namespace AndroidHost
         // The app's package: the assembly that holds its activities.
         const string AppAssembly = "ZenreVia.Droid";
 
+        // The Java libraries of the app's package (its jars): the assemblies that hold their Java classes.
+        static readonly string[] JavaLibraries = { "JPush.Java" };
+
         /// <summary>
         /// Points the app at serverUrl, with home as its data folder, and launches it.
         /// </summary>
@@ -33,6 +38,8 @@ namespace AndroidHost
             foreach (var key in new[] { "AuthServer", "ResourceServer", "StoreServer", "RedirectUrl" })
                 CrossSettings.Current.AddOrUpdateValue(key, serverUrl);
 
+            foreach (var library in JavaLibraries)
+                JavaObjects.Load(Assembly.Load(library));
             var launcher = Assembly.Load(AppAssembly).GetTypes()
                 .Single(t => typeof(Activity).IsAssignableFrom(t) && (t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher ?? false));
             var intent = new Intent(Android.App.Application.Context, launcher).SetAction(Intent.ActionMain).AddCategory(Intent.CategoryLauncher);

@@ -84,14 +84,19 @@ namespace ZenreVia.Tests
                 app.WaitFor(() => vm.GradeItems.Any(g => g.Title == grade));
                 app.Run(() => vm.SelectGradeAsync(vm.GradeItems.First(g => g.Title == grade)));
             }
-            app.Run(() =>
+            using (var screen = new ScreenLog())
             {
-                vm.ContentPage.FindByName<Picker>("ClassIdPicker").SelectedIndex = 2;
-                vm.UserAllInfo.Email = "new@school.example";
-                vm.SaveCommand.Execute(null);
-            });
-            app.WaitFor(() => app.CurrentPage == me);
-            Assert.Equal(new[] { "S03", "8", "3", "new@school.example" }, new[] { "SchoolKey", "GradeId", "ClassId", "Email" }.Select(key => AccountSteps.Field(app, user, key)));
+                app.Run(() =>
+                {
+                    vm.ContentPage.FindByName<Picker>("ClassIdPicker").SelectedIndex = 2;
+                    vm.UserAllInfo.Email = "new@school.example";
+                    vm.UserAllInfo.Name = "林小雨";
+                    vm.SaveCommand.Execute(null);
+                });
+                app.WaitFor(() => app.CurrentPage == me);
+                Assert.True(screen.Shows("[alert] 信息: 已经成功保存了个人信息！"));
+            }
+            Assert.Equal(new[] { "S03", "8", "3", "new@school.example", "林小雨" }, new[] { "SchoolKey", "GradeId", "ClassId", "Email", "Name" }.Select(key => AccountSteps.Field(app, user, key)));
 
             vm = OpenProfile(me);
             app.Run(() => vm.ChangePassCommand.Execute(null));

@@ -1,5 +1,5 @@
-// J24 push and IM events: JPush's broadcasts to the Droid head's Receiver and the IM SDK's events to
-// LorbeNiaEventReceiver, handed on through MessagingCenter to the pages.
+// J24 push and IM events: JPush's broadcasts to the Droid head's Receiver and the IM SDK's events (from its stand-in,
+// playing another member's phone) to LorbeNiaEventReceiver, handed on through MessagingCenter to the pages.
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -60,11 +60,10 @@ namespace ZenreVia.Tests
             var groups = (TeachingCircleChatGroupPage)app.CurrentPage;
             app.Run(() => Tap(Views(Row<View_Chat_UserInGroup>(groups.FindByName<ListView>("ListChatGroupView"), g => g.GroupId == 1)).OfType<Label>().First()));
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatPage);
-            // what LorbeNiaEventReceiver hands on for a text that the IM service delivers to the group: its TargetID is
-            // the group's IM id
-            var message = new ChatMessage { MsgId = Guid.NewGuid().ToString("N"), UserId = 2, ChatMsgType = MsgType.Text, NiceName = "李明", Text = "老师，作业写完了", IsIncoming = true };
-            app.Run(() => MessagingCenter.Send(message, "20000001"));
-            app.WaitFor(() => app.Describe(app.CurrentPage).Contains("老师，作业写完了"));
+            // student1's phone sends a text to the group (its IM id): the IM service delivers it to LorbeNiaEventReceiver
+            var text = "老师，作业写完了 " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            JMessage.LorbeNiaClient.Receive("torsavio_2", "李明", text, 20000001, "三年级二班");
+            app.WaitFor(() => app.Describe(app.CurrentPage).Contains("李明" + Environment.NewLine + "  " + text));
         }
 
         [Fact]

@@ -25,15 +25,39 @@ namespace ZenreVia.Tests
         public void TheTeacherOpensTheChatOfAGroupInTheCircle()
         {
             AccountSteps.SignInAs(app, "teacher1", "teach123");
-            var chat = ClassChat(ShowCircle(app));
+            var circle = ShowCircle(app);
+            var chat = ClassChat(circle);
             Assert.Equal("三年级二班", app.Run(() => chat.Title));
             app.WaitFor(() => chat.FindByName<Editor>("MsgText").IsEnabled);
-            app.Run(() =>
+            var texts = new[] { "明天带上课本", "下午三点开家长会" }.Select(t => t + " " + Guid.NewGuid().ToString("N").Substring(0, 4)).ToArray();
+            foreach (var text in texts)
             {
-                chat.FindByName<Editor>("MsgText").Text = "明天带上课本";
-                Press(chat, "发送");
-            });
-            app.WaitFor(() => string.IsNullOrEmpty(chat.FindByName<Editor>("MsgText").Text));
+                app.Run(() =>
+                {
+                    chat.FindByName<Editor>("MsgText").Text = text;
+                    Press(chat, "发送");
+                });
+                app.WaitFor(() => string.IsNullOrEmpty(chat.FindByName<Editor>("MsgText").Text));
+            }
+            // each with his name above it, the first above the second; and so again once the chat is closed and opened
+            app.WaitFor(() => Shows(app.Describe(chat), texts));
+            app.Run(() => chat.Navigation.PopAsync());
+            app.WaitFor(() => app.CurrentPage == circle.Children[0]);
+            chat = ClassChat(circle);
+            app.WaitFor(() => Shows(app.Describe(chat), texts));
+        }
+
+        // The texts on the page, in order, each under the sender's name.
+        static bool Shows(string page, string[] texts)
+        {
+            var at = 0;
+            foreach (var text in texts)
+            {
+                at = page.IndexOf("王芳" + Environment.NewLine, at);
+                if (at < 0 || (at = page.IndexOf(text, at)) < 0)
+                    return false;
+            }
+            return true;
         }
 
         [Fact]
@@ -112,7 +136,29 @@ namespace ZenreVia.Tests
         [InlineData("张丽", false)]
         public void AStudentWritesToAMemberOfHisGroupWhoTeaches(string member, bool allowed)
         {
-            AccountSteps.SignInAs(app, "student1", "study123");
+            var chat = MemberChat("student1", "study123", member);
+            var editor = app.Run(() => chat.FindByName<Editor>("MsgText"));
+            app.WaitFor(() => editor.IsEnabled == allowed);
+            System.Threading.Thread.Sleep(300);
+            Assert.Equal(allowed, app.Run(() => editor.IsEnabled));
+            if (!allowed)
+                return;
+            var text = "王老师，这道题我不会 " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            app.Run(() =>
+            {
+                editor.Text = text;
+                Press(chat, "发送");
+            });
+            app.WaitFor(() => app.Describe(chat).Contains(text));
+            // the teacher opens her chat with him and finds it there
+            chat = MemberChat("teacher1", "teach123", "李明");
+            app.WaitFor(() => app.Describe(chat).Contains(text));
+        }
+
+        // Signs in and opens the chat with a member of the class's group, from the group's members.
+        TeachingCircleChatPage MemberChat(string user, string password, string member)
+        {
+            AccountSteps.SignInAs(app, user, password);
             var chat = ClassChat(ShowCircle(app));
             app.WaitFor(() => chat.ToolbarItems.Any(t => t.Text == "成员"));
             app.Run(() => Toolbar(chat, "成员"));
@@ -120,10 +166,7 @@ namespace ZenreVia.Tests
             var members = app.CurrentPage;
             app.Run(() => TapRow<view_Chat_UserInGroup_User>(members.FindByName<ListView>("ListUserView"), u => u.Name == member));
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatPage page && page.Title == member);
-            var editor = app.Run(() => app.CurrentPage.FindByName<Editor>("MsgText"));
-            app.WaitFor(() => editor.IsEnabled == allowed);
-            System.Threading.Thread.Sleep(300);
-            Assert.Equal(allowed, app.Run(() => editor.IsEnabled));
+            return (TeachingCircleChatPage)app.CurrentPage;
         }
 
         // A group of teacher1's class that he made earlier, with him in it as its manager: the server's rows.

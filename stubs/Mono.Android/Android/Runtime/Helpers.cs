@@ -1,10 +1,13 @@
 // Stand-in for Mono.Android's marshalling helpers: JNINativeWrapper, JavaList/JavaCollection/JavaDictionary/
-// JavaSet/JavaArray, InputStreamAdapter/InputStreamInvoker and Extensions.JavaCast. With no JVM nothing crosses:
-// managed values go to Java as empty handles and empty handles come back as null.
+// JavaSet/JavaArray, InputStreamAdapter/InputStreamInvoker and Extensions.JavaCast. A Java list that a Java class
+// hands out (JavaObjects) comes back as a list of its items' peers; nothing else crosses: managed values go to Java
+// as empty handles and empty handles come back as null.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using Java.Interop;
 
 namespace Android.Runtime
 {
@@ -21,7 +24,16 @@ namespace Android.Runtime
 
 	public static class JavaList<T>
 	{
-		public static IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => null;
+		public static IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			if (!(JavaObjects.FromHandle (handle) is IEnumerable items))
+				return null;
+			var list = items.Cast<object> ().Select (item => (T) JavaObjects.GetObject (JavaObjects.ToHandle (item), typeof (T))).ToList ();
+			if (transfer == JniHandleOwnership.TransferLocalRef)
+				JavaObjects.Release (handle);
+			return list;
+		}
+
 		public static IntPtr ToLocalJniHandle (IList<T> items) => IntPtr.Zero;
 	}
 

@@ -1,6 +1,7 @@
-// Stand-in for Android.Runtime.JNIEnv, the JNI entry points of the old-style bindings. There is no JVM:
-// classes, methods, fields and new objects are empty handles (IntPtr.Zero), calls hand back default values,
-// strings and arrays read from Java are null and nothing is written to Java.
+// Stand-in for Android.Runtime.JNIEnv, the JNI entry points of the old-style bindings. Strings are objects of
+// JavaObjects' table (a string read or a local reference deleted is let go); classes, methods, fields and new
+// objects are empty handles (IntPtr.Zero), calls hand back default values, arrays read from Java are null and
+// nothing else is written to Java.
 using System;
 using Java.Interop;
 
@@ -21,7 +22,7 @@ namespace Android.Runtime
 		public static IntPtr NewGlobalRef (IntPtr jobject) => jobject;
 		public static void DeleteGlobalRef (IntPtr jobject) { }
 		public static IntPtr NewLocalRef (IntPtr jobject) => jobject;
-		public static void DeleteLocalRef (IntPtr jobject) { }
+		public static void DeleteLocalRef (IntPtr jobject) => JavaObjects.Release (jobject);
 		public static void DeleteRef (IntPtr handle, JniHandleOwnership transfer) { }
 
 		// Where a managed type carries [Register], its Java name; otherwise none.
@@ -170,8 +171,15 @@ namespace Android.Runtime
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, double val) { }
 		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, double val) { }
 
-		public static IntPtr NewString (string text) => IntPtr.Zero;
-		public static string GetString (IntPtr value, JniHandleOwnership transfer) => null;
+		public static IntPtr NewString (string text) => JavaObjects.ToHandle (text);
+
+		public static string GetString (IntPtr value, JniHandleOwnership transfer)
+		{
+			var text = JavaObjects.FromHandle (value) as string;
+			if (transfer == JniHandleOwnership.TransferLocalRef)
+				JavaObjects.Release (value);
+			return text;
+		}
 		public static IntPtr ToJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
 		public static IntPtr ToLocalJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
 

@@ -1,5 +1,5 @@
 // Stand-in for Java.Interop.JniArgumentValue, JniObjectReference and JniObjectReferenceType: JNI values and
-// references. With no JVM every reference handed back is empty (IntPtr.Zero).
+// references. A reference is a handle of JavaObjects' table (IntPtr.Zero is null).
 using System;
 using System.Runtime.InteropServices;
 
@@ -34,9 +34,9 @@ namespace Java.Interop
 	[StructLayout (LayoutKind.Explicit)]
 	public struct JniArgumentValue
 	{
-		[FieldOffset (0)] long j;
-		[FieldOffset (0)] double d;
-		[FieldOffset (0)] IntPtr l;
+		[FieldOffset (0)] internal long j;
+		[FieldOffset (0)] internal double d;
+		[FieldOffset (0)] internal IntPtr l;
 
 		public JniArgumentValue (bool value) : this () { j = value ? 1 : 0; }
 		public JniArgumentValue (sbyte value) : this () { j = value; }

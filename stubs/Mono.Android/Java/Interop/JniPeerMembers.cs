@@ -1,6 +1,8 @@
 // Stand-in for Java.Interop.JniPeerMembers (with its method and field groups) and Android.Runtime.XAPeerMembers:
-// the per-type JNI entry points of bound types. There is no JVM behind them: an instance made through
-// StartCreateInstance gets an empty reference, calls and field reads hand back default values, writes go nowhere.
+// the per-type JNI entry points of bound types. Method calls and static field reads reach the Java class loaded for
+// the type (JavaObjects) and hand back its answer (an object as its handle); with no class loaded they hand back
+// default values. An instance made through StartCreateInstance gets an empty reference (its handle comes when first
+// read), instance field reads hand back default values, writes go nowhere.
 using System;
 
 namespace Java.Interop
@@ -18,9 +20,9 @@ namespace Java.Interop
 			ManagedPeerType = managedPeerType;
 			JniPeerType = new JniType (jniPeerTypeName);
 			InstanceMethods = new JniInstanceMethods ();
-			StaticMethods = new JniStaticMethods ();
+			StaticMethods = new JniStaticMethods (jniPeerTypeName);
 			InstanceFields = new JniInstanceFields ();
-			StaticFields = new JniStaticFields ();
+			StaticFields = new JniStaticFields (jniPeerTypeName);
 		}
 
 		public string JniPeerTypeName { get; }
@@ -31,54 +33,64 @@ namespace Java.Interop
 		public JniInstanceFields InstanceFields { get; }
 		public JniStaticFields StaticFields { get; }
 
+		static T Value<T> (object value) => value == null ? default : (T) value;
+		static JniObjectReference Reference (object value) => new JniObjectReference (JavaObjects.ToHandle (value));
+
 		public sealed unsafe class JniInstanceMethods
 		{
 			public JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValue* parameters) => default;
 			public void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
-		public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-		public void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-		public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-		public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
-		public bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
-		public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
-		public sbyte InvokeVirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public sbyte InvokeNonvirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public sbyte InvokeAbstractSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public char InvokeVirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => '\0';
-		public char InvokeNonvirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => '\0';
-		public char InvokeAbstractCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => '\0';
-		public short InvokeVirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public short InvokeNonvirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public short InvokeAbstractInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public double InvokeNonvirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-		public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-		public JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-		public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+		public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { JavaObjects.Invoke (null, encodedMember, self, parameters); }
+		public void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { JavaObjects.Invoke (null, encodedMember, self, parameters); }
+		public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { JavaObjects.Invoke (null, encodedMember, self, parameters); }
+		public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<bool> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<bool> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<bool> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public sbyte InvokeVirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<sbyte> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public sbyte InvokeNonvirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<sbyte> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public sbyte InvokeAbstractSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<sbyte> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public char InvokeVirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<char> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public char InvokeNonvirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<char> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public char InvokeAbstractCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<char> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public short InvokeVirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<short> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public short InvokeNonvirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<short> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public short InvokeAbstractInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<short> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<int> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<int> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<int> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<long> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<long> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<long> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<float> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<float> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<float> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<double> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public double InvokeNonvirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<double> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<double> (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Reference (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Reference (JavaObjects.Invoke (null, encodedMember, self, parameters));
+		public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Reference (JavaObjects.Invoke (null, encodedMember, self, parameters));
 		}
 
 		public sealed unsafe class JniStaticMethods
 		{
-		public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) { }
-		public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) => false;
-		public sbyte InvokeSByteMethod (string encodedMember, JniArgumentValue* parameters) => 0;
-		public char InvokeCharMethod (string encodedMember, JniArgumentValue* parameters) => '\0';
-		public short InvokeInt16Method (string encodedMember, JniArgumentValue* parameters) => 0;
-		public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) => 0;
-		public long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) => 0;
-		public float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) => 0;
-		public double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) => 0;
-		public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) => default;
+		readonly string className;
+
+		internal JniStaticMethods (string className)
+		{
+			this.className = className;
+		}
+
+		public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) { JavaObjects.Invoke (className, encodedMember, null, parameters); }
+		public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) => Value<bool> (JavaObjects.Invoke (className, encodedMember, null, parameters));
+		public sbyte InvokeSByteMethod (string encodedMember, JniArgumentValue* parameters) => Value<sbyte> (JavaObjects.Invoke (className, encodedMember, null, parameters));
+		public char InvokeCharMethod (string encodedMember, JniArgumentValue* parameters) => Value<char> (JavaObjects.Invoke (className, encodedMember, null, parameters));
+		public short InvokeInt16Method (string encodedMember, JniArgumentValue* parameters) => Value<short> (JavaObjects.Invoke (className, encodedMember, null, parameters));
+		public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) => Value<int> (JavaObjects.Invoke (className, encodedMember, null, parameters));
+		public long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) => Value<long> (JavaObjects.Invoke (className, encodedMember, null, parameters));
+		public float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) => Value<float> (JavaObjects.Invoke (className, encodedMember, null, parameters));
+		public double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) => Value<double> (JavaObjects.Invoke (className, encodedMember, null, parameters));
+		public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) => Reference (JavaObjects.Invoke (className, encodedMember, null, parameters));
 		}
 
 		public sealed class JniInstanceFields
@@ -105,23 +117,30 @@ namespace Java.Interop
 
 		public sealed class JniStaticFields
 		{
-		public bool GetBooleanValue (string encodedMember) => false;
+		readonly string className;
+
+		internal JniStaticFields (string className)
+		{
+			this.className = className;
+		}
+
+		public bool GetBooleanValue (string encodedMember) => Value<bool> (JavaObjects.GetStatic (className, encodedMember));
 		public void SetValue (string encodedMember, bool value) { }
-		public sbyte GetSByteValue (string encodedMember) => 0;
+		public sbyte GetSByteValue (string encodedMember) => Value<sbyte> (JavaObjects.GetStatic (className, encodedMember));
 		public void SetValue (string encodedMember, sbyte value) { }
-		public char GetCharValue (string encodedMember) => '\0';
+		public char GetCharValue (string encodedMember) => Value<char> (JavaObjects.GetStatic (className, encodedMember));
 		public void SetValue (string encodedMember, char value) { }
-		public short GetInt16Value (string encodedMember) => 0;
+		public short GetInt16Value (string encodedMember) => Value<short> (JavaObjects.GetStatic (className, encodedMember));
 		public void SetValue (string encodedMember, short value) { }
-		public int GetInt32Value (string encodedMember) => 0;
+		public int GetInt32Value (string encodedMember) => Value<int> (JavaObjects.GetStatic (className, encodedMember));
 		public void SetValue (string encodedMember, int value) { }
-		public long GetInt64Value (string encodedMember) => 0;
+		public long GetInt64Value (string encodedMember) => Value<long> (JavaObjects.GetStatic (className, encodedMember));
 		public void SetValue (string encodedMember, long value) { }
-		public float GetSingleValue (string encodedMember) => 0;
+		public float GetSingleValue (string encodedMember) => Value<float> (JavaObjects.GetStatic (className, encodedMember));
 		public void SetValue (string encodedMember, float value) { }
-		public double GetDoubleValue (string encodedMember) => 0;
+		public double GetDoubleValue (string encodedMember) => Value<double> (JavaObjects.GetStatic (className, encodedMember));
 		public void SetValue (string encodedMember, double value) { }
-		public JniObjectReference GetObjectValue (string encodedMember) => default;
+		public JniObjectReference GetObjectValue (string encodedMember) => Reference (JavaObjects.GetStatic (className, encodedMember));
 		public void SetValue (string encodedMember, JniObjectReference value) { }
 		}
 	}

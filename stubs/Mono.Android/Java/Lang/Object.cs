@@ -1,7 +1,8 @@
 // Stand-in for Java.Lang.Object and Java.Lang.Throwable, the managed peers of Java objects, with
-// Android.Runtime.IJavaObject and Java.Interop.IJavaPeerable. With no JVM a peer's handle stays empty,
-// and a handle never maps back to an object: GetObject hands back null.
+// Android.Runtime.IJavaObject and Java.Interop.IJavaPeerable. A peer made in managed code gets its handle
+// (JavaObjects) when it is first read; GetObject gives the peer of a handle. A Throwable's handle stays empty.
 using System;
+using System.Threading;
 using Android.Runtime;
 using Java.Interop;
 
@@ -39,8 +40,15 @@ namespace Java.Lang
 			SetHandle (handle, transfer);
 		}
 
-		public IntPtr Handle => handle;
-		public JniObjectReference PeerReference => new JniObjectReference (handle);
+		public IntPtr Handle {
+			get {
+				if (handle == IntPtr.Zero)
+					Interlocked.CompareExchange (ref handle, JavaObjects.NewHandle (this), IntPtr.Zero);
+				return handle;
+			}
+		}
+
+		public JniObjectReference PeerReference => new JniObjectReference (Handle);
 		public virtual JniPeerMembers JniPeerMembers => _members;
 		protected virtual IntPtr ThresholdClass => IntPtr.Zero;
 		protected virtual Type ThresholdType => typeof (Object);
@@ -53,8 +61,8 @@ namespace Java.Lang
 		// java.lang.Object.equals: identity, as Java's own.
 		public virtual bool Equals (Object obj) => ReferenceEquals (this, obj);
 
-		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
-		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
+		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => (T) JavaObjects.GetObject (handle, typeof (T));
+		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => GetObject<T> (handle, transfer);
 
 		// A Java array, or the text of a string, is held by the peer itself.
 		object array;

@@ -1,5 +1,5 @@
 // Stand-in for the binding of cn.jpush.im.api.BasicCallback (JMessage SDK): the result callback that the IM calls
-// take. No JVM: the SDK never calls back; a managed subclass's GotResult runs only when code calls it.
+// take. The SDK's replacement (JMessage) calls gotResult back, which reaches a managed subclass's GotResult.
 using System;
 using Android.Runtime;
 using Java.Interop;
