@@ -114,5 +114,22 @@ namespace ZenreVia.Tests
             app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains(text));
             Assert.Equal("三年级二班", app.Run(() => app.CurrentPage.Title));
         }
+
+        // A message from another user while 我 is on screen counts on the launcher badge; its notification tapped, the
+        // circle comes to screen with the chat with him, which shows it.
+        [Fact]
+        public void ATappedMessageNotificationOpensItsChat()
+        {
+            AccountSteps.SignInAs(app, "student1", "study123");
+            var me = AccountSteps.OpenMenu(app, "我");
+            app.WaitFor(() => JMessage.LorbeNiaClient.getMyInfo() != null);
+            var unread = app.Run(() => App.DataModel.UnReadInformCount + App.DataModel.UnReadMsgCount);
+            var text = "李明，明天交作文 " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            var message = JMessage.LorbeNiaClient.Receive("torsavio_1", "王芳", text);
+            app.WaitFor(() => ME.Leolin.Shortcutbadger.ShortcutBadger.Count == unread + 1);
+            Assert.Equal(me, app.CurrentPage);
+            JMessage.LorbeNiaClient.TapNotification(message);
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatPage chat && chat.Title == "王芳" && app.Describe(chat).Contains(text));
+        }
     }
 }

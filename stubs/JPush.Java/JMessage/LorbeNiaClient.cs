@@ -97,6 +97,13 @@ namespace JMessage
 
 		public static void exitConversation () { }
 
+		// The unread messages of the user's conversations: the groups', and his with another user.
+		public static int getAllUnReadMsgCount ()
+		{
+			lock (gate)
+				return myInfo == null ? 0 : conversations.Values.Where (c => c.Type == ConversationType.group || c.Target.Contains (myInfo.getUserName ())).Sum (c => c.UnReadMsgCnt);
+		}
+
 		// The conversation of two users, or of a group, made when first asked for.
 		static Conversation Single (string user, string other)
 		{
@@ -163,6 +170,7 @@ namespace JMessage
 				var conversation = groupId != 0 ? Group (groupId, groupName) : Single (fromUserName, myInfo.getUserName ());
 				message = new Message (++lastId, conversation, user.Info, new TextContent (text));
 				conversation.Messages.Add (message);
+				conversation.UnReadMsgCnt++;
 			}
 			Post (new MessageEvent (message));
 			return message;

@@ -61,6 +61,8 @@ namespace JMessage
 		internal string [] Target { get; }
 		internal string Title { get; set; }
 		internal List<Message> Messages { get; } = new List<Message> ();
+		// the messages that came in from others (the app resets no conversation's count)
+		internal int UnReadMsgCnt { get; set; }
 
 		public List<Message> getMessagesFromNewest (int startIndex, int limit)
 		{
