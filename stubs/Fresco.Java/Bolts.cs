@@ -21,7 +21,5 @@ namespace Bolts {
 		protected override global::System.Type ThresholdType {
 			get { return typeof (Task); }
 		}
-
-		protected Task (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

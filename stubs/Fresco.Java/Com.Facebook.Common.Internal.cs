@@ -1,4 +1,4 @@
-// Stand-in for fbcore's com.facebook.common.internal (Java): Supplier, as Fresco's bindings implement and call it.
+// Stand-in for fbcore's com.facebook.common.internal (Java): Supplier, as Fresco's bindings implement and name it.
 using System;
 using Android.Runtime;
 
@@ -10,72 +10,5 @@ namespace Com.Facebook.Common.Internal {
 
 		[Register ("get", "()Ljava/lang/Object;", "GetGetHandler:Com.Facebook.Common.Internal.ISupplierInvoker, Fresco.Java")]
 		global::Java.Lang.Object Get ();
-	}
-
-	[global::Android.Runtime.Register ("com/facebook/common/internal/Supplier", DoNotGenerateAcw=true)]
-	internal partial class ISupplierInvoker : global::Java.Lang.Object, global::Com.Facebook.Common.Internal.ISupplier {
-		static IntPtr java_class_ref = JNIEnv.FindClass ("com/facebook/common/internal/Supplier");
-
-		protected override IntPtr ThresholdClass {
-			get { return class_ref; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return typeof (ISupplierInvoker); }
-		}
-
-		IntPtr class_ref;
-
-		public static global::Com.Facebook.Common.Internal.ISupplier GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<global::Com.Facebook.Common.Internal.ISupplier> (handle, transfer);
-		}
-
-		static IntPtr Validate (IntPtr handle)
-		{
-			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
-				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
-						JNIEnv.GetClassNameFromInstance (handle), "com.facebook.common.internal.Supplier"));
-			return handle;
-		}
-
-		protected override void Dispose (bool disposing)
-		{
-			if (this.class_ref != IntPtr.Zero)
-				JNIEnv.DeleteGlobalRef (this.class_ref);
-			this.class_ref = IntPtr.Zero;
-			base.Dispose (disposing);
-		}
-
-		public ISupplierInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
-		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
-			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
-			JNIEnv.DeleteLocalRef (local_ref);
-		}
-
-		static Delegate cb_get;
-#pragma warning disable 0169
-		static Delegate GetGetHandler ()
-		{
-			if (cb_get == null)
-				cb_get = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_Get);
-			return cb_get;
-		}
-
-		static IntPtr n_Get (IntPtr jnienv, IntPtr native__this)
-		{
-			var __this = global::Java.Lang.Object.GetObject<global::Com.Facebook.Common.Internal.ISupplier> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.Get ());
-		}
-#pragma warning restore 0169
-
-		IntPtr id_get;
-		public unsafe global::Java.Lang.Object Get ()
-		{
-			if (id_get == IntPtr.Zero)
-				id_get = JNIEnv.GetMethodID (class_ref, "get", "()Ljava/lang/Object;");
-			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, id_get), JniHandleOwnership.TransferLocalRef);
-		}
 	}
 }

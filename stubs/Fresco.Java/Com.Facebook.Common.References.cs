@@ -21,7 +21,5 @@ namespace Com.Facebook.Common.References {
 		protected override global::System.Type ThresholdType {
 			get { return typeof (CloseableReference); }
 		}
-
-		protected CloseableReference (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

@@ -22,8 +22,6 @@ namespace Com.Facebook.Drawee.Backends.Pipeline {
 			get { return typeof (Fresco); }
 		}
 
-		protected Fresco (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
 		static IntPtr id_initialize_Landroid_content_Context_;
 		[Register ("initialize", "(Landroid/content/Context;)V", "")]
 		public static unsafe void Initialize (global::Android.Content.Context context)

@@ -21,7 +21,5 @@ namespace Com.Facebook.Imageformat {
 		protected override global::System.Type ThresholdType {
 			get { return typeof (ImageFormat); }
 		}
-
-		protected ImageFormat (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }
