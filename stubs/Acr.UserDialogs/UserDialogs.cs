@@ -37,34 +37,9 @@ namespace Acr.UserDialogs
     {
         public string Title { get; set; }
         public string Message { get; set; }
-        public bool UseBottomSheet { get; set; }
         public ActionSheetOption Cancel { get; set; }
         public ActionSheetOption Destructive { get; set; }
         public IList<ActionSheetOption> Options { get; } = new List<ActionSheetOption>();
-
-        public ActionSheetConfig SetTitle(string title)
-        {
-            Title = title;
-            return this;
-        }
-
-        public ActionSheetConfig SetMessage(string message)
-        {
-            Message = message;
-            return this;
-        }
-
-        public ActionSheetConfig SetUseBottomSheet(bool useBottomSheet)
-        {
-            UseBottomSheet = useBottomSheet;
-            return this;
-        }
-
-        public ActionSheetConfig SetCancel(string text, Action action = null)
-        {
-            Cancel = new ActionSheetOption(text, action);
-            return this;
-        }
 
         public ActionSheetConfig Add(string text, Action action = null)
         {
@@ -76,7 +51,6 @@ namespace Acr.UserDialogs
     public interface IUserDialogs
     {
         void Alert(string message, string title = null, string okText = null);
-        Task AlertAsync(string message, string title = null, string okText = null);
         Task<bool> ConfirmAsync(string message, string title = null, string okText = null, string cancelText = null);
         IProgressDialog Loading(string title = null, Action onCancel = null, string cancelText = null, bool show = true, MaskType? maskType = null);
         IProgressDialog Progress(string title = null, Action onCancel = null, string cancelText = null, bool show = true, MaskType? maskType = null);
@@ -111,12 +85,6 @@ namespace Acr.UserDialogs
         public void Alert(string message, string title = null, string okText = null)
         {
             Console.WriteLine($"[alert] {title}: {message} [{okText ?? "OK"}]");
-        }
-
-        public Task AlertAsync(string message, string title = null, string okText = null)
-        {
-            Alert(message, title, okText);
-            return Task.CompletedTask;
         }
 
         public Task<bool> ConfirmAsync(string message, string title = null, string okText = null, string cancelText = null)

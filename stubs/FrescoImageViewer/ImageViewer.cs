@@ -1,6 +1,6 @@
-// Stand-in for FrescoImageViewer's ImageViewer (com.stfalcon.frescoimageviewer): a full-screen viewer of image URLs with
-// an overlay view, built by ImageViewer.Builder. Shown on the stand-in's screen (standard output): the image at the
-// current position; the change listener hears each position shown, as on a swipe.
+// Stand-in for FrescoImageViewer's ImageViewer (com.stfalcon.frescoimageviewer): a full-screen viewer of image URLs,
+// built by ImageViewer.Builder. Shown on the stand-in's screen (standard output): the image at the current position; the
+// change listener hears each position shown, as on a swipe. The overlay view is not drawn.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -19,19 +19,17 @@ namespace Com.Stfalcon.Frescoimageviewer
 		}
 
 		public string[] Urls => builder.urls;
-		public View OverlayView => builder.overlayView;
-		public int Position { get; private set; } = -1;
-		public bool IsShowing { get; private set; }
 
 		// Shows the image at position, as a swipe to it would.
 		public void SetPosition (int position)
 		{
-			Position = position;
 			Console.WriteLine ($"ImageViewer: {Urls [position]} ({position + 1}/{Urls.Length})");
 			builder.imageChangeListener?.OnImageChange (position);
 		}
 
-		public void OnDismiss () => IsShowing = false;
+		public void OnDismiss ()
+		{
+		}
 
 		[Register ("com/stfalcon/frescoimageviewer/ImageViewer$OnImageChangeListener", "", "Com.Stfalcon.Frescoimageviewer.ImageViewer/IOnImageChangeListenerInvoker")]
 		public interface IOnImageChangeListener : IJavaObject, Java.Interop.IJavaPeerable
@@ -43,7 +41,6 @@ namespace Com.Stfalcon.Frescoimageviewer
 		public class Builder : Java.Lang.Object
 		{
 			internal readonly string[] urls;
-			internal View overlayView;
 			internal IOnImageChangeListener imageChangeListener;
 			int startPosition;
 
@@ -60,7 +57,6 @@ namespace Com.Stfalcon.Frescoimageviewer
 
 			public Builder SetOverlayView (View view)
 			{
-				overlayView = view;
 				return this;
 			}
 
@@ -72,7 +68,7 @@ namespace Com.Stfalcon.Frescoimageviewer
 
 			public ImageViewer Show ()
 			{
-				var viewer = new ImageViewer (this) { IsShowing = true };
+				var viewer = new ImageViewer (this);
 				viewer.SetPosition (startPosition);
 				return viewer;
 			}

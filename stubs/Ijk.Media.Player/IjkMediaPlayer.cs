@@ -23,8 +23,5 @@ namespace TV.Danmaku.Ijk.Media.Player {
 		protected override global::System.Type ThresholdType {
 			get { return _members.ManagedPeerType; }
 		}
-
-		internal IjkMediaPlayer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
 	}
 }

@@ -10,7 +10,7 @@ namespace Plugin.InputKit.Shared.Controls
 {
     public class CheckBox : View
     {
-        public enum CheckType { Material, CircleOutline }
+        public enum CheckType { Material }
 
         public static readonly BindableProperty TextProperty = BindableProperty.Create(nameof(Text), typeof(string), typeof(CheckBox), null);
         public static readonly BindableProperty TextColorProperty = BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(CheckBox), Color.Default);

@@ -1,6 +1,6 @@
 // Stands in for Rg.Plugins.Popup (PopupPage, PopupNavigation, NavigationExtension, Popup): popup pages on a popup stack
 // of their own, above the app's pages. A push shows the page (Appearing) and a pop hides it (Disappearing); nothing is
-// drawn. A click on a popup's background is PopupPage.SendBackgroundClick; Android's back button is Popup.SendBackPressed.
+// drawn. Android's back button is Popup.SendBackPressed.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -52,19 +52,6 @@ namespace Rg.Plugins.Popup.Pages
         public bool IsAnimating { get; set; }
 
         public event EventHandler BackgroundClicked;
-
-        /// <summary>
-        /// The user clicks the background around the popup: BackgroundClicked is raised, and the popup closes when
-        /// OnBackgroundClicked says so and it is still open.
-        /// </summary>
-        public void SendBackgroundClick()
-        {
-            BackgroundClicked?.Invoke(this, EventArgs.Empty);
-            if (OnBackgroundClicked() && PopupNavigation.Instance.PopupStack.Contains(this))
-            {
-                PopupNavigation.Instance.Remove(this);
-            }
-        }
 
         protected virtual bool OnBackgroundClicked()
         {

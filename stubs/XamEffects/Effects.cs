@@ -14,11 +14,6 @@ namespace XamEffects
         {
             return (Color)view.GetValue(ColorProperty);
         }
-
-        public static void SetColor(BindableObject view, Color value)
-        {
-            view.SetValue(ColorProperty, value);
-        }
     }
 
     public static class Commands
@@ -30,11 +25,6 @@ namespace XamEffects
         public static ICommand GetTap(BindableObject view)
         {
             return (ICommand)view.GetValue(TapProperty);
-        }
-
-        public static void SetTap(BindableObject view, ICommand value)
-        {
-            view.SetValue(TapProperty, value);
         }
 
         public static object GetTapParameter(BindableObject view)

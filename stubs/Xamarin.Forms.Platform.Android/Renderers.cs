@@ -13,7 +13,6 @@ namespace Xamarin.Forms
 	public sealed class ExportRendererAttribute : HandlerAttribute
 	{
 		public ExportRendererAttribute (Type handler, Type target) : base (handler, target) { }
-		public ExportRendererAttribute (Type handler, Type target, Type[] supportedVisuals) : base (handler, target, supportedVisuals) { }
 	}
 }
 
@@ -73,11 +72,6 @@ namespace Xamarin.Forms.Platform.Android
 			Control = control;
 			AddView (control);
 		}
-	}
-
-	public abstract class ViewRenderer : ViewRenderer<View, AView>
-	{
-		protected ViewRenderer (Context context) : base (context) { }
 	}
 
 	public class FormsEditText : EditText

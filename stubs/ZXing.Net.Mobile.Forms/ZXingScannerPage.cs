@@ -19,7 +19,6 @@ namespace ZXing.Net.Mobile.Forms
         public string DefaultOverlayTopText { get; set; }
         public string DefaultOverlayBottomText { get; set; }
         public bool DefaultOverlayShowFlashButton { get; set; }
-        public bool HasTorch { get; set; }
         public bool IsScanning { get; set; }
 
         public event Action<Result> OnScanResult;
