@@ -22,6 +22,21 @@ namespace ZenreVia.Tests
             this.app = app;
         }
 
+        // An inform that the teacher of class group 1 sent to student1, as the server holds it.
+        long Inform(string text)
+        {
+            lock (app.Store)
+            {
+                var id = app.Store.Add("Informs", "InformId", new JsonObject
+                {
+                    ["SendUserId"] = 1, ["GroupId"] = 1, ["InformLb"] = 1, ["OtherId"] = 0, ["ActionJson"] = "", ["InformToJson"] = "{\"ToGroupType\":5,\"ChatGroupId\":1}",
+                    ["InformContentJson"] = new JsonObject { ["ContentText"] = text }.ToJsonString(), ["CreateDate"] = DateTime.UtcNow.ToString("o")
+                });
+                app.Store.Add("InformTos", "InformToId", new JsonObject { ["InformId"] = id, ["UserId"] = 2, ["IsRead"] = false, ["IsReply"] = false, ["ReplyResult"] = 0 });
+                return id;
+            }
+        }
+
         [Fact]
         public void AnInformPushedWhileItsGroupsInformsAreOpenComesOnTop()
         {
@@ -32,16 +47,7 @@ namespace ZenreVia.Tests
             app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains("第一单元小测"));
             var informs = app.CurrentPage;
             var text = "今天下午放学后大扫除 " + Guid.NewGuid().ToString("N").Substring(0, 4);
-            long id;
-            lock (app.Store)
-            {
-                id = app.Store.Add("Informs", "InformId", new JsonObject
-                {
-                    ["SendUserId"] = 1, ["GroupId"] = 1, ["InformLb"] = 1, ["OtherId"] = 0, ["ActionJson"] = "", ["InformToJson"] = "{\"ToGroupType\":5,\"ChatGroupId\":1}",
-                    ["InformContentJson"] = new JsonObject { ["ContentText"] = text }.ToJsonString(), ["CreateDate"] = DateTime.UtcNow.ToString("o")
-                });
-                app.Store.Add("InformTos", "InformToId", new JsonObject { ["InformId"] = id, ["UserId"] = 2, ["IsRead"] = false, ["IsReply"] = false, ["ReplyResult"] = 0 });
-            }
+            var id = Inform(text);
             var unread = app.Run(() => App.DataModel.UnReadInformCount);
             Push("NOTIFICATION_RECEIVED", $"{{\"GroupId\":1,\"InformId\":{id},\"InformLb\":1}}");
             app.WaitFor(() => app.Describe(informs).Contains(text));
@@ -95,16 +101,7 @@ namespace ZenreVia.Tests
             AccountSteps.SignInAs(app, "student1", "study123");
             var me = AccountSteps.OpenMenu(app, "我");
             var text = "明天带水彩笔 " + Guid.NewGuid().ToString("N").Substring(0, 4);
-            long id;
-            lock (app.Store)
-            {
-                id = app.Store.Add("Informs", "InformId", new JsonObject
-                {
-                    ["SendUserId"] = 1, ["GroupId"] = 1, ["InformLb"] = 1, ["OtherId"] = 0, ["ActionJson"] = "", ["InformToJson"] = "{\"ToGroupType\":5,\"ChatGroupId\":1}",
-                    ["InformContentJson"] = new JsonObject { ["ContentText"] = text }.ToJsonString(), ["CreateDate"] = DateTime.UtcNow.ToString("o")
-                });
-                app.Store.Add("InformTos", "InformToId", new JsonObject { ["InformId"] = id, ["UserId"] = 2, ["IsRead"] = false, ["IsReply"] = false, ["ReplyResult"] = 0 });
-            }
+            var id = Inform(text);
             var unread = app.Run(() => App.DataModel.UnReadInformCount + App.DataModel.UnReadMsgCount);
             var extras = $"{{\"GroupId\":1,\"InformId\":{id},\"InformLb\":1}}";
             Push("NOTIFICATION_RECEIVED", extras);
