@@ -187,12 +187,12 @@ namespace JMessage
 		protected override Dictionary<string, object> Json => new Dictionary<string, object> (base.Json) { ["fname"] = WebUtility.UrlEncode (name) };
 	}
 
-	[Register ("cn/jpush/im/android/api/event/MessageEvent")]
-	public sealed class MessageEvent
+	// The events that carry a message.
+	public abstract class MessageBaseEvent
 	{
 		readonly Message message;
 
-		internal MessageEvent (Message message)
+		protected MessageBaseEvent (Message message)
 		{
 			this.message = message;
 		}
@@ -200,16 +200,15 @@ namespace JMessage
 		public Message getMessage () => message;
 	}
 
-	[Register ("cn/jpush/im/android/api/event/NotificationClickEvent")]
-	public sealed class NotificationClickEvent
+	[Register ("cn/jpush/im/android/api/event/MessageEvent")]
+	public sealed class MessageEvent : MessageBaseEvent
 	{
-		readonly Message message;
+		internal MessageEvent (Message message) : base (message) { }
+	}
 
-		internal NotificationClickEvent (Message message)
-		{
-			this.message = message;
-		}
-
-		public Message getMessage () => message;
+	[Register ("cn/jpush/im/android/api/event/NotificationClickEvent")]
+	public sealed class NotificationClickEvent : MessageBaseEvent
+	{
+		internal NotificationClickEvent (Message message) : base (message) { }
 	}
 }
