@@ -18,22 +18,6 @@ namespace XamControls2
         /// </summary>
         Other,
         /// <summary>
-        /// Exo Player
-        /// </summary>
-        Exo,
-        /// <summary>
-        /// IJK Player drawing on a texture view
-        /// </summary>
-        Texture,
-        /// <summary>
-        /// The platform's video view
-        /// </summary>
-        VideoView,
-        /// <summary>
-        /// Novaw Player
-        /// </summary>
-        NovawPlayer,
-        /// <summary>
         /// Xamarin.Forms MediaElement
         /// </summary>
         MediaElement,

@@ -17,10 +17,5 @@ namespace XamControls2.ApiHelpers
         public HttpStatusCode StatusCode { get; set; }
 
         public Exception Exception { get; set; }
-
-        public bool IsError
-        {
-            get { return !Success; }
-        }
     }
 }

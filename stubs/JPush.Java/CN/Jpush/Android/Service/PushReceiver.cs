@@ -11,10 +11,6 @@ namespace CN.Jpush.Android.Service {
 	public class PushReceiver : global::Android.Content.BroadcastReceiver {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("cn/jpush/android/service/PushReceiver", typeof (PushReceiver));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}
@@ -26,8 +22,6 @@ namespace CN.Jpush.Android.Service {
 		protected override global::System.Type ThresholdType {
 			get { return _members.ManagedPeerType; }
 		}
-
-		protected PushReceiver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='cn.jpush.android.service']/class[@name='PushReceiver']/constructor[@name='PushReceiver' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
@@ -45,22 +39,6 @@ namespace CN.Jpush.Android.Service {
 				_members.InstanceMethods.FinishCreateInstance (__id, this, null);
 			} finally {
 			}
-		}
-
-		static Delegate cb_onReceive_Landroid_content_Context_Landroid_content_Intent_;
-		static Delegate GetOnReceive_Landroid_content_Context_Landroid_content_Intent_Handler ()
-		{
-			if (cb_onReceive_Landroid_content_Context_Landroid_content_Intent_ == null)
-				cb_onReceive_Landroid_content_Context_Landroid_content_Intent_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr>) n_OnReceive_Landroid_content_Context_Landroid_content_Intent_);
-			return cb_onReceive_Landroid_content_Context_Landroid_content_Intent_;
-		}
-
-		static void n_OnReceive_Landroid_content_Context_Landroid_content_Intent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
-		{
-			var __this = global::Java.Lang.Object.GetObject<global::CN.Jpush.Android.Service.PushReceiver> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			var p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_p0, JniHandleOwnership.DoNotTransfer);
-			var p1 = global::Java.Lang.Object.GetObject<global::Android.Content.Intent> (native_p1, JniHandleOwnership.DoNotTransfer);
-			__this.OnReceive (p0, p1);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='cn.jpush.android.service']/class[@name='PushReceiver']/method[@name='onReceive' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='android.content.Intent']]"

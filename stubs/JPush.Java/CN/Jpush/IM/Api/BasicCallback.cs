@@ -11,10 +11,6 @@ namespace CN.Jpush.IM.Api {
 	public abstract class BasicCallback : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("cn/jpush/im/api/BasicCallback", typeof (BasicCallback));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}
@@ -45,21 +41,6 @@ namespace CN.Jpush.IM.Api {
 				_members.InstanceMethods.FinishCreateInstance (__id, this, null);
 			} finally {
 			}
-		}
-
-		static Delegate cb_gotResult_ILjava_lang_String_;
-		static Delegate GetGotResult_ILjava_lang_String_Handler ()
-		{
-			if (cb_gotResult_ILjava_lang_String_ == null)
-				cb_gotResult_ILjava_lang_String_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, int, IntPtr>) n_GotResult_ILjava_lang_String_);
-			return cb_gotResult_ILjava_lang_String_;
-		}
-
-		static void n_GotResult_ILjava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1)
-		{
-			var __this = global::Java.Lang.Object.GetObject<global::CN.Jpush.IM.Api.BasicCallback> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			var p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
-			__this.GotResult (p0, p1);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='cn.jpush.im.api']/class[@name='BasicCallback']/method[@name='gotResult' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='java.lang.String']]"

@@ -10,10 +10,6 @@ namespace Com.Google.Gson.Jpush {
 	public sealed class Gson : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/google/gson/jpush/Gson", typeof (Gson));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}
@@ -25,8 +21,6 @@ namespace Com.Google.Gson.Jpush {
 		protected override global::System.Type ThresholdType {
 			get { return _members.ManagedPeerType; }
 		}
-
-		internal Gson (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
 	[Register ("com/google/gson/jpush/TypeAdapterFactory", "", "Com.Google.Gson.Jpush.ITypeAdapterFactoryInvoker")]
@@ -37,10 +31,6 @@ namespace Com.Google.Gson.Jpush {
 	public abstract class TypeAdapter : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/google/gson/jpush/TypeAdapter", typeof (TypeAdapter));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}
@@ -52,7 +42,5 @@ namespace Com.Google.Gson.Jpush {
 		protected override global::System.Type ThresholdType {
 			get { return _members.ManagedPeerType; }
 		}
-
-		protected TypeAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

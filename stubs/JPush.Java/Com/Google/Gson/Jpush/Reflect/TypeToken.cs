@@ -10,10 +10,6 @@ namespace Com.Google.Gson.Jpush.Reflect {
 	public class TypeToken : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/google/gson/jpush/reflect/TypeToken", typeof (TypeToken));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}
@@ -25,7 +21,5 @@ namespace Com.Google.Gson.Jpush.Reflect {
 		protected override global::System.Type ThresholdType {
 			get { return _members.ManagedPeerType; }
 		}
-
-		protected TypeToken (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

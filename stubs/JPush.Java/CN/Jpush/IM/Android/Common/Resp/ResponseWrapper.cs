@@ -10,10 +10,6 @@ namespace CN.Jpush.IM.Android.Common.Resp {
 	public sealed class ResponseWrapper : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("cn/jpush/im/android/common/resp/ResponseWrapper", typeof (ResponseWrapper));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}
@@ -25,7 +21,5 @@ namespace CN.Jpush.IM.Android.Common.Resp {
 		protected override global::System.Type ThresholdType {
 			get { return _members.ManagedPeerType; }
 		}
-
-		internal ResponseWrapper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

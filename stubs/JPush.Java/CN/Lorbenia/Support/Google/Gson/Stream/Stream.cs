@@ -10,10 +10,6 @@ namespace CN.Lorbenia.Support.Google.Gson.Stream {
 	public class JsonReader : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("cn/lorbenia/support/google/gson/stream/JsonReader", typeof (JsonReader));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}
@@ -192,10 +188,6 @@ namespace CN.Lorbenia.Support.Google.Gson.Stream {
 	public sealed class JsonToken : global::Java.Lang.Enum {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("cn/lorbenia/support/google/gson/stream/JsonToken", typeof (JsonToken));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}
@@ -214,10 +206,6 @@ namespace CN.Lorbenia.Support.Google.Gson.Stream {
 	[global::Android.Runtime.Register ("cn/lorbenia/support/google/gson/stream/JsonWriter", DoNotGenerateAcw=true)]
 	public class JsonWriter : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("cn/lorbenia/support/google/gson/stream/JsonWriter", typeof (JsonWriter));
-
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
 
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }

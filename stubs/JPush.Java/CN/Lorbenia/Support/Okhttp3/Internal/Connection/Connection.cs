@@ -10,10 +10,6 @@ namespace CN.Lorbenia.Support.Okhttp3.Internal.Connection {
 	public sealed class RealConnection : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("cn/lorbenia/support/okhttp3/internal/connection/RealConnection", typeof (RealConnection));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}
@@ -25,18 +21,12 @@ namespace CN.Lorbenia.Support.Okhttp3.Internal.Connection {
 		protected override global::System.Type ThresholdType {
 			get { return _members.ManagedPeerType; }
 		}
-
-		internal RealConnection (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
 	[global::Android.Runtime.Register ("cn/lorbenia/support/okhttp3/internal/connection/RouteDatabase", DoNotGenerateAcw=true)]
 	public sealed class RouteDatabase : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("cn/lorbenia/support/okhttp3/internal/connection/RouteDatabase", typeof (RouteDatabase));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}
@@ -48,18 +38,12 @@ namespace CN.Lorbenia.Support.Okhttp3.Internal.Connection {
 		protected override global::System.Type ThresholdType {
 			get { return _members.ManagedPeerType; }
 		}
-
-		internal RouteDatabase (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
 	[global::Android.Runtime.Register ("cn/lorbenia/support/okhttp3/internal/connection/StreamAllocation", DoNotGenerateAcw=true)]
 	public sealed class StreamAllocation : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("cn/lorbenia/support/okhttp3/internal/connection/StreamAllocation", typeof (StreamAllocation));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}
@@ -71,7 +55,5 @@ namespace CN.Lorbenia.Support.Okhttp3.Internal.Connection {
 		protected override global::System.Type ThresholdType {
 			get { return _members.ManagedPeerType; }
 		}
-
-		internal StreamAllocation (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }
