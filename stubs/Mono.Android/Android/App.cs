@@ -16,9 +16,6 @@ namespace Android.App
 {
 	public enum Result
 	{
-		Canceled = 0,
-		Ok = -1,
-		FirstUser = 1,
 	}
 
 	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
@@ -67,7 +64,6 @@ namespace Android.App
 		public virtual void SetContentView (View view) => ((ViewGroup) Window.DecorView).AddView (view);
 
 		public View FindViewById (int id) => Window.DecorView.FindViewById (id);
-		public T FindViewById<T> (int id) where T : View => FindViewById (id) as T;
 
 		internal bool started, resumed;
 
@@ -88,24 +84,17 @@ namespace Android.App
 		{
 		}
 
-		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
 		public static Context Context => context;
 	}
 
 	public enum StartCommandResult
 	{
-		StickyCompatibility = 0,
 		Sticky = 1,
-		NotSticky = 2,
-		RedeliverIntent = 3,
 	}
 
 	[Flags]
 	public enum StartCommandFlags
 	{
-		Redelivery = 1,
-		Retry = 2,
 	}
 
 	[Register ("android/app/Service", DoNotGenerateAcw = true)]
@@ -128,20 +117,13 @@ namespace Android.App
 	{
 		public string Label { get; set; }
 		public string Theme { get; set; }
-		public string Icon { get; set; }
 		public bool MainLauncher { get; set; }
-		public bool NoHistory { get; set; }
 		public ConfigChanges ConfigurationChanges { get; set; }
-		public LaunchMode LaunchMode { get; set; }
-		public ScreenOrientation ScreenOrientation { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Class)]
 	public sealed class ServiceAttribute : Attribute
 	{
-		public string Name { get; set; }
-		public bool Enabled { get; set; }
-		public bool Exported { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Class, AllowMultiple = true)]

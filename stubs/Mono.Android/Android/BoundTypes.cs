@@ -9,13 +9,11 @@ namespace Android.Content.Res
 	[Register ("android/content/res/AssetFileDescriptor", DoNotGenerateAcw = true)]
 	public class AssetFileDescriptor : Java.Lang.Object, Java.IO.ICloseable
 	{
-		protected AssetFileDescriptor (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("android/content/res/AssetManager", DoNotGenerateAcw = true)]
 	public sealed class AssetManager : Java.Lang.Object
 	{
-		internal AssetManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 
@@ -30,7 +28,6 @@ namespace Android.Views
 	[Register ("android/view/Surface", DoNotGenerateAcw = true)]
 	public class Surface : Java.Lang.Object
 	{
-		protected Surface (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("android/view/OrientationEventListener", DoNotGenerateAcw = true)]
@@ -47,7 +44,6 @@ namespace Android.Views.Animations
 	[Register ("android/view/animation/Animation", DoNotGenerateAcw = true)]
 	public abstract class Animation : Java.Lang.Object, Java.Lang.ICloneable
 	{
-		protected Animation (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 
@@ -61,7 +57,6 @@ namespace Android.Util
 	[Register ("android/util/SparseIntArray", DoNotGenerateAcw = true)]
 	public class SparseIntArray : Java.Lang.Object, Java.Lang.ICloneable
 	{
-		protected SparseIntArray (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 
@@ -70,12 +65,10 @@ namespace Android.App
 	[Register ("android/app/Notification", DoNotGenerateAcw = true)]
 	public class Notification : Java.Lang.Object
 	{
-		protected Notification (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("android/app/ActivityManager", DoNotGenerateAcw = true)]
 	public class ActivityManager : Java.Lang.Object
 	{
-		protected ActivityManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }

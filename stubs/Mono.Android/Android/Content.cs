@@ -63,18 +63,13 @@ namespace Android.Content
 		}
 
 		internal Type Type { get; }
-		public string ClassName => Type.FullName;
 	}
 
 	[Flags]
 	public enum ActivityFlags
 	{
 		GrantReadUriPermission = 0x1,
-		GrantWriteUriPermission = 0x2,
-		NoHistory = 0x40000000,
-		SingleTop = 0x20000000,
 		NewTask = 0x10000000,
-		ClearTop = 0x4000000,
 		ResetTaskIfNeeded = 0x200000,
 	}
 
@@ -84,7 +79,6 @@ namespace Android.Content
 		public const string ActionMain = "android.intent.action.MAIN";
 		public const string ActionView = "android.intent.action.VIEW";
 		public const string CategoryDefault = "android.intent.category.DEFAULT";
-		public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
 		public const string CategoryLauncher = "android.intent.category.LAUNCHER";
 
 		public Intent ()
@@ -95,8 +89,6 @@ namespace Android.Content
 		{
 			Action = action;
 		}
-
-		protected Intent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Intent (Context packageContext, System.Type type)
 		{
@@ -173,8 +165,6 @@ namespace Android.Content
 	public sealed class BroadcastReceiverAttribute : Attribute
 	{
 		public bool Enabled { get; set; }
-		public bool Exported { get; set; }
-		public string Name { get; set; }
 	}
 
 	[Register ("android/content/ContentResolver", DoNotGenerateAcw = true)]
@@ -183,8 +173,6 @@ namespace Android.Content
 		internal ContentResolver ()
 		{
 		}
-
-		protected ContentResolver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 
@@ -196,8 +184,6 @@ namespace Android.Content.Res
 		internal Resources ()
 		{
 		}
-
-		protected Resources (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics ();
 
@@ -273,29 +259,21 @@ namespace Android.Content.PM
 	public enum ConfigChanges
 	{
 		Orientation = 0x80,
-		KeyboardHidden = 0x20,
 		ScreenSize = 0x400,
 	}
 
 	public enum LaunchMode
 	{
-		Multiple = 0,
-		SingleTop = 1,
-		SingleTask = 2,
-		SingleInstance = 3,
 	}
 
 	public enum ScreenOrientation
 	{
 		Unspecified = -1,
 		Landscape = 0,
-		Portrait = 1,
-		Sensor = 4,
 	}
 
 	public enum Permission
 	{
-		Denied = -1,
 		Granted = 0,
 	}
 }

@@ -13,8 +13,6 @@ namespace Android.Graphics
 	{
 		SKBitmap bitmap;
 
-		internal Bitmap (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
 		internal Bitmap (SKBitmap bitmap)
 		{
 			this.bitmap = bitmap;
@@ -22,7 +20,6 @@ namespace Android.Graphics
 
 		public int Width => bitmap.Width;
 		public int Height => bitmap.Height;
-		public bool IsRecycled => bitmap == null;
 
 		public static Bitmap CreateScaledBitmap (Bitmap src, int dstWidth, int dstHeight, bool filter)
 		{
@@ -63,16 +60,12 @@ namespace Android.Graphics
 			internal SKEncodedImageFormat Format { get; }
 
 			public static CompressFormat Jpeg { get; } = new CompressFormat (SKEncodedImageFormat.Jpeg);
-			public static CompressFormat Png { get; } = new CompressFormat (SKEncodedImageFormat.Png);
-			public static CompressFormat Webp { get; } = new CompressFormat (SKEncodedImageFormat.Webp);
 		}
 	}
 
 	[Register ("android/graphics/BitmapFactory", DoNotGenerateAcw = true)]
 	public class BitmapFactory : Java.Lang.Object
 	{
-		protected BitmapFactory (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
 		// null where the data is no image, as on Android.
 		public static Bitmap DecodeByteArray (byte[] data, int offset, int length)
 		{
@@ -85,7 +78,6 @@ namespace Android.Graphics
 		[Register ("android/graphics/BitmapFactory$Options", DoNotGenerateAcw = true)]
 		public class Options : Java.Lang.Object
 		{
-			protected Options (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		}
 	}
 

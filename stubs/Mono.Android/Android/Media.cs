@@ -11,10 +11,7 @@ namespace Android.Media
 {
 	public enum MediaInfo
 	{
-		Unknown = 1,
-		VideoRenderingStart = 3,
 		BufferingStart = 701,
-		BufferingEnd = 702,
 	}
 
 	[Register ("android/media/MediaPlayer", DoNotGenerateAcw = true)]
@@ -82,25 +79,16 @@ namespace Android.Media
 
 		public class InfoEventArgs : EventArgs
 		{
-			public InfoEventArgs (MediaInfo what, int extra)
-			{
-				What = what;
-				Extra = extra;
-			}
-
 			public MediaInfo What { get; }
-			public int Extra { get; }
 		}
 
 		public class ErrorEventArgs : EventArgs
 		{
-			public bool Handled { get; set; }
 		}
 	}
 
 	public enum AudioSource
 	{
-		Default = 0,
 		Mic = 1,
 	}
 

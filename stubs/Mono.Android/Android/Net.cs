@@ -9,8 +9,6 @@ namespace Android.Net
 	{
 		readonly string text;
 
-		protected Uri (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
 		Uri (string text)
 		{
 			this.text = text;

@@ -82,8 +82,6 @@ namespace Android.OS
 		}
 
 		public int What { get; set; }
-		public int Arg1 { get; set; }
-		public int Arg2 { get; set; }
 		public Java.Lang.Object Obj { get; set; }
 	}
 
@@ -109,8 +107,6 @@ namespace Android.OS
 		{
 			this.handler = handler;
 		}
-
-		public Looper Looper => looper;
 
 		public virtual void HandleMessage (Message msg) => handler?.Invoke (msg);
 
@@ -149,11 +145,7 @@ namespace Android.OS
 
 	public enum BuildVersionCodes
 	{
-		Lollipop = 21,
-		M = 23,
 		N = 24,
-		O = 26,
-		P = 28,
 		Q = 29,
 	}
 

@@ -10,7 +10,6 @@ namespace Android.Content.PM
 	[Flags]
 	public enum PackageInfoFlags
 	{
-		None = 0,
 	}
 
 	[Register ("android/content/pm/PackageInfo", DoNotGenerateAcw = true)]

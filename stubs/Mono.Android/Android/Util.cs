@@ -8,11 +8,7 @@ namespace Android.Util
 	public enum LogPriority
 	{
 		Verbose = 2,
-		Debug = 3,
-		Info = 4,
-		Warn = 5,
 		Error = 6,
-		Assert = 7,
 	}
 
 	[Register ("android/util/Log", DoNotGenerateAcw = true)]
@@ -28,10 +24,6 @@ namespace Android.Util
 	[Register ("android/util/DisplayMetrics", DoNotGenerateAcw = true)]
 	public class DisplayMetrics : Java.Lang.Object
 	{
-		public DisplayMetrics ()
-		{
-		}
-
 		public float Density { get; set; } = 2f;
 		public int WidthPixels { get; set; } = 720;
 		public int HeightPixels { get; set; } = 1280;

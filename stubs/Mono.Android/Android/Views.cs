@@ -36,26 +36,22 @@ namespace Android.Views
 	[Flags]
 	public enum SystemUiFlags
 	{
-		Visible = 0,
 		LightStatusBar = 0x2000,
 	}
 
 	[Flags]
 	public enum StatusBarVisibility
 	{
-		Visible = 0,
 	}
 
 	[Register ("android/view/KeyEvent", DoNotGenerateAcw = true)]
 	public class KeyEvent : Java.Lang.Object
 	{
-		protected KeyEvent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("android/view/MotionEvent", DoNotGenerateAcw = true)]
 	public sealed class MotionEvent : Java.Lang.Object
 	{
-		internal MotionEvent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
@@ -88,14 +84,6 @@ namespace Android.Views
 		public event EventHandler Click;
 		public event EventHandler<TouchEventArgs> Touch;
 		public event EventHandler<GenericMotionEventArgs> GenericMotion;
-		public event EventHandler<ViewDetachedFromWindowEventArgs> ViewDetachedFromWindow;
-
-		// A tap, as the user would make it.
-		public bool PerformClick ()
-		{
-			Click?.Invoke (this, EventArgs.Empty);
-			return Click != null;
-		}
 
 		public virtual void SetPadding (int left, int top, int right, int bottom)
 		{
@@ -145,36 +133,16 @@ namespace Android.Views
 
 		public class TouchEventArgs : EventArgs
 		{
-			public TouchEventArgs (bool handled, MotionEvent e)
-			{
-				Handled = handled;
-				Event = e;
-			}
-
-			public bool Handled { get; set; }
 			public MotionEvent Event { get; }
 		}
 
 		public class GenericMotionEventArgs : EventArgs
 		{
-			public GenericMotionEventArgs (bool handled, MotionEvent e)
-			{
-				Handled = handled;
-				Event = e;
-			}
-
-			public bool Handled { get; set; }
 			public MotionEvent Event { get; }
 		}
 
 		public class ViewDetachedFromWindowEventArgs : EventArgs
 		{
-			public ViewDetachedFromWindowEventArgs (View v)
-			{
-				V = v;
-			}
-
-			public View V { get; }
 		}
 	}
 
@@ -188,7 +156,6 @@ namespace Android.Views
 		protected ViewGroup (Context context, IAttributeSet attrs, int defStyleAttr) : base (context) { }
 		protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public int ChildCount => children.Count;
 		public View GetChildAt (int index) => children [index];
 		public virtual void AddView (View child) => children.Add (child);
 
@@ -197,8 +164,6 @@ namespace Android.Views
 			child.LayoutParameters = @params;
 			AddView (child);
 		}
-
-		public virtual void RemoveView (View view) => children.Remove (view);
 
 		internal override View FindViewTraversal (int id)
 		{
@@ -216,7 +181,6 @@ namespace Android.Views
 		public class LayoutParams : Java.Lang.Object
 		{
 			public const int MatchParent = -1;
-			public const int WrapContent = -2;
 
 			public LayoutParams (int width, int height)
 			{
@@ -327,7 +291,6 @@ namespace Android.Widget
 
 	public enum ToastLength
 	{
-		Short = 0,
 		Long = 1,
 	}
 
@@ -385,7 +348,6 @@ namespace Android.Widget
 	public class TextView : View
 	{
 		public TextView (Context context) : base (context) { }
-		protected TextView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public string Text { get; set; }
 	}
@@ -394,21 +356,18 @@ namespace Android.Widget
 	public class EditText : TextView
 	{
 		public EditText (Context context) : base (context) { }
-		protected EditText (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("android/widget/Button", DoNotGenerateAcw = true)]
 	public class Button : TextView
 	{
 		public Button (Context context) : base (context) { }
-		protected Button (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("android/widget/ImageView", DoNotGenerateAcw = true)]
 	public class ImageView : View
 	{
 		public ImageView (Context context) : base (context) { }
-		protected ImageView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Drawable Drawable { get; private set; }
 		public Bitmap Bitmap { get; private set; }
@@ -421,14 +380,12 @@ namespace Android.Widget
 	public class ImageButton : ImageView
 	{
 		public ImageButton (Context context) : base (context) { }
-		protected ImageButton (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("android/widget/ProgressBar", DoNotGenerateAcw = true)]
 	public class ProgressBar : View
 	{
 		public ProgressBar (Context context) : base (context) { }
-		protected ProgressBar (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public virtual bool Indeterminate { get; set; }
 	}
@@ -455,8 +412,6 @@ namespace Android.Widget
 		{
 			Holder = new SurfaceHolder (this);
 		}
-
-		protected VideoView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public ISurfaceHolder Holder { get; }
 		public Android.Net.Uri VideoURI { get; private set; }
@@ -494,7 +449,6 @@ namespace AndroidX.AppCompat.Widget
 	public class Toolbar : ViewGroup
 	{
 		public Toolbar (Context context) : base (context) { }
-		protected Toolbar (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public IMenu Menu { get; } = new Menu ();
 	}

@@ -29,8 +29,6 @@ namespace Java.IO
 			Path = pathname;
 		}
 
-		protected File (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
 		public string Path { get; }
 		public string AbsolutePath => System.IO.Path.GetFullPath (Path);
 		public string Name => System.IO.Path.GetFileName (Path);
@@ -105,31 +103,26 @@ namespace Java.Util
 	[Register ("java/util/LinkedHashMap", DoNotGenerateAcw = true)]
 	public class LinkedHashMap : Java.Lang.Object
 	{
-		protected LinkedHashMap (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("java/util/Date", DoNotGenerateAcw = true)]
 	public class Date : Java.Lang.Object, Java.IO.ISerializable, Java.Lang.ICloneable, Java.Lang.IComparable
 	{
-		protected Date (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("java/util/Calendar", DoNotGenerateAcw = true)]
 	public abstract class Calendar : Java.Lang.Object, Java.IO.ISerializable, Java.Lang.ICloneable, Java.Lang.IComparable
 	{
-		protected Calendar (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("java/util/Locale", DoNotGenerateAcw = true)]
 	public sealed class Locale : Java.Lang.Object, Java.IO.ISerializable, Java.Lang.ICloneable
 	{
-		internal Locale (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("java/util/TimeZone", DoNotGenerateAcw = true)]
 	public abstract class TimeZone : Java.Lang.Object, Java.IO.ISerializable, Java.Lang.ICloneable
 	{
-		protected TimeZone (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 
@@ -148,7 +141,6 @@ namespace Java.Util.Concurrent
 	[Register ("java/util/concurrent/ConcurrentHashMap", DoNotGenerateAcw = true)]
 	public class ConcurrentHashMap : Java.Lang.Object, Java.IO.ISerializable
 	{
-		protected ConcurrentHashMap (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("java/util/concurrent/TimeUnit", DoNotGenerateAcw = true)]
@@ -163,7 +155,6 @@ namespace Java.Util.Concurrent.Atomic
 	[Register ("java/util/concurrent/atomic/AtomicBoolean", DoNotGenerateAcw = true)]
 	public class AtomicBoolean : Java.Lang.Object, Java.IO.ISerializable
 	{
-		protected AtomicBoolean (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 
@@ -172,31 +163,26 @@ namespace Java.Net
 	[Register ("java/net/URI", DoNotGenerateAcw = true)]
 	public sealed class URI : Java.Lang.Object, Java.IO.ISerializable, Java.Lang.IComparable
 	{
-		internal URI (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("java/net/InetAddress", DoNotGenerateAcw = true)]
 	public class InetAddress : Java.Lang.Object, Java.IO.ISerializable
 	{
-		protected InetAddress (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("java/net/InetSocketAddress", DoNotGenerateAcw = true)]
 	public class InetSocketAddress : Java.Lang.Object, Java.IO.ISerializable
 	{
-		protected InetSocketAddress (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("java/net/Proxy", DoNotGenerateAcw = true)]
 	public class Proxy : Java.Lang.Object
 	{
-		protected Proxy (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("java/net/Socket", DoNotGenerateAcw = true)]
 	public class Socket : Java.Lang.Object, Java.IO.ICloseable
 	{
-		protected Socket (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 
@@ -205,7 +191,6 @@ namespace Java.Nio
 	[Register ("java/nio/ByteBuffer", DoNotGenerateAcw = true)]
 	public abstract class ByteBuffer : Java.Lang.Object, Java.Lang.IComparable
 	{
-		protected ByteBuffer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 
@@ -214,7 +199,6 @@ namespace Java.Security.Cert
 	[Register ("java/security/cert/X509Certificate", DoNotGenerateAcw = true)]
 	public abstract class X509Certificate : Java.Lang.Object
 	{
-		protected X509Certificate (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 
@@ -223,7 +207,6 @@ namespace Java.Text
 	[Register ("java/text/FieldPosition", DoNotGenerateAcw = true)]
 	public class FieldPosition : Java.Lang.Object
 	{
-		protected FieldPosition (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 
@@ -232,6 +215,5 @@ namespace Javax.Net.Ssl
 	[Register ("javax/net/ssl/SSLSocket", DoNotGenerateAcw = true)]
 	public abstract class SSLSocket : Java.Net.Socket
 	{
-		protected SSLSocket (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }

@@ -47,7 +47,6 @@ namespace Org.Apache.Http.Authentication
 	[Register ("org/apache/http/auth/AuthScope", DoNotGenerateAcw = true)]
 	public class AuthScope : Java.Lang.Object
 	{
-		protected AuthScope (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 
@@ -77,7 +76,6 @@ namespace Org.Apache.Http.Conn.Schemes
 	[Register ("org/apache/http/conn/scheme/SchemeRegistry", DoNotGenerateAcw = true)]
 	public sealed class SchemeRegistry : Java.Lang.Object
 	{
-		internal SchemeRegistry (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 
@@ -103,7 +101,6 @@ namespace Org.Apache.Http.Impl.Client
 	[Register ("org/apache/http/impl/client/DefaultHttpClient", DoNotGenerateAcw = true)]
 	public class DefaultHttpClient : Java.Lang.Object, Org.Apache.Http.Client.IHttpClient
 	{
-		protected DefaultHttpClient (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 
@@ -112,7 +109,6 @@ namespace Org.Apache.Http.Message
 	[Register ("org/apache/http/message/BasicNameValuePair", DoNotGenerateAcw = true)]
 	public class BasicNameValuePair : Java.Lang.Object, Java.Lang.ICloneable
 	{
-		protected BasicNameValuePair (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 
@@ -129,12 +125,10 @@ namespace Org.Json
 	[Register ("org/json/JSONObject", DoNotGenerateAcw = true)]
 	public class JSONObject : Java.Lang.Object
 	{
-		protected JSONObject (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("org/json/JSONArray", DoNotGenerateAcw = true)]
 	public class JSONArray : Java.Lang.Object
 	{
-		protected JSONArray (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }

@@ -39,7 +39,6 @@ namespace Android.Runtime
 
 	public static class JavaCollection
 	{
-		public static ICollection FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => null;
 		public static IntPtr ToLocalJniHandle (ICollection items) => IntPtr.Zero;
 	}
 

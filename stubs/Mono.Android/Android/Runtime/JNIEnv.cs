@@ -11,7 +11,6 @@ namespace Android.Runtime
 	{
 		public static IntPtr FindClass (string classname) => IntPtr.Zero;
 		public static IntPtr FindClass (string className, ref IntPtr cachedJniClassHandle) => cachedJniClassHandle;
-		public static IntPtr FindClass (Type type) => IntPtr.Zero;
 		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) => IntPtr.Zero;
 		public static IntPtr GetStaticMethodID (IntPtr jclass, string name, string signature) => IntPtr.Zero;
 		public static IntPtr GetFieldID (IntPtr jclass, string name, string sig) => IntPtr.Zero;
@@ -21,9 +20,7 @@ namespace Android.Runtime
 		public static string GetClassNameFromInstance (IntPtr jobject) => null;
 		public static IntPtr NewGlobalRef (IntPtr jobject) => jobject;
 		public static void DeleteGlobalRef (IntPtr jobject) { }
-		public static IntPtr NewLocalRef (IntPtr jobject) => jobject;
 		public static void DeleteLocalRef (IntPtr jobject) => JavaObjects.Release (jobject);
-		public static void DeleteRef (IntPtr handle, JniHandleOwnership transfer) { }
 
 		// Where a managed type carries [Register], its Java name; otherwise none.
 		public static string GetJniName (Type type)
@@ -34,7 +31,6 @@ namespace Android.Runtime
 
 		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, JValue* constructorParameters) => IntPtr.Zero;
 		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, params JValue[] constructorParameters) => IntPtr.Zero;
-		public static IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, JValue* constructorParameters) => IntPtr.Zero;
 		public static IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, params JValue[] constructorParameters) => IntPtr.Zero;
 		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) => IntPtr.Zero;
 		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) => IntPtr.Zero;
@@ -45,13 +41,10 @@ namespace Android.Runtime
 
 		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod) { }
 		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { }
-		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { }
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { }
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { }
-		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { }
 		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod) { }
 		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { }
-		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { }
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) => IntPtr.Zero;
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
@@ -63,113 +56,28 @@ namespace Android.Runtime
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) => false;
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => false;
-		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => false;
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => false;
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => false;
-		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => false;
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod) => false;
 		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => false;
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => false;
-		public static sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod) => 0;
 		public static sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-		public static sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
-		public static sbyte CallNonvirtualByteMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
 		public static sbyte CallNonvirtualByteMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static sbyte CallNonvirtualByteMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-		public static sbyte CallStaticByteMethod (IntPtr jclass, IntPtr jmethod) => 0;
-		public static sbyte CallStaticByteMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static sbyte CallStaticByteMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-		public static char CallCharMethod (IntPtr jobject, IntPtr jmethod) => '\0';
-		public static char CallCharMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => '\0';
-		public static char CallCharMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => '\0';
-		public static char CallNonvirtualCharMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => '\0';
-		public static char CallNonvirtualCharMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => '\0';
-		public static char CallNonvirtualCharMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => '\0';
-		public static char CallStaticCharMethod (IntPtr jclass, IntPtr jmethod) => '\0';
-		public static char CallStaticCharMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => '\0';
-		public static char CallStaticCharMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => '\0';
-		public static short CallShortMethod (IntPtr jobject, IntPtr jmethod) => 0;
-		public static short CallShortMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-		public static short CallShortMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
-		public static short CallNonvirtualShortMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
-		public static short CallNonvirtualShortMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static short CallNonvirtualShortMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-		public static short CallStaticShortMethod (IntPtr jclass, IntPtr jmethod) => 0;
-		public static short CallStaticShortMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static short CallStaticShortMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
 		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod) => 0;
 		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod) => 0;
 		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
 		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod) => 0;
 		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
 		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
 		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod) => 0;
-		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod) => 0;
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod) => 0;
-		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod) => 0;
 		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
-		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
 		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod) => 0;
-		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
 
 		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) => IntPtr.Zero;
 		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) => IntPtr.Zero;
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, IntPtr val) { }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, IntPtr val) { }
-		public static bool GetBooleanField (IntPtr jobject, IntPtr jfieldID) => false;
-		public static bool GetStaticBooleanField (IntPtr jclass, IntPtr jfieldID) => false;
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, bool val) { }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, bool val) { }
-		public static sbyte GetByteField (IntPtr jobject, IntPtr jfieldID) => 0;
-		public static sbyte GetStaticByteField (IntPtr jclass, IntPtr jfieldID) => 0;
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, sbyte val) { }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, sbyte val) { }
-		public static char GetCharField (IntPtr jobject, IntPtr jfieldID) => '\0';
-		public static char GetStaticCharField (IntPtr jclass, IntPtr jfieldID) => '\0';
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, char val) { }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, char val) { }
-		public static short GetShortField (IntPtr jobject, IntPtr jfieldID) => 0;
-		public static short GetStaticShortField (IntPtr jclass, IntPtr jfieldID) => 0;
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, short val) { }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, short val) { }
 		public static int GetIntField (IntPtr jobject, IntPtr jfieldID) => 0;
-		public static int GetStaticIntField (IntPtr jclass, IntPtr jfieldID) => 0;
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, int val) { }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, int val) { }
-		public static long GetLongField (IntPtr jobject, IntPtr jfieldID) => 0;
-		public static long GetStaticLongField (IntPtr jclass, IntPtr jfieldID) => 0;
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, long val) { }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, long val) { }
-		public static float GetFloatField (IntPtr jobject, IntPtr jfieldID) => 0;
-		public static float GetStaticFloatField (IntPtr jclass, IntPtr jfieldID) => 0;
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, float val) { }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, float val) { }
-		public static double GetDoubleField (IntPtr jobject, IntPtr jfieldID) => 0;
-		public static double GetStaticDoubleField (IntPtr jclass, IntPtr jfieldID) => 0;
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, double val) { }
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, double val) { }
 
 		public static IntPtr NewString (string text) => JavaObjects.ToHandle (text);
 
@@ -180,17 +88,11 @@ namespace Android.Runtime
 				JavaObjects.Release (value);
 			return text;
 		}
-		public static IntPtr ToJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
 		public static IntPtr ToLocalJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
 
 		public static IntPtr NewArray<T> (T[] array) => IntPtr.Zero;
-		public static IntPtr NewArray (Array value, Type elementType = null) => IntPtr.Zero;
-		public static T[] GetArray<T> (IntPtr array_ptr) => null;
 		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type = null) => null;
-		public static int GetArrayLength (IntPtr array_ptr) => 0;
 		public static void CopyArray<T> (IntPtr src, T[] dest) { }
 		public static void CopyArray<T> (T[] src, IntPtr dest) { }
-		public static void CopyArray (IntPtr src, Array dest, Type elementType = null) { }
-		public static void CopyArray (Array source, Type elementType, IntPtr dest) { }
 	}
 }

@@ -8,7 +8,6 @@ namespace Android.Runtime
 	{
 		DoNotTransfer = 0,
 		TransferLocalRef = 1,
-		TransferGlobalRef = 2,
 	}
 
 	[StructLayout (LayoutKind.Explicit)]
@@ -18,16 +17,11 @@ namespace Android.Runtime
 		[FieldOffset (0)] double d;
 		[FieldOffset (0)] IntPtr l;
 
-		public static JValue Zero = new JValue (IntPtr.Zero);
-
 		public JValue (bool value) : this () { j = value ? 1 : 0; }
-		public JValue (sbyte value) : this () { j = value; }
-		public JValue (char value) : this () { j = value; }
 		public JValue (short value) : this () { j = value; }
 		public JValue (int value) : this () { j = value; }
 		public JValue (long value) : this () { j = value; }
 		public JValue (float value) : this () { d = value; }
-		public JValue (double value) : this () { d = value; }
 		public JValue (IntPtr value) : this () { l = value; }
 		public JValue (IJavaObject value) : this () { l = value == null ? IntPtr.Zero : value.Handle; }
 	}

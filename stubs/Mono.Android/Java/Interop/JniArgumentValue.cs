@@ -9,8 +9,6 @@ namespace Java.Interop
 	{
 		Invalid = 0,
 		Local = 1,
-		Global = 2,
-		WeakGlobal = 3,
 	}
 
 	public struct JniObjectReference
@@ -23,12 +21,6 @@ namespace Java.Interop
 
 		public IntPtr Handle { get; }
 		public JniObjectReferenceType Type { get; }
-		public bool IsValid => Handle != IntPtr.Zero;
-
-		public static void Dispose (ref JniObjectReference reference)
-		{
-			reference = default;
-		}
 	}
 
 	[StructLayout (LayoutKind.Explicit)]
@@ -39,15 +31,11 @@ namespace Java.Interop
 		[FieldOffset (0)] internal IntPtr l;
 
 		public JniArgumentValue (bool value) : this () { j = value ? 1 : 0; }
-		public JniArgumentValue (sbyte value) : this () { j = value; }
-		public JniArgumentValue (char value) : this () { j = value; }
-		public JniArgumentValue (short value) : this () { j = value; }
 		public JniArgumentValue (int value) : this () { j = value; }
 		public JniArgumentValue (long value) : this () { j = value; }
 		public JniArgumentValue (float value) : this () { d = value; }
 		public JniArgumentValue (double value) : this () { d = value; }
 		public JniArgumentValue (IntPtr value) : this () { l = value; }
-		public JniArgumentValue (JniObjectReference value) : this () { l = value.Handle; }
 		public JniArgumentValue (IJavaPeerable value) : this () { l = value == null ? IntPtr.Zero : value.PeerReference.Handle; }
 	}
 }

@@ -46,15 +46,7 @@ namespace Java.Interop
 		public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<bool> (JavaObjects.Invoke (null, encodedMember, self, parameters));
 		public bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<bool> (JavaObjects.Invoke (null, encodedMember, self, parameters));
 		public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<bool> (JavaObjects.Invoke (null, encodedMember, self, parameters));
-		public sbyte InvokeVirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<sbyte> (JavaObjects.Invoke (null, encodedMember, self, parameters));
 		public sbyte InvokeNonvirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<sbyte> (JavaObjects.Invoke (null, encodedMember, self, parameters));
-		public sbyte InvokeAbstractSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<sbyte> (JavaObjects.Invoke (null, encodedMember, self, parameters));
-		public char InvokeVirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<char> (JavaObjects.Invoke (null, encodedMember, self, parameters));
-		public char InvokeNonvirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<char> (JavaObjects.Invoke (null, encodedMember, self, parameters));
-		public char InvokeAbstractCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<char> (JavaObjects.Invoke (null, encodedMember, self, parameters));
-		public short InvokeVirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<short> (JavaObjects.Invoke (null, encodedMember, self, parameters));
-		public short InvokeNonvirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<short> (JavaObjects.Invoke (null, encodedMember, self, parameters));
-		public short InvokeAbstractInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<short> (JavaObjects.Invoke (null, encodedMember, self, parameters));
 		public int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<int> (JavaObjects.Invoke (null, encodedMember, self, parameters));
 		public int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<int> (JavaObjects.Invoke (null, encodedMember, self, parameters));
 		public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<int> (JavaObjects.Invoke (null, encodedMember, self, parameters));
@@ -62,11 +54,9 @@ namespace Java.Interop
 		public long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<long> (JavaObjects.Invoke (null, encodedMember, self, parameters));
 		public long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<long> (JavaObjects.Invoke (null, encodedMember, self, parameters));
 		public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<float> (JavaObjects.Invoke (null, encodedMember, self, parameters));
-		public float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<float> (JavaObjects.Invoke (null, encodedMember, self, parameters));
 		public float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<float> (JavaObjects.Invoke (null, encodedMember, self, parameters));
 		public double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<double> (JavaObjects.Invoke (null, encodedMember, self, parameters));
 		public double InvokeNonvirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<double> (JavaObjects.Invoke (null, encodedMember, self, parameters));
-		public double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<double> (JavaObjects.Invoke (null, encodedMember, self, parameters));
 		public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Reference (JavaObjects.Invoke (null, encodedMember, self, parameters));
 		public JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Reference (JavaObjects.Invoke (null, encodedMember, self, parameters));
 		public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Reference (JavaObjects.Invoke (null, encodedMember, self, parameters));
@@ -83,13 +73,7 @@ namespace Java.Interop
 
 		public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) { JavaObjects.Invoke (className, encodedMember, null, parameters); }
 		public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) => Value<bool> (JavaObjects.Invoke (className, encodedMember, null, parameters));
-		public sbyte InvokeSByteMethod (string encodedMember, JniArgumentValue* parameters) => Value<sbyte> (JavaObjects.Invoke (className, encodedMember, null, parameters));
-		public char InvokeCharMethod (string encodedMember, JniArgumentValue* parameters) => Value<char> (JavaObjects.Invoke (className, encodedMember, null, parameters));
-		public short InvokeInt16Method (string encodedMember, JniArgumentValue* parameters) => Value<short> (JavaObjects.Invoke (className, encodedMember, null, parameters));
 		public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) => Value<int> (JavaObjects.Invoke (className, encodedMember, null, parameters));
-		public long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) => Value<long> (JavaObjects.Invoke (className, encodedMember, null, parameters));
-		public float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) => Value<float> (JavaObjects.Invoke (className, encodedMember, null, parameters));
-		public double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) => Value<double> (JavaObjects.Invoke (className, encodedMember, null, parameters));
 		public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) => Reference (JavaObjects.Invoke (className, encodedMember, null, parameters));
 		}
 
@@ -97,20 +81,12 @@ namespace Java.Interop
 		{
 		public bool GetBooleanValue (string encodedMember, IJavaPeerable self) => false;
 		public void SetValue (string encodedMember, IJavaPeerable self, bool value) { }
-		public sbyte GetSByteValue (string encodedMember, IJavaPeerable self) => 0;
-		public void SetValue (string encodedMember, IJavaPeerable self, sbyte value) { }
-		public char GetCharValue (string encodedMember, IJavaPeerable self) => '\0';
-		public void SetValue (string encodedMember, IJavaPeerable self, char value) { }
-		public short GetInt16Value (string encodedMember, IJavaPeerable self) => 0;
-		public void SetValue (string encodedMember, IJavaPeerable self, short value) { }
 		public int GetInt32Value (string encodedMember, IJavaPeerable self) => 0;
 		public void SetValue (string encodedMember, IJavaPeerable self, int value) { }
 		public long GetInt64Value (string encodedMember, IJavaPeerable self) => 0;
 		public void SetValue (string encodedMember, IJavaPeerable self, long value) { }
 		public float GetSingleValue (string encodedMember, IJavaPeerable self) => 0;
 		public void SetValue (string encodedMember, IJavaPeerable self, float value) { }
-		public double GetDoubleValue (string encodedMember, IJavaPeerable self) => 0;
-		public void SetValue (string encodedMember, IJavaPeerable self, double value) { }
 		public JniObjectReference GetObjectValue (string encodedMember, IJavaPeerable self) => default;
 		public void SetValue (string encodedMember, IJavaPeerable self, JniObjectReference value) { }
 		}
@@ -126,20 +102,8 @@ namespace Java.Interop
 
 		public bool GetBooleanValue (string encodedMember) => Value<bool> (JavaObjects.GetStatic (className, encodedMember));
 		public void SetValue (string encodedMember, bool value) { }
-		public sbyte GetSByteValue (string encodedMember) => Value<sbyte> (JavaObjects.GetStatic (className, encodedMember));
-		public void SetValue (string encodedMember, sbyte value) { }
-		public char GetCharValue (string encodedMember) => Value<char> (JavaObjects.GetStatic (className, encodedMember));
-		public void SetValue (string encodedMember, char value) { }
-		public short GetInt16Value (string encodedMember) => Value<short> (JavaObjects.GetStatic (className, encodedMember));
-		public void SetValue (string encodedMember, short value) { }
 		public int GetInt32Value (string encodedMember) => Value<int> (JavaObjects.GetStatic (className, encodedMember));
 		public void SetValue (string encodedMember, int value) { }
-		public long GetInt64Value (string encodedMember) => Value<long> (JavaObjects.GetStatic (className, encodedMember));
-		public void SetValue (string encodedMember, long value) { }
-		public float GetSingleValue (string encodedMember) => Value<float> (JavaObjects.GetStatic (className, encodedMember));
-		public void SetValue (string encodedMember, float value) { }
-		public double GetDoubleValue (string encodedMember) => Value<double> (JavaObjects.GetStatic (className, encodedMember));
-		public void SetValue (string encodedMember, double value) { }
 		public JniObjectReference GetObjectValue (string encodedMember) => Reference (JavaObjects.GetStatic (className, encodedMember));
 		public void SetValue (string encodedMember, JniObjectReference value) { }
 		}
@@ -163,11 +127,6 @@ namespace Android.Runtime
 	{
 		public XAPeerMembers (string jniPeerTypeName, Type managedPeerType)
 			: base (jniPeerTypeName, managedPeerType)
-		{
-		}
-
-		public XAPeerMembers (string jniPeerTypeName, Type managedPeerType, bool isInterface)
-			: base (jniPeerTypeName, managedPeerType, isInterface)
 		{
 		}
 	}

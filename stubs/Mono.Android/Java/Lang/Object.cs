@@ -19,7 +19,6 @@ namespace Java.Interop
 	public interface IJavaPeerable : IDisposable
 	{
 		JniObjectReference PeerReference { get; }
-		JniPeerMembers JniPeerMembers { get; }
 	}
 }
 

@@ -57,7 +57,6 @@ namespace Java.Lang
 	[Register ("java/lang/Class", DoNotGenerateAcw = true)]
 	public sealed class Class : Object
 	{
-		internal Class (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
 	[Register ("java/lang/Enum", DoNotGenerateAcw = true)]
@@ -69,31 +68,26 @@ namespace Java.Lang
 	[Register ("java/lang/Number", DoNotGenerateAcw = true)]
 	public abstract class Number : Object, Java.IO.ISerializable
 	{
-		protected Number (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("java/lang/Long", DoNotGenerateAcw = true)]
 	public sealed class Long : Number, IComparable
 	{
-		internal Long (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("java/lang/Integer", DoNotGenerateAcw = true)]
 	public sealed class Integer : Number, IComparable
 	{
-		internal Integer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("java/lang/Boolean", DoNotGenerateAcw = true)]
 	public sealed class Boolean : Object, IComparable, Java.IO.ISerializable
 	{
-		internal Boolean (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("java/lang/StringBuffer", DoNotGenerateAcw = true)]
 	public sealed class StringBuffer : Object, Java.IO.ISerializable
 	{
-		internal StringBuffer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("java/lang/Exception", DoNotGenerateAcw = true)]
@@ -115,9 +109,6 @@ namespace Java.Lang
 	[Register ("java/lang/IllegalArgumentException", DoNotGenerateAcw = true)]
 	public class IllegalArgumentException : RuntimeException
 	{
-		public IllegalArgumentException () { }
-		public IllegalArgumentException (string message) : base (message) { }
-		protected IllegalArgumentException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
 
@@ -140,6 +131,5 @@ namespace Java.Lang.Reflect
 	[Register ("java/lang/reflect/Field", DoNotGenerateAcw = true)]
 	public sealed class Field : Object
 	{
-		internal Field (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
