@@ -262,10 +262,6 @@ namespace Android.Content.PM
 		ScreenSize = 0x400,
 	}
 
-	public enum LaunchMode
-	{
-	}
-
 	public enum ScreenOrientation
 	{
 		Unspecified = -1,
