@@ -5,7 +5,7 @@ namespace Com.Facebook.Imagepipeline.Core
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.facebook.imagepipeline.core']/interface[@name='DiskStorageFactory']"
 	[Register("com/facebook/imagepipeline/core/DiskStorageFactory", "", "Com.Facebook.Imagepipeline.Core.IDiskStorageFactoryInvoker")]
-	public interface IDiskStorageFactory : IJavaObject, IDisposable
+	public partial interface IDiskStorageFactory : IJavaObject, IDisposable
 	{
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.core']/interface[@name='DiskStorageFactory']/method[@name='get' and count(parameter)=1 and parameter[1][@type='com.facebook.cache.disk.DiskCacheConfig']]"
