@@ -5,7 +5,7 @@ namespace Com.Facebook.Imagepipeline.Core
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.facebook.imagepipeline.core']/interface[@name='FileCacheFactory']"
 	[Register("com/facebook/imagepipeline/core/FileCacheFactory", "", "Com.Facebook.Imagepipeline.Core.IFileCacheFactoryInvoker")]
-	public interface IFileCacheFactory : IJavaObject, IDisposable
+	public partial interface IFileCacheFactory : IJavaObject, IDisposable
 	{
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.core']/interface[@name='FileCacheFactory']/method[@name='get' and count(parameter)=1 and parameter[1][@type='com.facebook.cache.disk.DiskCacheConfig']]"
