@@ -388,16 +388,16 @@ namespace Com.Facebook.Imagepipeline.Producers
 			}
 
 			/// <summary>
-			/// The Java signature returns Enum, so callers get Java.Lang.Enum and must cast it to
+			/// The managed method returns Java.Lang.Enum, so callers must cast it to
 			/// JobState themselves.
 			/// </summary>
 			internal static IntPtr id_valueOf_Ljava_lang_String_;
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.producers']/class[@name='JobScheduler']/class[@name='JobScheduler.JobState']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-			[Register ("valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;", "")]
+			[Register ("valueOf", "(Ljava/lang/String;)Lcom/facebook/imagepipeline/producers/JobScheduler$JobState;", "")]
 			public static unsafe global::Java.Lang.Enum ValueOf (string name)
 			{
 				if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
-					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;");
+					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lcom/facebook/imagepipeline/producers/JobScheduler$JobState;");
 				// The Java string is a local reference. The finally block frees it even when
 				// valueOf throws for an unknown name.
 				IntPtr native_name = JNIEnv.NewString (name);
