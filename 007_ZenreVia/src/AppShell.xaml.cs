@@ -234,8 +234,9 @@ namespace ZenreVia
                 {
                     // Navigating fires before the pop, so the stack still holds the page that is
                     // leaving. A count of 2 (root plus that page) means the root will be left, and
-                    // the tabs return. A count of 3 keeps them hidden.
-                    if (Shell.Current.CurrentItem.CurrentItem.Stack.Count <= 2)
+                    // the tabs return. A count of 3 keeps them hidden on a single pop, while a
+                    // pop to root always returns them.
+                    if (e.Source == ShellNavigationSource.PopToRoot || Shell.Current.CurrentItem.CurrentItem.Stack.Count <= 2)
                     {
                         foreach (var item in Shell.Current.CurrentItem.Items)
                         {
@@ -260,7 +261,7 @@ namespace ZenreVia
                 }
                 if (e.Source == ShellNavigationSource.Pop || e.Source == ShellNavigationSource.PopToRoot)
                 {
-                    if (Shell.Current.CurrentItem.CurrentItem.Stack.Count <= 2)
+                    if (e.Source == ShellNavigationSource.PopToRoot || Shell.Current.CurrentItem.CurrentItem.Stack.Count <= 2)
                     {
                         foreach (var item in Shell.Current.CurrentItem.Items)
                         {
