@@ -51,9 +51,8 @@ namespace ZenreVia.Behaviors
                             (sender as LongPressGestureRecognizer)?.ExecuteCommandOnSender(t);
                             break;
                         case LongPressAction.Completed:
-                            // Runs with a null parameter; the command must be set before a press
-                            // completes, or this line throws.
-                            NumberOfPressCommand.Execute(null);
+                            // Runs with a null parameter; nothing runs if the command is not set.
+                            NumberOfPressCommand?.Execute(null);
                             break;
                     }
                 };
