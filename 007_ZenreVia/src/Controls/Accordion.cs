@@ -185,7 +185,19 @@ namespace ZenreVia.Controls
                         SelectedItem = ItemsSource.OfType<IShowed>().FirstOrDefault(x => x.IsShow);
                     }
                     break;
+
+                default:
+                    // Reset, Replace and Move rebuild every view from the current source.
+                    RebuildItems(ItemsSource);
+                    break;
             }
+        }
+
+        private void RebuildItems(IEnumerable items)
+        {
+            ItemsStackLayout.Children.Clear();
+            if (items != null)
+                ItemsSourceCollectionChanged(NotifyCollectionChangedAction.Add, null, items);
         }
 
         protected virtual void SetItemsSource(IEnumerable oldValue, IEnumerable newValue)
@@ -202,9 +214,11 @@ namespace ZenreVia.Controls
                 newNotifyCollectionChanged.CollectionChanged += Items_CollectionChanged;
             }
 
-            // Existing views are cleared but never rebuilt; rows appear only through later Add
-            // notices, so a list assigned with items already in it shows nothing.
+            // Existing views are cleared and rebuilt from the new source once both templates are
+            // set; later rows appear through Add notices.
             ItemsStackLayout.Children.Clear();
+            if (ItemTemplate != null && ItemDetailTemplate != null)
+                RebuildItems(newValue);
         }
 
         protected virtual View GetItemView(object item)
