@@ -90,6 +90,6 @@ namespace ZenreVia.Controls
             MyToolbarItem item = bindable as MyToolbarItem;
             item?.UpdateBadgeProperties();
         }
-        private static Page CurrentPage;
+        private Page CurrentPage;
     }
 }
