@@ -133,6 +133,7 @@ namespace ZenreVia.Controls
                 return;
             }
 
+            listView.SetSelectedItem(newValue);
             listView.SelectedItemChanged?.Invoke(bindable, EventArgs.Empty);
         }
 
@@ -206,10 +207,10 @@ namespace ZenreVia.Controls
             }
 
             collectionChanged = newValue as INotifyCollectionChanged;
-            if (collectionChanged != null)
+            if (newValue != null)
             {
-                // Children are rebuilt only when the new source raises collection changes; a plain
-                // list or null leaves the current children in place.
+                // Children are rebuilt for any non-null source; null leaves the current children
+                // in place.
                 Children.Clear();
                 foreach (var item in newValue)
                 {
@@ -225,6 +226,9 @@ namespace ZenreVia.Controls
                     }
                     Children.Add(GetItemView(item));
                 }
+            }
+            if (collectionChanged != null)
+            {
                 // Subscribed after the initial fill so the existing items are not added twice.
                 collectionChanged.CollectionChanged += Items_CollectionChanged;
             }
@@ -232,7 +236,19 @@ namespace ZenreVia.Controls
 
         void Items_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
+            // An insert before the last item rebuilds the children so their order follows the data.
+            if (e.Action == NotifyCollectionChangedAction.Add && e.NewStartingIndex >= 0 && e.NewStartingIndex < (Children.Count + 1) / 2)
+            {
+                RebuildChildren();
+                return;
+            }
             ItemsSourceCollectionChanged(e.Action, e.OldItems, e.NewItems);
+        }
+
+        private void RebuildChildren()
+        {
+            SetItemsSource(ItemsSource, ItemsSource);
+            SetSelectedItem(SelectedItem);
         }
 
         private void ItemsSourceCollectionChanged(NotifyCollectionChangedAction action, System.Collections.IEnumerable oldValue, System.Collections.IEnumerable newValue)
@@ -287,13 +303,18 @@ namespace ZenreVia.Controls
                         {
                             Children.RemoveAt(newIndex);
                         }
+                        if (SelectedIndex > newIndex)
+                        {
+                            SetValue(SelectedIndexProperty, SelectedIndex - 2);
+                        }
                     }
                     break;
                 case NotifyCollectionChangedAction.Move:
-                // These actions leave the children as they are, so a cleared collection keeps its
-                // old views.
+                    break;
+                // These actions rebuild the children from the current source.
                 case NotifyCollectionChangedAction.Replace:
                 case NotifyCollectionChangedAction.Reset:
+                    RebuildChildren();
                     break;
             }
         }
