@@ -99,7 +99,8 @@ namespace ZenreVia.CustomControls
 
         /// <summary>
         /// Handles a pick at any level. It trims the breadcrumb to the picked level, appends the
-        /// pick only if that level is not already present, and loads the next level's choices.
+        /// pick only if that level is not already present (a picked school replaces the one
+        /// there), and loads the next level's choices.
         /// Example: with [root, city A, county B, school C], tapping city A in the breadcrumb cuts
         /// it to [root, city A] and reloads the counties of A.
         /// </summary>
@@ -130,6 +131,10 @@ namespace ZenreVia.CustomControls
                 if (!flag)
                 {
                     paths.Add(schoolPath);
+                }
+                else
+                {
+                    paths[paths.FindIndex(p => p.Lb == 3)] = schoolPath;
                 }
             }
             else if (schoolPath.Lb == 2)
@@ -503,7 +508,7 @@ namespace ZenreVia.CustomControls
                             var webResult =
                                 await WebApi.GetAsync<List<County>>(ShareData.AuthHelper.ResourceServer,
                                     "User/GetCounties", filter);
-                            if (webResult.ResponseResult != null)
+                            if (webResult.ResponseResult != null && webResult.ResponseResult.Count > 0)
                             {
                                 SchoolPath = new SchoolPath()
                                 {
@@ -546,7 +551,7 @@ namespace ZenreVia.CustomControls
                             var webResult =
                                 await WebApi.GetAsync<List<School>>(ShareData.AuthHelper.ResourceServer,
                                     "User/GetSchools", filter);
-                            if (webResult.ResponseResult != null)
+                            if (webResult.ResponseResult != null && webResult.ResponseResult.Count > 0)
                             {
                                 SchoolPath = new SchoolPath()
                                 {
@@ -617,7 +622,7 @@ namespace ZenreVia.CustomControls
                 // the whole breadcrumb is copied unchanged.
                 for (int i = OrgznizerPathItems.Count - 1; i >= 0; i--)
                 {
-                    if (OrgznizerPathItems[i].CodeKey == organizerInfo.KeyCode)
+                    if (organizerInfo != null && OrgznizerPathItems[i].CodeKey == organizerInfo.KeyCode)
                     {
                         paths.Insert(0, OrgznizerPathItems[i]);
                         break;
