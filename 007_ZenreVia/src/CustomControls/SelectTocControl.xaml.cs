@@ -97,10 +97,10 @@ namespace ZenreVia.CustomControls {
         public void OnSelectedItem() {
             // Level 2 stores the negated id (id 7 gives -7), level 3 stores tocId. Other levels
             // leave the setting unchanged.
-            if (ViewModel?.CurrentTocPath.Lb == 2) {
+            if (ViewModel?.CurrentTocPath?.Lb == 2) {
                 Settings.CurrentResourceTocId = -1 * (int)ViewModel?.CurrentTocPath.id;
             }
-            else if (ViewModel?.CurrentTocPath.Lb == 3) {
+            else if (ViewModel?.CurrentTocPath?.Lb == 3) {
                 Settings.CurrentResourceTocId = ViewModel.CurrentTocPath.tocId;
             }
 
