@@ -34,13 +34,13 @@ namespace ZenreVia.Helpers
             }
 
             //判断是否包含数字
-            if (Regex.Match(password, @"/\d+/", RegexOptions.ECMAScript).Success) { Score++; }
+            if (Regex.Match(password, @"\d+", RegexOptions.ECMAScript).Success) { Score++; }
             //判断是否同时既包含大小写字母
-            if (Regex.Match(password, @"/[a-z]/", RegexOptions.ECMAScript).Success && Regex.Match(password, @"/[A-Z]/", RegexOptions.ECMAScript).Success) { Score++; }
+            if (Regex.Match(password, @"[a-z]", RegexOptions.ECMAScript).Success && Regex.Match(password, @"[A-Z]", RegexOptions.ECMAScript).Success) { Score++; }
             //判断是否需要特殊符号
-            if (Regex.Match(password, @"/.[!,@,#,$,%,^,&,*,?,_,~,-,£,(,)]/", RegexOptions.ECMAScript).Success) { Score++; }
+            if (Regex.Match(password, @".[!,@,#,$,%,^,&,*,?,_,~,-,£,(,)]", RegexOptions.ECMAScript).Success) { Score++; }
 
-            return (PasswordLevel)Score;
+            return (PasswordLevel)Math.Min(Score, (int)PasswordLevel.VeryStrong);
         }
 
         /// <summary>
