@@ -470,6 +470,11 @@ namespace ZenreVia.Model
                         });
                 }
             }
+            catch (AggregateException)
+            {
+                // Request did not complete; keep the stored tokens so the refresh can be retried.
+                access_token = accessToken;
+            }
             catch (Exception)
             {
                 access_token = "";
