@@ -419,7 +419,7 @@ namespace ZenreVia.Models
             set
             {
                 SetProperty(ref _durationTime, value);
-                if (string.IsNullOrEmpty(value))
+                if (string.IsNullOrEmpty(value) && string.IsNullOrEmpty(_resName))
                 {
                     HasResource = false;
                 }
