@@ -211,8 +211,8 @@ namespace ZenreVia.Pages
         {
             var schoolInfo = new SchoolParagraph();
             // A missing paragraph id is passed as 0.
-            schoolInfo.SchoolParagraphId=ViewModel.UserAllInfo.SchoolParagraphId.GetValueOrDefault();
-            schoolInfo.SchoolParagraphName = ViewModel.UserAllInfo.SchoolParagraphName;
+            schoolInfo.SchoolParagraphId=(ViewModel.UserAllInfo?.SchoolParagraphId).GetValueOrDefault();
+            schoolInfo.SchoolParagraphName = ViewModel.UserAllInfo?.SchoolParagraphName;
 
             await PopupNavigation.Instance.PushAsync(new PopupSelectGradePage(schoolInfo), true);
         }
