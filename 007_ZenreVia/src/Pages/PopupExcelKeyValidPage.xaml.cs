@@ -24,11 +24,6 @@ namespace ZenreVia.Pages
             IsAnimationEnabled = true;
             CloseWhenBackgroundIsClicked = true;
             
-            // 空白处单击，关闭所有弹窗
-            BackgroundClicked += async (s, e) =>
-            {
-                await PopupNavigation.Instance.PopAsync(true);
-            };
             BindingContext = new PopupExcelKeyValidViewModel();
 
             ViewModel.Navigation = Navigation;
