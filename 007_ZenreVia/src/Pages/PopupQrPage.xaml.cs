@@ -27,7 +27,7 @@ namespace ZenreVia.Pages
             ViewModel.ContentPage = this;
             ViewModel.IsBusy = false;
 
-            string uri = Settings.ResourceServer + "/api/BarCode/Qr?text=" + text +"&access_token="+ShareData.Token.AccessToken;
+            string uri = Settings.ResourceServer + "/api/BarCode/Qr?text=" + Uri.EscapeDataString(text ?? string.Empty) +"&access_token="+ShareData.Token.AccessToken;
             // Caching is off, so every opening requests the image from the server again.
             ViewModel.UriImage = new UriImageSource() { Uri = new Uri(uri), CachingEnabled = false };
             ViewModel.QrTitle = title;
