@@ -58,10 +58,13 @@ namespace ZenreVia.Pages
                     await ViewModel.ExecuteLoadData(true);
                 } 
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                ViewModel.IsBusy = false;
+                await DisplayAlert("系统错误", ex.Message, "确定");
+                return;
             }
-            // The text box is cleared whether or not the comment was saved.
+            // The text box is cleared unless the request threw; a rejected save still clears it.
             TextDicuss.Text = string.Empty;
         }
     }
