@@ -101,7 +101,7 @@ namespace ZenreVia.Pages
 
                 // Load web content
                 Uri uri = new Uri(
-                    new Uri("http://www.learnportal.example"), $"App/ResourceQuestions/{ViewModel.ResItem.ResourceId}?access_token={App.DataModel.Token.AccessToken}");
+                    new Uri("http://www.learnportal.example"), $"App/ResourceQuestions/{ViewModel.ResItem.ResourceId}?access_token={Uri.EscapeDataString(App.DataModel.Token.AccessToken)}");
 
 
                 this.hybridWebView.Uri = uri;
