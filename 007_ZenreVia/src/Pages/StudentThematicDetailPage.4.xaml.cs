@@ -12,10 +12,10 @@ namespace ZenreVia.Pages
 
 			var grid = new Grid();
 			grid.SetValue(TouchEffect.ColorProperty, Color.Green);
-			// The tap command comes from the element named "MainPage", so each item's tap goes to
+			// The tap command comes from this page, so each item's tap goes to
 			// the page view model's SelectCommand, and the "." binding passes the item itself as
 			// the parameter.
-			grid.SetBinding(Commands.TapProperty, new Binding("BindingContext.SelectCommand", source: this.FindByName("MainPage")));
+			grid.SetBinding(Commands.TapProperty, new Binding("BindingContext.SelectCommand", source: this));
 			grid.SetBinding(Commands.TapParameterProperty, new Binding("."));
 			grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
 			grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
