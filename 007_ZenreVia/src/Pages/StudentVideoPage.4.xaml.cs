@@ -4,14 +4,8 @@ using XamEffects;
 
 namespace ZenreVia.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StudentVideoPage : ContentPage
     {
-		public StudentVideoPage()
-		{
-            InitializeComponent();
-        }
-
         private View CreateVideoItemView()
         {
             var itemLayout = new StackLayout
