@@ -15,6 +15,6 @@ namespace ZenreVia.Pages;
 /// Compiled XAML means markup errors for this page fail the build instead of appearing at runtime.
 /// </summary>
 [XamlCompilation(XamlCompilationOptions.Compile)]
-public class StudentVideoPage : ContentPage
+public partial class StudentVideoPage : ContentPage
 {
 }
