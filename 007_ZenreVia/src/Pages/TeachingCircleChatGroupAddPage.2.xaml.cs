@@ -26,6 +26,9 @@ namespace ZenreVia.Pages
             var resources = Application.Current.Resources;
 
             MainPage = this;
+            Xamarin.Forms.Internals.INameScope pageNameScope = new Xamarin.Forms.Internals.NameScope();
+            Xamarin.Forms.Internals.NameScope.SetNameScope(this, pageNameScope);
+            pageNameScope.RegisterName("MainPage", this);
             SetBinding(TitleProperty, "Title");
             SetBinding(IconImageSourceProperty, "Icon");
             SetBinding(IsBusyProperty, "IsBusy");
