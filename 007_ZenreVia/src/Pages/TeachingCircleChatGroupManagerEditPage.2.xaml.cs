@@ -152,7 +152,7 @@ namespace ZenreVia.Pages
             notAuditCheckBox.SetAppThemeColor(Plugin.InputKit.Shared.Controls.CheckBox.BorderColorProperty, ResourceColor("TextSecondaryColor"), ResourceColor("DarkTextSecondaryColor"));
             notAuditCheckBox.SetAppThemeColor(Plugin.InputKit.Shared.Controls.CheckBox.TextColorProperty, ResourceColor("TextPrimaryColor"), ResourceColor("DarkTextPrimaryColor"));
             notAuditCheckBox.SetBinding(Plugin.InputKit.Shared.Controls.CheckBox.IsCheckedProperty, new Binding("IsNotAudit"));
-            notAuditCheckBox.SetBinding(Plugin.InputKit.Shared.Controls.CheckBox.CheckChangedCommandProperty, new Binding("BindingContext.IsNotAuditCommand"));
+            notAuditCheckBox.SetBinding(Plugin.InputKit.Shared.Controls.CheckBox.CheckChangedCommandProperty, new Binding("IsNotAuditCommand"));
             notAuditCheckBox.SetBinding(Plugin.InputKit.Shared.Controls.CheckBox.CommandParameterProperty, new Binding("."));
             auditLayout.Children.Add(notAuditCheckBox);
             auditGrid.Children.Add(auditLayout);
