@@ -156,7 +156,7 @@ namespace ZenreVia.Pages
                 IsAudit = this.Data.IsAudit,
                 IsPublicRead = this.Data.IsPublicRead,
                 Name = Title.Content.ToStringOrEmpty(),
-            }.GetResultAsync<UpdatedTalkingChatGroupResult>().ConfigureAwait(false);
+            }.GetResultAsync<UpdatedTalkingChatGroupResult>();
             // The success delegate returns 1 only when the server reports a positive state code; 2
             // means a response arrived but was rejected, and 3 means the request itself failed.
             // Only state 1 closes the page and notifies the caller.
