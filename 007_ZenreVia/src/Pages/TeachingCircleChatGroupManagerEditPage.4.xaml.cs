@@ -53,17 +53,19 @@ namespace ZenreVia.Pages
             };
             headSource.SetBinding(UriImageSource.UriProperty, "HeadUrl");
 
+            var headTap = new TapGestureRecognizer
+            {
+                Command = CommonViewModel.UserInfoCommand,
+            };
+            headTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding { Path = "UserId" });
+
             var headLayout = new StackLayout
             {
                 VerticalOptions = LayoutOptions.Start,
                 Padding = PlatformThickness(new Thickness(0, 0, 10, 0)),
                 GestureRecognizers =
                 {
-                    new TapGestureRecognizer
-                    {
-                        Command = CommonViewModel.UserInfoCommand,
-                        CommandParameter = "UserId",
-                    }
+                    headTap
                 },
                 Children =
                 {
