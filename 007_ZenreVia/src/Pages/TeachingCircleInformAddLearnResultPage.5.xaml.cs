@@ -38,9 +38,9 @@ namespace ZenreVia.Pages
             // Sets the color of the touch feedback shown when the row is tapped.
             TouchEffect.SetColor(mainGrid, Color.Green);
             // Each row's BindingContext is its own result item, so the command is reached through
-            // the element named MainPage, whose BindingContext is the page's view model.
+            // this page, whose BindingContext is the page's view model.
             mainGrid.SetBinding(Commands.TapProperty,
-                new Binding("BindingContext.StudentTeacherLearnAnswerViewCommand", source: this.FindByName<Element>("MainPage")));
+                new Binding("BindingContext.StudentTeacherLearnAnswerViewCommand", source: this));
             // Passes the row's own result item to the command, so the tapped learner's answers can
             // be opened.
             mainGrid.SetBinding(Commands.TapParameterProperty, new Binding("."));
