@@ -20,7 +20,6 @@ namespace ZenreVia.Pages
 {
     [QueryProperty(nameof(GroupIdString), "groupId")]
     [QueryProperty(nameof(TitleString), "title")]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TeachingCircleInformDetailPage : ContentPage
     {
     }
