@@ -15,17 +15,25 @@ namespace ZenreVia.Pages
     {
         public string Url { get; set; }
         private TeachingCircleInformEditGatherDataPageViewModel _viewModel;
+        private bool _hasAppeared;
 
         /// <summary>
-        /// Builds the view model in the constructor, so Url is still unset when Appear runs unless
-        /// a subclass or field initializer assigns it first; an object initializer assigns it only
-        /// afterwards.
+        /// Builds the view model in the constructor; Appear runs on the first appearance, after
+        /// an object initializer has assigned Url.
         /// </summary>
         public TeachingCircleInformEditGatherDataPage()
         {
             InitializeComponent();
             _viewModel = new TeachingCircleInformEditGatherDataPageViewModel();
             _viewModel.PageName = nameof(TeachingCircleInformEditGatherDataPage);
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            if (_hasAppeared)
+                return;
+            _hasAppeared = true;
             _viewModel.Appear(Url);
         }
 
@@ -131,7 +139,7 @@ namespace ZenreVia.Pages
 
         /// <summary>
         /// Returns a binding that switches between the light and dark resources as the system theme
-        /// changes; ProvideValue gets no service provider, so the extension must not need one.
+        /// changes; ProvideValue gets a provider naming the label text colour as the target property.
         /// </summary>
         private BindingBase CreateThemeBinding(string lightKey, string darkKey)
         {
@@ -140,7 +148,14 @@ namespace ZenreVia.Pages
                 Light = FindResource(lightKey),
                 Dark = FindResource(darkKey)
             };
-            return ((IMarkupExtension<BindingBase>)extension).ProvideValue(null);
+            return ((IMarkupExtension<BindingBase>)extension).ProvideValue(new ThemeTargetProvider());
+        }
+
+        private class ThemeTargetProvider : IServiceProvider, IProvideValueTarget
+        {
+            public object TargetObject => null;
+            public object TargetProperty => Label.TextColorProperty;
+            public object GetService(Type serviceType) => serviceType == typeof(IProvideValueTarget) ? this : null;
         }
 
         /// <summary>
