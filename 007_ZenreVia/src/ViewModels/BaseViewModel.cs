@@ -44,20 +44,11 @@ namespace ZenreVia.ViewModels
 			// Fires on every connectivity change; data reloads only when both online and signed
 			// in, so regaining a network while signed out shows the sign-in error instead of
 			// loading.
-			Connectivity.ConnectivityChanged += async (sender, e) =>
-			{
-				connectCurrent = Connectivity.NetworkAccess;
-				IsInline = connectCurrent == NetworkAccess.Internet;
-				CheckError();
-				if (!IsError)
-				{
-					await ExecuteLoadDataAsync(false);
-				}
-			};
+			SubscribeConnectivity(this);
 
-			// Subscribes against Application.Current with no matching Unsubscribe here, so each
-			// constructed view model keeps reacting to these messages.
-			MessagingCenter.Subscribe<App, string>(Application.Current, "LoginSucceed", async (sender, model) =>
+			// Subscribes with the view model itself, so MessagingCenter holds it only weakly and a
+			// view model no page uses any more can be collected.
+			MessagingCenter.Subscribe<App, string>(this, "LoginSucceed", async (sender, model) =>
 			{
 				IsLogin = true;
 
@@ -65,7 +56,7 @@ namespace ZenreVia.ViewModels
 				await OnLoginSucceedAsync();
 			});
 
-			MessagingCenter.Subscribe<App, string>(Application.Current, "LogoutSucceed", async (sender, model) =>
+			MessagingCenter.Subscribe<App, string>(this, "LogoutSucceed", async (sender, model) =>
 			{
 				IsLogin = false;
 				CheckError();
@@ -73,7 +64,7 @@ namespace ZenreVia.ViewModels
 				await OnLogoutSucceedAsync();
 			});
 
-			MessagingCenter.Subscribe<App, string>(Application.Current, "LoginFail", async (sender, model) =>
+			MessagingCenter.Subscribe<App, string>(this, "LoginFail", async (sender, model) =>
 			{
 				IsLogin = false;
 				CheckError();
@@ -266,6 +257,33 @@ namespace ZenreVia.ViewModels
 			}
 			else
 				IsError = false;
+		}
+
+		static void SubscribeConnectivity(BaseViewModel owner)
+		{
+			var weakOwner = new WeakReference<BaseViewModel>(owner);
+			EventHandler<ConnectivityChangedEventArgs> handler = null;
+			handler = async (sender, e) =>
+			{
+				BaseViewModel target;
+				if (!weakOwner.TryGetTarget(out target))
+				{
+					Connectivity.ConnectivityChanged -= handler;
+					return;
+				}
+				await target.OnConnectivityChangedAsync();
+			};
+			Connectivity.ConnectivityChanged += handler;
+		}
+
+		async Task OnConnectivityChangedAsync()
+		{
+			IsInline = Connectivity.NetworkAccess == NetworkAccess.Internet;
+			CheckError();
+			if (!IsError)
+			{
+				await ExecuteLoadDataAsync(false);
+			}
 		}
 
 	}
