@@ -923,8 +923,10 @@ namespace ZenreVia.ViewModels
                         if (obj is CourseThematicDetail content)
                         {
                             contentType = 2;
-                            // Value throws when ThematicVersionId is null. The exception is not
-                            // caught here, so no popup is shown.
+                            // Without a ThematicVersionId there is nothing to report, so no popup
+                            // is shown.
+                            if (!content.ThematicVersionId.HasValue)
+                                return;
                             contentId = content.ThematicVersionId.Value;
                         }
 
