@@ -101,7 +101,7 @@ namespace ZenreVia.ViewModels
                         }
 
                         // Cleared before the network call so repeated taps are ignored; it is set
-                        // back to true only when the post throws.
+                        // back to true when the post throws or returns no comment.
                         IsTextMessage = false;
 
                         WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
@@ -120,13 +120,21 @@ namespace ZenreVia.ViewModels
                             MessagingCenter.Send((App)Application.Current, "AddCommentMessage",
                                 response.ResponseResult);
                         }
+                        else
+                        {
+                            IsTextMessage = true;
+                            UserDialogs.Instance.Alert("评论发送失败，请重试。", "错误", "确定");
+                            return;
+                        }
                     }
                     catch (Exception)
                     {
                         IsTextMessage = true;
+                        UserDialogs.Instance.Alert("评论发送失败，请重试。", "错误", "确定");
+                        return;
                     }
-                    // The popup closes after both success and a caught failure, so a failed post
-                    // leaves no visible error.
+                    // The popup closes after a post that returns the comment; a failed post shows
+                    // an error and keeps the popup open with the typed text.
                     await PopupNavigation.Instance.PopAsync();
                 }
             });
