@@ -364,15 +364,16 @@ namespace ZenreVia.ViewModels
                 requestValues.Add("contentId", ContentId);
 
                 requestValues.Add("pagesize", PageSize);
-                // The page number advances as it is sent, so the next call asks for the next page
-                // even when this one fails.
-                requestValues.Add("page", PageNumber++);
+                // The page number advances only when the server returns the page, so a failed
+                // request is asked for again on the next call.
+                requestValues.Add("page", PageNumber);
 
                 var response = await WebApi.GetAsync<List<CommentDetail>>
                     (ShareData.AuthHelper.ResourceServer, "Comment/Search", requestValues);
                 string idsAll = "";
                 if (response.ResponseResult != null)
                 {
+                    PageNumber++;
                     // A page shorter than PageSize marks the end; with PageSize 20, a reply of 15
                     // items stops further loads.
                     IsLoadFinish = response.ResponseResult.Count < PageSize;
@@ -394,10 +395,10 @@ namespace ZenreVia.ViewModels
                         //评论摘要显示
                         string lastData = Utility.GetTextStartLines(item.CommentText, 2);
                         // The length test uses the full text, but the cut is made on its first two
-                        // lines, so Substring throws if those lines are under 100 characters.
+                        // lines, keeping at most 100 characters of them.
                         if (item.CommentText.Length >= MAXLENGTH)
                         {
-                            item.CommentText = lastData.Substring(0, MAXLENGTH) + "...";
+                            item.CommentText = lastData.Substring(0, Math.Min(MAXLENGTH, lastData.Length)) + "...";
                             item.MoreText = "查看";
                         }
                         else
@@ -418,7 +419,7 @@ namespace ZenreVia.ViewModels
                             string lastData = Utility.GetTextStartLines(chititem.CommentText, 2);
                             if (chititem.CommentText.Length >= MAXLENGTH)
                             {
-                                chititem.CommentText = lastData.Substring(0, MAXLENGTH) + "...";
+                                chititem.CommentText = lastData.Substring(0, Math.Min(MAXLENGTH, lastData.Length)) + "...";
                                 chititem.MoreText = "查看";
                             }
                             else
@@ -466,6 +467,7 @@ namespace ZenreVia.ViewModels
             }
             catch (Exception)
             {
+                LoadStatus = CollectionLoadStatus.AlreadyLoaded;
             }
         }
         #endregion// 获取页面数据
