@@ -182,11 +182,10 @@ namespace ZenreVia.ViewModels
                                 }
                             }
 
-                            // CourseId is filled with TocId here, not with the selected chapter's
-                            // courseId.
+                            // CourseId is filled with the selected chapter's courseId.
                             TocInfo ti = new TocInfo()
                             {
-                                CourseId = TocId,
+                                CourseId = tocPath.courseId,
                                 TocId = TocId,
                                 TocTitle = TocTitle
                             };
@@ -547,6 +546,7 @@ namespace ZenreVia.ViewModels
             // finishes.
             Device.BeginInvokeOnMainThread(async () =>
             {
+                TocPathItems.Clear();
                 await InitTocPathItems(TocId);
             });
             IsBusy = false;
