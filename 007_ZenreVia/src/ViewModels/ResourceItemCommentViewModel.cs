@@ -43,8 +43,8 @@ namespace ZenreVia.ViewModels
         }
 
         /// <summary>
-        /// page holds the next page to fetch; LoadData increments it on every request, whether or
-        /// not the request succeeds.
+        /// page holds the next page to fetch; LoadData increments it only when a request returns
+        /// a result.
         /// </summary>
         private int pageSize = 20;
         private int page = 1;
@@ -221,13 +221,14 @@ namespace ZenreVia.ViewModels
 				    {
                                    { "id",_resItem.ResourceId },
                                    { "pagesize",pageSize },
-				                   {"page",page++}
+				                   {"page",page}
 				    });
                 if (response.ResponseResult != null)
                 {
                     // Fewer items than pageSize means the server has no more pages; a null result
                     // leaves isLoadFinish unchanged.
                     this.isLoadFinish = response.ResponseResult.Count < pageSize;
+                    page++;
                     return response.ResponseResult;
                 }
             }
