@@ -106,10 +106,9 @@ namespace ZenreVia.ViewModels
 					foreach (var res in resources)
 					{
 						res.Name = string.Format("作者：{0} ({1})", res.Name, res.CreateDate.ToString("yyyy-M-d"));
-						// Strips "00:" then "0:" wherever they appear, so "00:03:25" becomes
-						// "03:25" and then "325"; the lengths are run through this again here
-						// after LoadData already did it.
-						res.DurationTime = string.IsNullOrEmpty(res.DurationTime) ? "" : res.DurationTime.Replace("00:", "").Replace("0:", "");
+						// Drops a zero hour part, so "00:03:25" becomes "03:25"; the lengths are
+						// run through this again here after LoadData already did it.
+						res.DurationTime = TrimZeroHours(res.DurationTime);
 						
 						if(string.IsNullOrEmpty(res.DurationTime))
 							tmpids = tmpids + res.ResourceId.ToString() + ",";
@@ -196,7 +195,7 @@ namespace ZenreVia.ViewModels
                 {
 					foreach (var item in data.ResponseResult)
 					{
-						item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : item.DurationTime.Replace("00:", "").Replace("0:", "");
+						item.DurationTime = TrimZeroHours(item.DurationTime);
 					}
 
 					return data.ResponseResult;
@@ -206,6 +205,15 @@ namespace ZenreVia.ViewModels
 			}
 
 			return null;
+		}
+
+		private static string TrimZeroHours(string duration)
+		{
+			if (string.IsNullOrEmpty(duration))
+				return "";
+			if (duration.Split(':').Length == 3 && (duration.StartsWith("00:") || duration.StartsWith("0:")))
+				return duration.Substring(duration.IndexOf(':') + 1);
+			return duration;
 		}
 
 		private async Task MediaDurationTimes(string resourceIds)
@@ -225,7 +233,7 @@ namespace ZenreVia.ViewModels
                 {
     				foreach (var item in data.ResponseResult)
 	    			{
-		    			item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : item.DurationTime.Replace("00:", "").Replace("0:", "");
+		    			item.DurationTime = TrimZeroHours(item.DurationTime);
 						
 						// Matches by ResourceId against items already in the list; ids with no
 						// matching item are ignored.
