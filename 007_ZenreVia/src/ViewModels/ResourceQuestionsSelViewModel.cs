@@ -76,7 +76,7 @@ namespace ZenreVia.ViewModels {
 				return;
 
 			// Only an explicit refresh reloads; the first load waits until a TOC node is picked.
-			if ( !isrefresh )
+			if ( !isrefresh || _currentTocPath == null )
 				return;
 
 			IsBusy = false;
