@@ -269,7 +269,7 @@ namespace ZenreVia.ViewModels {
 
 						// Strips zero hour and minute parts, e.g. "00:03:25" becomes "03:25"; an
 						// empty duration stays empty and is queued for lookup.
-						res.DurationTime = string.IsNullOrEmpty ( res.DurationTime ) ? "" : res.DurationTime.Replace("00:","").Replace( "0:", "");
+						res.DurationTime = TrimDuration ( res.DurationTime );
 						res.MediaImageUrl = Settings.ResourceStoreServer
 									  + "/api/AzureMedia/GetMediaImage?media="
 									  + HttpUtility.UrlEncode ( res.InFolder + "/" + res.MediaFile_water )
@@ -342,6 +342,19 @@ namespace ZenreVia.ViewModels {
 			}
 		}
 
+		private static string TrimDuration ( string duration ) {
+			if ( string.IsNullOrEmpty ( duration ) )
+				return "";
+			while ( true ) {
+				if ( duration.StartsWith ( "00:", StringComparison.Ordinal ) )
+					duration = duration.Substring ( 3 );
+				else if ( duration.StartsWith ( "0:", StringComparison.Ordinal ) )
+					duration = duration.Substring ( 2 );
+				else
+					return duration;
+			}
+		}
+
 		private async Task<List<View_Resource>> LoadDataAsync () {
 			try {
 				WebApi.Init ( ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer );
@@ -371,7 +384,7 @@ namespace ZenreVia.ViewModels {
 						}
 					}
 					foreach ( var res in response.ResponseResult ) {
-						res.DurationTime = string.IsNullOrEmpty ( res.DurationTime ) ? "" : res.DurationTime.Replace ( "00:", "" ).Replace ( "0:", "" );
+						res.DurationTime = TrimDuration ( res.DurationTime );
 						res.PriceString = $"¥{res.Price:0.00}";
 
 						// Cuts a price suffix such as " ￥9.90" from the title; a match at index 0
