@@ -194,9 +194,9 @@ namespace ZenreVia.ViewModels
                     foreach (var item in items)
                     {
                         item.Name = $"{item.Name}";
-                        // Strips hour and leading-zero parts, e.g. "00:05:30" becomes "05:30"; the
-                        // second Replace also removes any "0:" that is left.
-                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : item.DurationTime.Replace("00:", "").Replace("0:", "");
+                        // Strips hour and leading-zero parts, e.g. "00:05:30" becomes "05:30"; a
+                        // leading "0:" is also removed.
+                        item.DurationTime = TrimDuration(item.DurationTime);
                         item.MediaImageUrl = Settings.ResourceStoreServer + "/api/AzureMedia/GetMediaImage?media=" + HttpUtility.UrlEncode(item.InFolder + "/" + item.MediaFile_water) + "&overwrite=0&width=200&fix=1&backcolor=&showplay=0&access_token=" + ShareData.Token.AccessToken;
                         // Items with no duration are gathered so their durations can be filled in
                         // afterwards by MediaDurationTimes.
@@ -276,7 +276,7 @@ namespace ZenreVia.ViewModels
                     this.IsLoadFinish = serverResult.ResponseResult.Count < PageSize;
                     foreach (var resource in serverResult.ResponseResult)
                     {
-                        resource.DurationTime = string.IsNullOrEmpty(resource.DurationTime) ? "" : resource.DurationTime.Replace("00:", "").Replace("0:", "");
+                        resource.DurationTime = TrimDuration(resource.DurationTime);
                         resource.PriceString = $"¥{resource.Price:0.00}";
 
                         // Cuts a trailing " ￥..." price tag out of the title; an index of 0 is not
@@ -294,6 +294,23 @@ namespace ZenreVia.ViewModels
             {
             }
             return null;
+        }
+
+        private static string TrimDuration(string duration)
+        {
+            if (string.IsNullOrEmpty(duration))
+            {
+                return "";
+            }
+            while (duration.StartsWith("00:", StringComparison.Ordinal))
+            {
+                duration = duration.Substring(3);
+            }
+            if (duration.StartsWith("0:", StringComparison.Ordinal))
+            {
+                duration = duration.Substring(2);
+            }
+            return duration;
         }
     }
 }
