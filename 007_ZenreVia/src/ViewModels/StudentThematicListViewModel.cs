@@ -97,6 +97,7 @@ namespace ZenreVia.ViewModels
                 return;
             }
 
+            int? startPage = null;
             try
             {
 
@@ -112,6 +113,7 @@ namespace ZenreVia.ViewModels
                     return;
                 }
 
+                startPage = this.PageNumber;
                 LoadStatus = CollectionLoadStatus.StartLoading;
 
                 WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
@@ -124,8 +126,8 @@ namespace ZenreVia.ViewModels
                     query.Add("id", SubjectId);
                     query.Add("isAudit", -1);
                     query.Add("pagesize", PageSize);
-                    // The page number moves on as soon as the query is built, even if the request
-                    // then fails.
+                    // The page number moves on as soon as the query is built; it is put back if
+                    // the request then fails.
                     query.Add("page", this.PageNumber++);
                 }
                 else
@@ -181,11 +183,21 @@ namespace ZenreVia.ViewModels
                         }
                     });
                 }
+                else
+                {
+                    this.PageNumber = startPage.Value;
+                }
                 await Task.Delay(100);
                 LoadStatus = CollectionLoadStatus.AlreadyLoaded;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Diagnostics.Debug.WriteLine(ex);
+                if (startPage.HasValue)
+                {
+                    this.PageNumber = startPage.Value;
+                    LoadStatus = CollectionLoadStatus.AlreadyLoaded;
+                }
             }
         }
     }
