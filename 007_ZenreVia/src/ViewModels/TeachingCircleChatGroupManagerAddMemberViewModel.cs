@@ -145,6 +145,8 @@ namespace ZenreVia.ViewModels
                     var dialogs = UserDialogs.Instance;
                     var dlg = dialogs.Loading("数据保存中...", null, null, true, MaskType.Black);
                     dlg.Show();
+                    try
+                    {
 
                     WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
                     // IsSelected means the user is already in the group, so the same tap toggles:
@@ -196,6 +198,12 @@ namespace ZenreVia.ViewModels
                             dialogs.Alert("加入群出现了错误！", "信息", "确定");
                         }
                     }
+                    }
+                    catch (Exception ex)
+                    {
+                        dlg.Hide();
+                        dialogs.Alert(ex.Message, "信息", "确定");
+                    }
                 });
             }
         }
@@ -243,9 +251,10 @@ namespace ZenreVia.ViewModels
                 await Task.Delay(100);
                 LoadStatus = CustomControls.CollectionLoadStatus.AlreadyLoaded;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                LoadStatus = CustomControls.CollectionLoadStatus.AlreadyLoaded;
+                UserDialogs.Instance.Alert(ex.Message, "信息", "确定");
             }
         }
     }
