@@ -209,9 +209,9 @@ namespace ZenreVia.ViewModels
             // matters for the busy flag, which is cleared after all three.
             await LoadOrganzationAsync();
             await LoadGroupInfoAsync();
-            // Passes false, so on an explicit refresh the paging state is not reset here and the
-            // next page is appended rather than page 1.
-            await LoadGroupMembersAsync(false);
+            // Passes isrefresh, so on an explicit refresh the paging state is reset here and
+            // page 1 is loaded again.
+            await LoadGroupMembersAsync(isrefresh);
 
 
             IsBusy = false;
@@ -771,11 +771,12 @@ namespace ZenreVia.ViewModels
                 var paras = new Dictionary<string, object>();
                 paras.Add("groupId", viewChatInGroup.GroupId);
                 paras.Add("pagesize", PageSize);
-                paras.Add("page", PageNumber++);
+                paras.Add("page", PageNumber);
 
                 var response = await WebApi.GetAsync<List<View_Chat_UserInGroup_User>>(ShareData.AuthHelper.ResourceServer, "ChatGroup/GetGroupUsers", paras);
                 if (response.ResponseResult != null)
                 {
+                    PageNumber++;
                     // A page shorter than PageSize marks the end, so later calls return at once. A
                     // last page exactly PageSize long needs one more empty request to end.
                     IsLoadFinish = response.ResponseResult.Count < PageSize;
@@ -791,15 +792,15 @@ namespace ZenreVia.ViewModels
                 }
 
                 await Task.Delay(100);
-                // This is not reached when an exception is thrown, so LoadStatus then stays
-                // StartLoading; PageNumber has already advanced, so that page is skipped on the
-                // next load.
+                // This is not reached when an exception is thrown, so the catch resets LoadStatus;
+                // PageNumber advances only when a page comes back, so a failed page is retried.
                 LoadStatus = CollectionLoadStatus.AlreadyLoaded;
 
             }
             catch (Exception e)
             {
-
+                Console.WriteLine(e);
+                LoadStatus = CollectionLoadStatus.AlreadyLoaded;
             }
         }
 
