@@ -79,11 +79,10 @@ namespace ZenreVia.ViewModels
         {
             string keyword = o?.ToString();
 
-            // A blank keyword does nothing, so clearing the search box does not reset SearchText
-            // or reload.
+            // A blank keyword clears SearchText and reloads the full member list.
             if (string.IsNullOrWhiteSpace(keyword))
             {
-                return;
+                keyword = null;
             }
 
             IsBusy = true;
@@ -183,7 +182,7 @@ namespace ZenreVia.ViewModels
                     { "jiguangGroupId", _chatTo.Id},
                     { "nameLike", SearchText }, 
                     {  "pagesize", PageSize },
-                    {  "page", PageNumber++}
+                    {  "page", PageNumber}
                 };
 
                 ApiResponse<List<View_Chat_UserInGroup_User>> response = await WebApi.GetAsync<List<View_Chat_UserInGroup_User>>(ShareData.AuthHelper.ResourceServer, "ChatGroup/GetGroupUsers", parameters);
@@ -193,6 +192,7 @@ namespace ZenreVia.ViewModels
                     // A page shorter than PageSize marks the end; a full last page costs one more
                     // empty request before IsLoadFinish turns true.
                     IsLoadFinish = response.ResponseResult.Count < PageSize;//是否加载完成
+                    PageNumber++;
                     foreach (View_Chat_UserInGroup_User user in response.ResponseResult)
                     {
                         user.HeadUrl = Utility.GetAvatarSourceUrl(user.UserId, (int)ChatType.Single);
@@ -205,8 +205,11 @@ namespace ZenreVia.ViewModels
 
                 LoadStatus = CollectionLoadStatus.AlreadyLoaded;
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Console.WriteLine(e);
+                LoadStatus = CollectionLoadStatus.AlreadyLoaded;
+                _dialogs.Toast("加载失败，请重试");
             }
         }
     }
