@@ -725,6 +725,7 @@ namespace ZenreVia.ViewModels
                     var time = (long)0;
                     foreach (var chatMessage in chatMessages)
                     {
+                        chatMessage.IsVisibleNiceName = IsVisibleNiceName;
                         chatMessage.HeadUrl =Utility.GetAvatarSourceUrl(chatMessage.UserId);
                         // Within a page that is in chronological order, each message is compared
                         // with the one before it. The first message of the page always keeps its
