@@ -64,8 +64,9 @@ namespace ZenreVia.ViewModels
             KeyTableFieldNameTitle = "";
 
             // PostDataAsync runs only when the "ExcelKeyValid" message arrives with the argument
-            // "Send", so nothing is sent until the row check has been shown and confirmed. Every
-            // instance of this view model subscribes on the same App object.
+            // "Send", so nothing is sent until the row check has been shown and confirmed. Each
+            // new instance replaces the earlier subscription on the same App object.
+            MessagingCenter.Unsubscribe<App, string>((App)Application.Current, "ExcelKeyValid");
             MessagingCenter.Subscribe<App, string>((App)Application.Current, "ExcelKeyValid", async (sender, arg) =>
             {
                 switch (arg)
@@ -418,6 +419,7 @@ namespace ZenreVia.ViewModels
                         // stay empty when validation returns early.
                         _excelColumns = new List<ExcelColumn>();
                         _userIdKeyValues = new List<UserKeyField>();
+                        _startRowNum = StartRow;
                         if (string.IsNullOrEmpty(ExcelFileName))
                         {
                             _dialogs.Alert("需要选择数据表源！", "错误", "确定");
@@ -635,7 +637,7 @@ namespace ZenreVia.ViewModels
                     {
                         InformId = 0,
                         GroupName = _groupName,
-                        MessageText = (InformText.Length > 100 ? $"{InformText.Substring(0, 99)}..." : InformText),
+                        MessageText = (InformText?.Length > 100 ? $"{InformText.Substring(0, 99)}..." : InformText),
                         ToUsers = _userIdKeyValues.Select(m => m.UserId).ToList()
                     };
                     var jsonInform = JsonConvert.SerializeObject(inform);
