@@ -683,8 +683,10 @@ namespace ZenreVia.ViewModels
                 if (!answer) return;
 
                 // The save button is disabled before uploads begin and re-enabled only when the
-                // final post fails.
+                // final post fails or an exception is raised.
                 IsSaveButton = false;
+
+                IProgressDialog loadingDlg = null;
 
                 try
                 {
@@ -827,7 +829,7 @@ namespace ZenreVia.ViewModels
 
                     // The loading dialog appears only after all uploads have finished, so uploads
                     // run without it.
-                    var loadingDlg = _dialogs.Loading("发送中...");
+                    loadingDlg = _dialogs.Loading("发送中...");
                     loadingDlg.Show();
                     await Task.Delay(200);
 
@@ -970,6 +972,9 @@ namespace ZenreVia.ViewModels
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex);
+                    loadingDlg?.Hide();
+                    IsSaveButton = true;
+                    _dialogs.Alert("提交数据出现了错误！", "错误", "确定");
                 }
             });
 
