@@ -99,13 +99,14 @@ namespace ZenreVia.ViewModels
                     {"teacherLearnId",_teacherLearnId},
                     {"questionId",StudentTeacherLearnAnswerGroupQuestion.QuestionID},
                     {"pagesize", PageSize},
-                    {"page", PageNumber++},
+                    {"page", PageNumber},
 
                 };
                 var values =
                     await WebApi.GetAsync<List<StudentAnswerByQuestion>>(ShareData.AuthHelper.ResourceServer, "Inform/StudentTeacherLearnAnswerQuestions", param);
                 if (values.ResponseResult != null)
                 {
+                    PageNumber++;
                     IsLoadFinish = values.ResponseResult.Count < PageSize;
                     var dataList = values.ResponseResult;
                     foreach (var dataItem in dataList)
@@ -127,6 +128,7 @@ namespace ZenreVia.ViewModels
 #if DEBUG
                 Console.WriteLine(ex);
 #endif
+                LoadStatus = CollectionLoadStatus.AlreadyLoaded;
             }
         }
         #endregion  方法
