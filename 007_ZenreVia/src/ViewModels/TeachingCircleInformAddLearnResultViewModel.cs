@@ -192,12 +192,13 @@ namespace ZenreVia.ViewModels
                     {
                         {"teacherLearnId",TeacherLearnId },
                         {"pagesize", _pageSize },
-                        {"page", _page++ },
+                        {"page", _page },
                     };
                     var values =
                         await WebApi.GetAsync<List<StudentTeacherLearnAnswer>>(ShareData.AuthHelper.ResourceServer, "Inform/StudentTeacherLearnAnswers", param);
                     if (values.ResponseResult != null)
                     {
+                        _page++;
                         _isLoadFinish = values.ResponseResult.Count < _pageSize;
                         var dataList = values.ResponseResult;
                         if (!isrefresh)
@@ -244,12 +245,13 @@ namespace ZenreVia.ViewModels
                     {
                         {"teacherLearnId",TeacherLearnId },
                          {"pagesize", _pageSize },
-                        {"page", _page2++ },
+                        {"page", _page2 },
                     };
                     var values =
                         await WebApi.GetAsync<List<UserAllInfo>>(ShareData.AuthHelper.ResourceServer, "Inform/StudentTeacherLearnNotDone", param);
                     if (values.ResponseResult != null)
                     {
+                        _page2++;
                         _isLoadFinish2 = values.ResponseResult.Count < _pageSize;
                         var dataList = values.ResponseResult;
                         if (!isrefresh)
@@ -265,6 +267,7 @@ namespace ZenreVia.ViewModels
             catch (Exception ex)
             {
                 System.Console.WriteLine(ex);
+                LoadStatus = CollectionLoadStatus.AlreadyLoaded;
             }
         }
 
