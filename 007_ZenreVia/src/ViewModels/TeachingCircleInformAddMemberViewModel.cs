@@ -34,6 +34,7 @@ namespace ZenreVia.ViewModels
             // search is scoped by school path instead of by group.
             OrganizerPathVisible = groupId == 0;
             _schoolPath = new SchoolPath {Lb = (int) groupLb, CodeKey = keyCode};
+            _userLb = userLb;
             _memberList = memberList;
         }
 
@@ -249,9 +250,9 @@ namespace ZenreVia.ViewModels
 
                 dictionary.Add("nameLike", _searchText);
                 dictionary.Add("pagesize", PageSize);
-                // Post-increment sends the current page and advances for the next call. For
-                // example, after a refresh, page 1 is sent and PageNumber becomes 2.
-                dictionary.Add("page", PageNumber++);
+                // The current page is sent and advanced for the next call once a page comes
+                // back. For example, after a refresh, page 1 is sent and PageNumber becomes 2.
+                dictionary.Add("page", PageNumber);
 
                 var data = new List<UserAllInfo_Ext>();
                 var apiResponse =
@@ -260,6 +261,7 @@ namespace ZenreVia.ViewModels
 
                 if (apiResponse.ResponseResult != null)
                 {
+                    PageNumber++;
                     // A page shorter than PageSize marks the end. This is checked before the
                     // current user is removed, so that removal cannot end paging early.
                     IsLoadFinish = apiResponse.ResponseResult.Count < PageSize;
@@ -287,8 +289,10 @@ namespace ZenreVia.ViewModels
                 await Task.Delay(100);
                 LoadStatus = CollectionLoadStatus.AlreadyLoaded;
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                System.Console.WriteLine(e);
+                LoadStatus = CollectionLoadStatus.AlreadyLoaded;
             }
         }
     }
