@@ -103,7 +103,7 @@ namespace ZenreVia.ViewModels
                     { "teacherQuestionId", _teacherQuestionId },
                     { "questionId", StudentTeacherQuestionAnswerGroupQuestion.QuestionID },
                     { "pagesize", PageSize },
-                    { "page", PageNumber++ }
+                    { "page", PageNumber }
                 };
 
                 var apiResponse = await WebApi.GetAsync<List<StudentAnswerByQuestion>>(ShareData.AuthHelper.ResourceServer,
@@ -111,6 +111,7 @@ namespace ZenreVia.ViewModels
 
                 if (apiResponse.ResponseResult != null)
                 {
+                    PageNumber++;
                     // A page shorter than PageSize ends paging; an exactly full final page costs
                     // one more, empty request.
                     IsLoadFinish = apiResponse.ResponseResult.Count < PageSize;
@@ -135,6 +136,7 @@ namespace ZenreVia.ViewModels
             }
             catch (Exception)
             {
+                LoadStatus = CollectionLoadStatus.AlreadyLoaded;
             }
         }
 
