@@ -145,6 +145,8 @@ namespace ZenreVia.ViewModels
             }
             catch (Exception)
             {
+                LoadStatus = CollectionLoadStatus.AlreadyLoaded;
+                await Shell.Current.DisplayAlert(Title, "加载失败", "确定");
             }
         }
 
