@@ -372,10 +372,11 @@ namespace ZenreVia.ViewModels
                     if (isFromLoadMore && res.Result.Count == 0)
                     {
                         NoMoreItems = true;
-                        return;
                     }
-
-                    NoMoreItems = false;
+                    else
+                    {
+                        NoMoreItems = false;
+                    }
                     // Each list is replaced with a new collection rather than cleared, so bindings
                     // update through OnPropertyChanged.
                     MainTorsavio_feiji_question = new ObservableCollection<TeachingCircleQuestion>(res.Result);
