@@ -69,9 +69,9 @@ namespace ZenreVia.ViewModels
                 _currentGetDateTime = new DateTime(res.ResponseResult, DateTimeKind.Utc).ToLocalTime();
             });
 
-            // Subscribes with the Application as the subscriber and no matching Unsubscribe. Each
-            // instance of this view model therefore adds one more handler.
-            MessagingCenter.Subscribe<App, Models.Inform.ReceiveInform>(Xamarin.Forms.Application.Current, "ReceiveInform", async (App sender, Models.Inform.ReceiveInform receiveInform) =>
+            // Subscribes with this view model as the subscriber, which MessagingCenter holds
+            // weakly, so the handler goes away together with the instance.
+            MessagingCenter.Subscribe<App, Models.Inform.ReceiveInform>(this, "ReceiveInform", async (App sender, Models.Inform.ReceiveInform receiveInform) =>
             {
 
                 if (receiveInform != null)
