@@ -119,6 +119,7 @@ namespace ZenreVia.ViewModels
                         return;
                     }
 
+                    IProgressDialog loadingDlg = null;
                     try
                     {
 
@@ -145,7 +146,7 @@ namespace ZenreVia.ViewModels
 
                         // The spinner is shown after the entity is built, so a null GatherDataInfo
                         // or GatherDataDetail fails before any UI change.
-                        var loadingDlg = dialogs.Loading("发送中...", null, null, true, MaskType.Black);
+                        loadingDlg = dialogs.Loading("发送中...", null, null, true, MaskType.Black);
                         loadingDlg.Show();
 
                         var postBody = JsonConvert.SerializeObject(saveEntity);
@@ -154,8 +155,8 @@ namespace ZenreVia.ViewModels
                         WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
                         var res = await WebApi.PostAsync<int>(ShareData.AuthHelper.ResourceServer, "Inform/AddGatherDataComment", postBody);
 
-                        // If PostAsync throws, this is skipped and the loading dialog stays on
-                        // screen.
+                        // If PostAsync throws, this is skipped and the catch block hides the
+                        // loading dialog.
                         loadingDlg.Hide();
 
                         // A result of 0 or less counts as failure. Only success sends the comment
@@ -171,11 +172,14 @@ namespace ZenreVia.ViewModels
                     }
                     catch (Exception)
                     {
+                        loadingDlg?.Hide();
                         this.IsTextMessage = true;
+                        UserDialogs.Instance.Alert("提交数据出现了错误！", "错误", "确定");
+                        return;
                     }
 
-                    // The popup closes in every case except when o is null or IsTextMessage is
-                    // false.
+                    // The popup closes in every case except when o is null, IsTextMessage is
+                    // false, or an exception occurs.
                     await PopupNavigation.Instance.PopAsync(true);
 
                 });
