@@ -293,13 +293,20 @@ namespace ZenreVia.ViewModels
                         IsSms = false;
                     }
                 }
+                else
+                {
+                    dialogs.Alert("加载失败！", "错误", "确定");
+                }
 
                 await Task.Delay(100);
 
                 LoadStatus = CollectionLoadStatus.AlreadyLoaded;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.WriteLine(ex);
+                LoadStatus = CollectionLoadStatus.AlreadyLoaded;
+                dialogs.Alert(ex.Message, "错误", "确定");
             }
         }
 
