@@ -193,8 +193,11 @@ namespace ZenreVia.ViewModels
                     }
                 }
             }
-            catch (Exception)
-            {}
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex);
+                await ContentPage.DisplayAlert("信息", "加载订单失败！", "确定");
+            }
         }
 
         /// <summary>
