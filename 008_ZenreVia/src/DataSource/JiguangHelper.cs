@@ -83,7 +83,7 @@ namespace ZenreVia.DataSource
                         {
                             // With a RecommandName, both tags are added only when LearnInfo has a
                             // school name; otherwise no tag is added.
-                            if( string.IsNullOrWhiteSpace( user.LearnInfo.SchoolName ) == false )
+                            if( user.LearnInfo != null && string.IsNullOrWhiteSpace( user.LearnInfo.SchoolName ) == false )
                             {
                                 JPushInterface.AddTags( global::Android.App.Application.Context, new string[] { user.SchoolName + user.TeachInfo.SbjName+user.TeachInfo.PhaseName,
                                                                                                         user.LearnInfo.SchoolName + user.LearnInfo.SbjName+user.LearnInfo.PhaseName} );
