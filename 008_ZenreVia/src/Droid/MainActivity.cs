@@ -82,8 +82,10 @@ namespace ZenreVia.Droid
                 LoadApplication(new App());
                 
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                Log.Error("MainActivity", ex.ToString());
+                throw;
             }
         }
 

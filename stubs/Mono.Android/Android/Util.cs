@@ -19,6 +19,8 @@ namespace Android.Util
 			Console.WriteLine ($"{"??VDIWEA" [(int) priority]}/{tag}: {msg}");
 			return msg?.Length ?? 0;
 		}
+
+		public static int Error (string tag, string msg) => WriteLine (LogPriority.Error, tag, msg);
 	}
 
 	[Register ("android/util/DisplayMetrics", DoNotGenerateAcw = true)]
