@@ -81,7 +81,7 @@ namespace ZenreVia.Droid.ReceiverHandlers
                 }, TaskContinuationOptions.OnlyOnFaulted)
                 .ContinueWith(t =>
                 {
-                }, TaskContinuationOptions.OnlyOnCanceled);
+                }, TaskContinuationOptions.None);
             }
         }
     }
