@@ -22,6 +22,8 @@ namespace ZenreVia.Droid.Renderers
             base.OnElementChanged(e);
 
             var bubble = Element;
+            if (e.NewElement == null || bubble == null)
+                return;
             var padding = bubble.Padding;
             var context = Context;
             if (bubble.BubbleType == BubbleType.Left)
