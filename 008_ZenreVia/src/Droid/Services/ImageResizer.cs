@@ -39,6 +39,10 @@ namespace ZenreVia.Droid.Services
 			{
 				// Output is always JPEG at quality 100, so any transparency is lost.
 				bitmapResized.Compress(Bitmap.CompressFormat.Jpeg, 100, ms);
+				bitmapResized.Recycle();
+				originalImage.Recycle();
+				bitmapResized.Dispose();
+				originalImage.Dispose();
 				return ms.ToArray();
 			}
 		}
