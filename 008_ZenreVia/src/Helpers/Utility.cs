@@ -141,12 +141,17 @@ namespace ZenreVia.Helpers
             else
             {
                 var wc = new System.Net.WebClient();
-                wc.DownloadDataAsync(new Uri(imageUrl));
                 wc.DownloadDataCompleted += (s, e) =>
                 {
+                    wc.Dispose();
+                    if (e.Error != null || e.Cancelled)
+                    {
+                        return;
+                    }
                     byte[] bData = e.Result;
                     DependencyService.Get<IFileManager>().SaveImageToFilePath(bData);
                 };
+                wc.DownloadDataAsync(new Uri(imageUrl));
             }
         }
 
@@ -178,9 +183,13 @@ namespace ZenreVia.Helpers
             else
             {
                 var wc = new System.Net.WebClient();
-                wc.DownloadDataAsync(new Uri(imageUrl));
                 wc.DownloadDataCompleted += async (s, e) =>
                 {
+                    wc.Dispose();
+                    if (e.Error != null || e.Cancelled)
+                    {
+                        return;
+                    }
                     byte[] bData = e.Result;
 
                     var resultStrArray = await QRCodeDecodeAsync(bData);
@@ -189,6 +198,7 @@ namespace ZenreVia.Helpers
                         MessagingCenter.Send<string, Page>(resultStrArray[0], "GetQrText", ownPage);
                     }
                 };
+                wc.DownloadDataAsync(new Uri(imageUrl));
             }
         }
 
@@ -536,6 +546,7 @@ namespace ZenreVia.Helpers
                     App.DataModel.LocalPositon = position;
                     return position;
                 }
+                var positionTcs = new TaskCompletionSource<bool>();
                 Device.BeginInvokeOnMainThread(async () =>
                 {
                     try
@@ -548,7 +559,9 @@ namespace ZenreVia.Helpers
                         Console.WriteLine(xe);
                         App.DataModel.LocalPositon = null;
                     }
+                    positionTcs.TrySetResult(true);
                 });
+                await positionTcs.Task;
                 position = App.DataModel.LocalPositon;
             }
             catch (Exception xe)
@@ -1064,9 +1077,9 @@ namespace ZenreVia.Helpers
                 filePart.ResumableFilename = string.IsNullOrEmpty(saveAsFileName) ? fileInfo.Name : saveAsFileName;
                 filePart.ResumableTotalSize = fileInfo.Length;
                 filePart.ResumableChunkSize = READBUFFER_SIZE;
-                // Example: a 300 KB file is 307200 bytes. 307200 / 131072 = 2, plus 1 gives 3
+                // Example: a 300 KB file is 307200 bytes. (307200 - 1) / 131072 = 2, plus 1 gives 3
                 // chunks of 128 KB, 128 KB and 44 KB.
-                filePart.ResumableTotalChunks = (int)filePart.ResumableTotalSize / filePart.ResumableChunkSize + 1;
+                filePart.ResumableTotalChunks = (int)((filePart.ResumableTotalSize - 1) / filePart.ResumableChunkSize) + 1;
 
                 WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
                 using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
@@ -1235,7 +1248,7 @@ namespace ZenreVia.Helpers
                         {
                             endIdx = startIdx + 128 * 1024;
                             endIdx = Math.Min(endIdx, fileLength - 1);
-                            if (endIdx - startIdx <= 0)
+                            if (endIdx - startIdx < 0)
                             {
                                 break;
                             }
@@ -1247,7 +1260,7 @@ namespace ZenreVia.Helpers
                             {
                                 return false;
                             }
-                            while (position < endIdx)
+                            while (position <= endIdx)
                             {
                                 if (token.IsCancellationRequested)
                                 {
@@ -1278,6 +1291,7 @@ namespace ZenreVia.Helpers
             catch(Exception xe)
             {
                 Console.WriteLine(xe);
+                return false;
             }
             return true;
         }
