@@ -40,8 +40,8 @@ namespace ZenreVia.Pages
             ViewModel.Navigation = Navigation;
             ViewModel.ContentPage = this;
             ViewModel.IsLoading = true;
-            // These handlers are attached to the shared CrossMediaManager instance, and this class
-            // never detaches them.
+            // These handlers are attached to the shared CrossMediaManager instance; they are
+            // detached when the page disappears and attached again when it appears.
             CrossMediaManager.Current.StatusChanged += Current_StatusChanged;
             CrossMediaManager.Current.MediaFinished += Current_MediaFinished;
             CrossMediaManager.Current.PlayingChanged += Current_PlayingChanged;
@@ -128,6 +128,9 @@ namespace ZenreVia.Pages
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
+            CrossMediaManager.Current.StatusChanged -= Current_StatusChanged;
+            CrossMediaManager.Current.MediaFinished -= Current_MediaFinished;
+            CrossMediaManager.Current.PlayingChanged -= Current_PlayingChanged;
             try
             {
                 // Stopping on disappear halts playback however the popup is closed; errors from
@@ -142,6 +145,12 @@ namespace ZenreVia.Pages
 
         private void PopupFilePage_Appearing(object sender, EventArgs e)
         {
+            CrossMediaManager.Current.StatusChanged -= Current_StatusChanged;
+            CrossMediaManager.Current.MediaFinished -= Current_MediaFinished;
+            CrossMediaManager.Current.PlayingChanged -= Current_PlayingChanged;
+            CrossMediaManager.Current.StatusChanged += Current_StatusChanged;
+            CrossMediaManager.Current.MediaFinished += Current_MediaFinished;
+            CrossMediaManager.Current.PlayingChanged += Current_PlayingChanged;
             ViewModel.MediaUrl = mediaUrl;
         }
 
