@@ -69,10 +69,13 @@ namespace ZenreVia.Pages
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ViewModel.IsBusy = false;
+                await DisplayAlert("系统错误", ex.Message, "确定");
+                return;
             }
-            // Runs after success, failure or an exception, so the input is always cleared.
+            // Runs after success or a rejected save; after an exception the input is kept.
             textDicuss.Text = string.Empty;
         }
     }
