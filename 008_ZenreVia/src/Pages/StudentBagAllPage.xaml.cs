@@ -42,24 +42,14 @@ namespace ZenreVia.Pages
             // to only once.
             CleanupPage();
 
-            // The handler unsubscribes itself before loading, so one login triggers one reload;
-            // the page must re-subscribe to react to a later login.
-            MessagingCenter.Subscribe<string>(this, "LoginSucceed", async (arg) =>
-            {
-                MessagingCenter.Unsubscribe<string>(this, "LoginSucceed");
-
-                await ViewModel.ExecuteLoadData(true);
-
-                ViewModel.CheckError();
-
-                ViewModel.FirstLoad = true;
-
-            });
+            SubscribeLoginSucceed();
 
 
             MessagingCenter.Subscribe<string>(this, "LogoutSucceed", (arg) =>
             {
                 ViewModel.BagAllGroupItems.Clear();
+
+                SubscribeLoginSucceed();
 
                 ViewModel.CheckError();
 
@@ -143,6 +133,24 @@ namespace ZenreVia.Pages
                 // stays.
                 listview.SelectedItem = null;
             }
+        }
+
+        // The handler unsubscribes itself before loading, so one login triggers one reload;
+        // the page re-subscribes on logout to react to a later login.
+        private void SubscribeLoginSucceed()
+        {
+            MessagingCenter.Unsubscribe<string>(this, "LoginSucceed");
+            MessagingCenter.Subscribe<string>(this, "LoginSucceed", async (arg) =>
+            {
+                MessagingCenter.Unsubscribe<string>(this, "LoginSucceed");
+
+                await ViewModel.ExecuteLoadData(true);
+
+                ViewModel.CheckError();
+
+                ViewModel.FirstLoad = true;
+
+            });
         }
 
         public void CleanupPage()
