@@ -16,6 +16,8 @@ namespace ZenreVia.Pages
 		/// </summary>
 		private ViewModels.TeachingCircleChatGroupManagerEditViewModel ViewModel => BindingContext as ViewModels.TeachingCircleChatGroupManagerEditViewModel;
 
+		private bool _fieldsInitialized;
+
 		public TeachingCircleChatGroupManagerEditPage(Models.View_Chat_Group viewChatGroup)
 		{
 			InitializeComponent();
@@ -65,17 +67,20 @@ namespace ZenreVia.Pages
 			base.OnAppearing();
 			try
 			{
-				await ViewModel.LoadOrganzationAsync();
-
-				// The fields are copied from the group only after the organisation list has
-				// loaded, and again on every appearance, so unsaved edits are overwritten when the
-				// page returns.
-				ViewModel.GroupName = ViewModel.ViewChatGroup.GroupName;
-				ViewModel.Description = ViewModel.ViewChatGroup.Description;
-				ViewModel.OrganizationKeyCode = ViewModel.ViewChatGroup.OwnKey;
-				ViewModel.OrganizationLb = (Models.GroupInType)ViewModel.ViewChatGroup.Lb;
-				ViewModel.OrganizationTitle = ViewModel.ViewChatGroup.OwnName;
-				ViewModel.AvatarSource= await Helpers.Utility.GetAvatarFileAsync(ViewModel.ViewChatGroup.JiguangGroupId, 1, true);
+				// The organisation list is loaded (which selects its first entry) and the fields
+				// are then copied from the group only on the first appearance, so unsaved edits
+				// survive when the page returns.
+				if (!_fieldsInitialized)
+				{
+					await ViewModel.LoadOrganzationAsync();
+					_fieldsInitialized = true;
+					ViewModel.GroupName = ViewModel.ViewChatGroup.GroupName;
+					ViewModel.Description = ViewModel.ViewChatGroup.Description;
+					ViewModel.OrganizationKeyCode = ViewModel.ViewChatGroup.OwnKey;
+					ViewModel.OrganizationLb = (Models.GroupInType)ViewModel.ViewChatGroup.Lb;
+					ViewModel.OrganizationTitle = ViewModel.ViewChatGroup.OwnName;
+					ViewModel.AvatarSource= await Helpers.Utility.GetAvatarFileAsync(ViewModel.ViewChatGroup.JiguangGroupId, 1, true);
+				}
 
 				// The member list is not refreshed while a load is running or once no more pages
 				// remain.
