@@ -27,8 +27,8 @@ namespace ZenreVia.Pages
                 ContentPage = this
             };
 
-            // The handler is attached to the static connectivity source and never detached, so it
-            // outlives the page.
+            // The handler is attached to the static connectivity source; it is detached while the
+            // page is hidden and attached again when the page appears.
             CrossConnectivity.Current.ConnectivityChanged += Current_ConnectivityChanged;
 
             this.informVm = informVm;
@@ -37,6 +37,9 @@ namespace ZenreVia.Pages
         protected override void OnAppearing()
         {
             base.OnAppearing();
+
+            CrossConnectivity.Current.ConnectivityChanged -= Current_ConnectivityChanged;
+            CrossConnectivity.Current.ConnectivityChanged += Current_ConnectivityChanged;
 
             Device.BeginInvokeOnMainThread(async () =>
             {
@@ -64,6 +67,13 @@ namespace ZenreVia.Pages
                     Console.WriteLine(e);
                 }
             });
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+
+            CrossConnectivity.Current.ConnectivityChanged -= Current_ConnectivityChanged;
         }
 
         private async void Current_ConnectivityChanged(object sender, ConnectivityChangedEventArgs e)
