@@ -495,12 +495,13 @@ namespace ZenreVia.Pages
                                 },null);
 
 
-                                // One-shot handler keyed by MsgId alone: it unsubscribes on its
-                                // first progress report, so the download panel shows or hides from
-                                // that single value and no later report changes it.
+                                // Handler keyed by MsgId alone: it unsubscribes once a report
+                                // reaches completion, so the download panel follows each report
+                                // until then.
                                 MessagingCenter.Subscribe<ChatMessageProgress>(this, chatMessage.MsgId, (model) =>
                                 {
-                                    MessagingCenter.Unsubscribe<ChatMessageProgress>(this, chatMessage.MsgId);
+                                    if (model.Progress >= 1)
+                                        MessagingCenter.Unsubscribe<ChatMessageProgress>(this, chatMessage.MsgId);
 
                                     Device.BeginInvokeOnMainThread(() =>
                                     {
