@@ -291,10 +291,10 @@ namespace ZenreVia.Pages
                         innerTargetUri += "&access_token=" + App.DataModel.Token.AccessToken;
                         innerTargetUri = innerTargetUri.Replace("http://", "https://");
 
-                        string title1 = result.ResponseResult.HeadTitle;
+                        string title1 = result.ResponseResult.HeadTitle ?? "";
                         // A trailing " ￥" price is cut from the title. The index must be above 0,
-                        // so a title that starts with it is kept whole. A null HeadTitle throws
-                        // here, and nothing in this callback catches it.
+                        // so a title that starts with it is kept whole. A null HeadTitle is
+                        // read as an empty title.
                         int i1 = title1.LastIndexOf(" ￥");
                         if (i1 > 0)
                         {
@@ -351,9 +351,8 @@ namespace ZenreVia.Pages
                 {
                     try
                     {
-                        // IsBusy is cleared only after a successful xlsx download. Every other
-                        // path, including a refused permission, a non-xlsx result or an exception,
-                        // leaves the indicator running.
+                        // IsBusy is cleared when the request ends, on every path, including a
+                        // refused permission, a non-xlsx result or an exception.
                         ViewModel.IsBusy = true;
                         long.TryParse(id, out long gatherDataId);
                         WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
@@ -420,7 +419,11 @@ namespace ZenreVia.Pages
                     }
                     catch (Exception ex)
                     {
-
+                        await DisplayAlert("错误", ex.Message, "确定");
+                    }
+                    finally
+                    {
+                        ViewModel.IsBusy = false;
                     }
 
                 });
@@ -450,6 +453,7 @@ namespace ZenreVia.Pages
             {
                 Device.BeginInvokeOnMainThread(async () =>
                 {
+                    IProgressDialog progressDlg = null;
                     try
                     {
                         ViewModel.IsBusy = true;
@@ -521,7 +525,7 @@ namespace ZenreVia.Pages
                             if (!hasPermission) return;
 
                             var dialogs = UserDialogs.Instance;
-                            var progressDlg = dialogs.Progress("下载中...", null, null, true, MaskType.Black);
+                            progressDlg = dialogs.Progress("下载中...", null, null, true, MaskType.Black);
                             progressDlg.Show();
 
                             progress.ProgressChanged += (sender1, e1) =>
@@ -536,8 +540,7 @@ namespace ZenreVia.Pages
 
                             string downFilePathName = DependencyService.Get<IFileManager>().GetDownloadLocalFilePath(fileName);
                             await Utility.DownloadLargeFileAsync(fileId, downFilePathName, progress, cts.Token);
-                            // If the download throws, the dialog is never hidden, because the
-                            // catch below is empty.
+                            // If the download throws, the catch below hides the dialog.
                             progressDlg.Hide();
                             await Task.Delay(100);
                             DependencyService.Get<IFileManager>().CallOtherOpenFile(downFilePathName, fileName);
@@ -563,7 +566,12 @@ namespace ZenreVia.Pages
                     }
                     catch (Exception ex)
                     {
-
+                        progressDlg?.Hide();
+                        await DisplayAlert("错误", ex.Message, "确定");
+                    }
+                    finally
+                    {
+                        ViewModel.IsBusy = false;
                     }
 
                 });
