@@ -67,8 +67,8 @@ namespace ZenreVia.ViewModels
                         {
                             try
                             {
-                                // Cleared before each attempt and set again only if the request
-                                // throws.
+                                // Cleared before each attempt and set again if the request
+                                // throws or returns no result.
                                 IsTextMessage = false;
                                 WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
                                 var queryString = new Dictionary<string, object>
@@ -85,14 +85,26 @@ namespace ZenreVia.ViewModels
                                 {
                                     MessagingCenter.Send<CommentDetail>(response.ResponseResult, "AddCommentMessage");
                                 }
+                                else
+                                {
+                                    IsTextMessage = true;
+                                }
                             }
                             catch (Exception)
                             {
                                 IsTextMessage = true;
                             }
 
-                            // The popup closes whether the post succeeded or failed.
-                            await ContentPage.Navigation.PopPopupAsync();//保存
+                            // The popup closes only when the post succeeded; a failure is shown
+                            // and the typed text stays for another try.
+                            if (!IsTextMessage)
+                            {
+                                await ContentPage.Navigation.PopPopupAsync();//保存
+                            }
+                            else
+                            {
+                                await ContentPage.DisplayAlert("错误", "评论发送失败，请重试！", "确定");
+                            }
                         }
                     });
             }
