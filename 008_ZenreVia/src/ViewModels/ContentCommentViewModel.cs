@@ -319,6 +319,7 @@ namespace ZenreVia.ViewModels
 					return;
 				}
 			}
+			int previousPage = page;
 			try {
 
 				if (isrefresh) {
@@ -410,10 +411,14 @@ namespace ZenreVia.ViewModels
 						cm.CommentText = "";
 						_commentItems.Add(cm);
 					}
+				} else {
+					page = previousPage;
+					await ContentPage.DisplayAlert("提示", "加载失败，请稍后重试！", "确定");
 				}
 			}
 			catch (Exception) {
-
+				page = previousPage;
+				await ContentPage.DisplayAlert("提示", "加载失败，请稍后重试！", "确定");
 			}
 		}
 	}
