@@ -220,8 +220,11 @@ namespace ZenreVia.ViewModels
                     }
                     break;
                 case FileType.Url:
-                    // Throws if FileUrl is not an absolute URI.
-                    Device.OpenUri(new Uri(FileUrl));
+                    // Does nothing if FileUrl is not an absolute URI.
+                    if (Uri.TryCreate(FileUrl, UriKind.Absolute, out var openUri))
+                    {
+                        Device.OpenUri(openUri);
+                    }
                     break;
                 case FileType.Image:
                     var strUrl = $"{ZenreVia.Helpers.Settings.StoreServer}/api/AzureDown?id={WebUtility.UrlEncode(FileUrl)}&access_token={App.DataModel.Token.AccessToken}";
