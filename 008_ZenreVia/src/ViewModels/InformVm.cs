@@ -156,10 +156,11 @@ namespace ZenreVia.ViewModels
         private ICommand _acceptCommand;
         public ICommand AcceptCommand => _acceptCommand ?? (_acceptCommand = new Command<InformVm>(async (item) =>
           {
-              // The loading dialog is hidden only at the end. If a call throws before that, the
-              // dialog stays on screen.
+              // The loading dialog is hidden at the end, also when a call throws.
               var dlg = UserDialogs.Instance.Loading("处理中...", null, null, true, MaskType.Black);
               dlg.Show();
+              try
+              {
               // Re-initialises the web client with the current token on every use, so a refreshed
               // token is picked up.
               WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
@@ -190,7 +191,11 @@ namespace ZenreVia.ViewModels
               {
                   ResultText = "同意";
               }
-              dlg.Hide();
+              }
+              finally
+              {
+                  dlg.Hide();
+              }
           }));
 
         private ICommand _cancelCommand;
@@ -198,6 +203,8 @@ namespace ZenreVia.ViewModels
         {
             var dlg = UserDialogs.Instance.Loading("处理中...", null, null, true, MaskType.Black);
             dlg.Show();
+            try
+            {
             WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
 
             var dict = new Dictionary<string, object>();
@@ -211,7 +218,11 @@ namespace ZenreVia.ViewModels
             {
                 ResultText = "拒绝";
             }
-            dlg.Hide();
+            }
+            finally
+            {
+                dlg.Hide();
+            }
 
         }));
 
@@ -270,6 +281,8 @@ namespace ZenreVia.ViewModels
             await Task.Delay(0);
             var dlg = UserDialogs.Instance.Loading("处理中...", null, null, true, MaskType.Black);
             dlg.Show();
+            try
+            {
             WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
 
             var dict = new Dictionary<string, object>();
@@ -279,7 +292,11 @@ namespace ZenreVia.ViewModels
             // reply.
             await db.UpdateViewInformInUserAsync(InformId, GroupId, 1);
             IsNotReply = false;
-            dlg.Hide();
+            }
+            finally
+            {
+                dlg.Hide();
+            }
 
         }));
 
