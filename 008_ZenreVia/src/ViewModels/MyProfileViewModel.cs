@@ -716,8 +716,8 @@ namespace ZenreVia.ViewModels
             // 点击县的处理 
             else if (schoolPath.Lb == (int)SchoolPathType.SchoolCounty)
             {
-                // A county is added to the breadcrumb only when none is there yet, so the
-                // breadcrumb never holds two county entries.
+                // A county is added to the breadcrumb when none is there yet, or replaces the one
+                // there, so the breadcrumb never holds two county entries.
                 bool bret = false;
                 foreach (var v in SchoolPathItems)
                 {
@@ -730,6 +730,10 @@ namespace ZenreVia.ViewModels
                 if (!bret)
                 {
                     SchoolPathItems.Add(schoolPath);
+                }
+                else
+                {
+                    SchoolPathItems[SchoolPathItems.IndexOf(SchoolPathItems.First(p => p.Lb == (int)SchoolPathType.SchoolCounty))] = schoolPath;
                 }
 
                 List<SchoolPath> spItems = new List<SchoolPath>();
