@@ -325,7 +325,7 @@ namespace ZenreVia.ViewModels
 		/// <summary>
 		/// Handles a tap on a crumb or list entry by level: 0 = stage root, 1 = stage, 2 = course,
 		/// 3 = chapter. Levels 0 to 2 trim the trail to that level and fill TocItems with the next
-		/// level down; only level 3 loads questions. The page number is left unchanged here.
+		/// level down; only level 3 loads questions. Picking a chapter starts again at page 1.
 		/// </summary>
 		public async Task ChangeTocAsync(TocPath tocPath)
 		{
@@ -380,6 +380,13 @@ namespace ZenreVia.ViewModels
 					TocPathItems.Add(tocPath);
 				}
 
+				page = 1;
+				PreEnable = false;
+				NextEnable = true;
+				ImageTap preImg = ContentPage.FindByName<ImageTap>("PreImg");
+				ImageTap nextImg = ContentPage.FindByName<ImageTap>("NextImg");
+				preImg.Source = "leftcircle1.png";
+				nextImg.Source = "rightcircle.png";
 				LoadQuestions();
 			}
 			else if (tocPath.Lb == 2)
