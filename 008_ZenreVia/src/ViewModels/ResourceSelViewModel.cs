@@ -183,6 +183,7 @@ namespace ZenreVia.ViewModels
 
             await Task.Delay(0);
 
+            int lastPage = page;
             try
             {
                 // A refresh restarts paging at 1; LoadData post-increments page, so after this
@@ -193,6 +194,11 @@ namespace ZenreVia.ViewModels
                     isLoadFinish = false;
                 }
                 var items = await LoadData();
+                // A failed refresh leaves the old rows in the list, so paging goes on after them.
+                if (items == null && isrefresh == true)
+                {
+                    page = lastPage;
+                }
 
                 if (items != null)
                 {
@@ -207,7 +213,7 @@ namespace ZenreVia.ViewModels
 
                         // DurationTime is trimmed a second time here; LoadData already ran the
                         // same trim, so a value like "00:03:15" has become "03:15" and stays so.
-                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : item.DurationTime.Replace("00:", "").Replace("0:", "");
+                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : (item.DurationTime.Length > 5 && item.DurationTime.StartsWith("00:") ? item.DurationTime.Substring(3) : item.DurationTime);
                         // Items whose duration is still empty after trimming are gathered so
                         // MediaDurationTimes can fill them in afterwards.
                         if (string.IsNullOrEmpty(item.DurationTime))
@@ -795,20 +801,21 @@ namespace ZenreVia.ViewModels
                 args.Add("searchtext", string.Format("{0}", searchText));
 
                 args.Add("pagesize", pageSize);
-                // Post-increment: the current page is requested and the counter advances even if
-                // the request then fails.
-                args.Add("page", page++);
+                // The current page is requested; the counter advances only after a successful
+                // response.
+                args.Add("page", page);
 
                 var result = await WebApi.GetAsync<List<View_Resource>>(App.DataModel.AuthHelper.ResourceServer, "Resource/Search", args);
                 if (result.ResponseResult != null)
                 {
+                    page++;
                     // A page shorter than pageSize marks the end: with pageSize 20, a page of 13
                     // items sets isLoadFinish, and no placeholder row is added after it.
                     isLoadFinish = result.ResponseResult.Count < pageSize;
 
                     foreach (var item in result.ResponseResult)
                     {
-                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : item.DurationTime.Replace("00:", "").Replace("0:", "");
+                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : (item.DurationTime.Length > 5 && item.DurationTime.StartsWith("00:") ? item.DurationTime.Substring(3) : item.DurationTime);
 
                         item.PriceString = string.Format("¥{0}", item.Price.ToString("0.00"));
 
