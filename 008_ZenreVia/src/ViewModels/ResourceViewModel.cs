@@ -260,10 +260,10 @@ namespace ZenreVia.ViewModels
                     foreach (View_Resource item in list)
                     {
                         item.Name = $"{item.Name}";
-                        // Strips "00:" and "0:" from the duration; "00:03:25" becomes "03:25".
+                        // Strips a leading "00:" or "0:" from the duration; "00:03:25" becomes "03:25".
                         // Lessons whose duration ends up empty are collected for a separate
                         // duration lookup.
-                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime)? "" : item.DurationTime.Replace("00:", "").Replace("0:", "");
+                        item.DurationTime = TrimDuration(item.DurationTime);
                         if (string.IsNullOrEmpty(item.DurationTime))
                         {
                             resourceIds = resourceIds + item.ResourceId.ToString() + ",";
@@ -679,7 +679,7 @@ namespace ZenreVia.ViewModels
 
                     foreach (View_Resource row in response.ResponseResult)
                     {
-                        row.DurationTime = string.IsNullOrEmpty(row.DurationTime) ? "" : row.DurationTime.Replace("00:", "").Replace("0:", "");
+                        row.DurationTime = TrimDuration(row.DurationTime);
                         row.PriceString = string.Format("¥{0}", row.Price.ToString("0.00"));
 
                         //判断是否免费 免费的为 "(虚)xxx ¥"  转换为  "(虚)xxx"
@@ -701,6 +701,33 @@ namespace ZenreVia.ViewModels
             }
 
             return null;
+        }
+
+        private static string TrimDuration(string duration)
+        {
+            if (string.IsNullOrEmpty(duration))
+            {
+                return "";
+            }
+
+            // LoadData and LoadResources both trim each lesson, so a value without an hour part
+            // ("00:45") is left as it is.
+            if (duration.Split(':').Length != 3)
+            {
+                return duration;
+            }
+
+            if (duration.StartsWith("00:", StringComparison.Ordinal))
+            {
+                return duration.Substring(3);
+            }
+
+            if (duration.StartsWith("0:", StringComparison.Ordinal))
+            {
+                return duration.Substring(2);
+            }
+
+            return duration;
         }
 
 
