@@ -109,9 +109,9 @@ namespace ZenreVia.ViewModels
 
                             var r = result;
 
-                            foreach (var e in TeacherGroupItems)
+                            foreach (var e in TeacherGroupItems.ToList())
                             {
-                                // Groups are matched on Add_UserId. Only the first group holding
+                                // Groups are matched on Add_UserId. Every group holding
                                 // that teacher is updated.
                                 var item = e.FirstOrDefault(m => m.Add_UserId == userId);
 
@@ -125,9 +125,6 @@ namespace ZenreVia.ViewModels
                                     {
                                         TeacherGroupItems.Remove(e);
                                     }
-
-                                    // Stops the loop because the collection was just modified.
-                                    break;
                                 }
                             }
                         }
