@@ -191,6 +191,7 @@ namespace ZenreVia.ViewModels
                 return;
             }
 
+            int requestedPage = page;
             try
             {
                 if (isrefresh)
@@ -280,9 +281,16 @@ namespace ZenreVia.ViewModels
                         _thematicItems.Add(new CourseThematicDetail { ThematicVersionId = -1, ThematicName = "", Description = "" });
                     }
                 }
+                else
+                {
+                    page = requestedPage;
+                    await ContentPage.DisplayAlert("提示", "加载失败，请稍后重试！", "确定");
+                }
             }
             catch (Exception ex)
             {
+                page = requestedPage;
+                await ContentPage.DisplayAlert("提示", "加载失败，请稍后重试！", "确定");
             }
         }
 
