@@ -349,6 +349,7 @@ namespace ZenreVia.ViewModels
             {
                 return;
             }
+            int previousPage = page;
             try
             {
                 // A refresh restarts from page 1. The post-increment below sends the current page
@@ -418,9 +419,18 @@ namespace ZenreVia.ViewModels
                         _videoItems.Add(new CourseVideoDetail() { VideoId = -1, HeadTitle = "", Description = "" });
                     }
                 }
+                else
+                {
+                    page = previousPage;
+                }
             }
             catch (Exception)
             {
+                page = previousPage;
+                if (ContentPage != null)
+                {
+                    await ContentPage.DisplayAlert("信息", "加载失败，请稍后重试！", "确定");
+                }
             }
         }
     }
