@@ -708,14 +708,22 @@ namespace ZenreVia.ViewModels
                 inform.InformContentJson = JsonConvert.SerializeObject(informContent);
                 inform.InformToJson = JsonConvert.SerializeObject(informTo);
                 var jsonParam = JsonConvert.SerializeObject(inform);
-                WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
-                var reponse1 = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.ResourceServer, "ChatGroup/ApplyforAddGroup", jsonParam);
-                dlg.Hide();
-                // A result above zero means the request was recorded. Otherwise no message is
-                // shown.
-                if (reponse1.ResponseResult > 0)
+                try
                 {
-                    await ContentPage.DisplayAlert("", string.Format("你已经成功申请加入群组：“{0}”，请等待审核！", viewChatGroup.GroupName), "确定");
+                    WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
+                    var reponse1 = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.ResourceServer, "ChatGroup/ApplyforAddGroup", jsonParam);
+                    dlg.Hide();
+                    // A result above zero means the request was recorded. Otherwise no message is
+                    // shown.
+                    if (reponse1.ResponseResult > 0)
+                    {
+                        await ContentPage.DisplayAlert("", string.Format("你已经成功申请加入群组：“{0}”，请等待审核！", viewChatGroup.GroupName), "确定");
+                    }
+                }
+                catch (Exception ex)
+                {
+                    dlg.Hide();
+                    Console.WriteLine(ex);
                 }
             }
         }
