@@ -18,6 +18,7 @@ namespace ZenreVia.ViewModels
         bool isLoadFinish;
         private string searchText;
         bool isLoading;
+        int loadVersion;
         public bool FirstLoad { get; set; }
 
         private bool _isMoreBusy;
@@ -191,10 +192,17 @@ namespace ZenreVia.ViewModels
             if(!IsInline) return;
 
             IsBusy = true;
-            await LoadOrganzierPathAsync();
-            await LoadUsersAsync(isrefresh);
+            try
+            {
+                await LoadOrganzierPathAsync();
+                await LoadUsersAsync(isrefresh);
+                FirstLoad = true;
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex);
+            }
             IsBusy = false;
-            FirstLoad = true;
         }
 
         /// <summary>
@@ -218,12 +226,14 @@ namespace ZenreVia.ViewModels
         public async Task LoadUsersAsync(bool isrefresh = false)
         {
 
-            // A load already in flight makes any second call return at once, so fast scrolling or
-            // repeated taps cannot send the same page twice or advance the page counter twice.
-            if (isLoading)
+            // A load already in flight makes any second non-refresh call return at once, so fast
+            // scrolling or repeated taps cannot send the same page twice or advance the page counter
+            // twice. A refresh always runs and the reply of the load it supersedes is discarded.
+            if (isLoading && !isrefresh)
                 return;
 
             isLoading = true;
+            var version = isrefresh ? ++loadVersion : loadVersion;
 
                 
             // The flag is cleared before this early return because a flag left set would block
@@ -236,6 +246,7 @@ namespace ZenreVia.ViewModels
 
             await Task.Delay(0);
 
+            var requestPage = page;
             try
             {
                 if (isrefresh)
@@ -263,6 +274,9 @@ namespace ZenreVia.ViewModels
 
 
                 var api = await XamControls.Helpers.WebApi.GetAsync<List<UserAllInfo_Ext>>(App.DataModel.AuthHelper.ResourceServer, "ChatGroup/ChatUserSearch", keyValuePairs);
+
+                if (version != loadVersion)
+                    return;
 
                 if (api.ResponseResult != null)
                 {
@@ -296,11 +310,18 @@ namespace ZenreVia.ViewModels
                         UserList.Add(x);
                     }
                 }
+                else
+                {
+                    page = requestPage;
+                }
 
             }
             catch (Exception ex)
             {
-
+                Console.WriteLine(ex);
+                if (version != loadVersion)
+                    return;
+                page = requestPage;
             }
 
             isLoading = false;
