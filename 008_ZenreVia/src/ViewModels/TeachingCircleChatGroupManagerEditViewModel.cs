@@ -270,8 +270,8 @@ namespace ZenreVia.ViewModels
                         var member = this.GroupMembersList.FirstOrDefault((m) => m.UserInGroupId == userInGroupId);
                         if (member == null)
                         {
-                            // Returning here skips dlg.Hide(), so when the row is not found the
-                            // loading dialog stays on screen.
+                            // The loading dialog is hidden before returning when the row is not found.
+                            dlg.Hide();
                             return;
                         }
                         WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
@@ -314,6 +314,7 @@ namespace ZenreVia.ViewModels
                         var member = this.GroupMembersList.FirstOrDefault((m) => m.UserInGroupId == userInGroupId);
                         if (member == null)
                         {
+                            dlg.Hide();
                             return;
                         }
                         
@@ -815,7 +816,7 @@ namespace ZenreVia.ViewModels
                 var parameters = new Dictionary<string, object>() {
                                 { "groupId", ViewChatGroup.GroupId},
                                 { "pagesize", pageSize},
-                                { "page", page++},
+                                { "page", page},
                             };
 
                 var ret = await WebApi.GetAsync<List<view_Chat_UserInGroup_User>>(App.DataModel.AuthHelper.ResourceServer, "ChatGroup/GetGroupUsers", parameters);
@@ -825,6 +826,7 @@ namespace ZenreVia.ViewModels
                     // keeps paging open and a reply of 7 closes it. A last page of exactly 20 rows
                     // costs one more request that returns fewer rows.
                     isLoadFinish = ret.ResponseResult.Count < pageSize;
+                    page++;
                     return ret.ResponseResult;
                 }
 
