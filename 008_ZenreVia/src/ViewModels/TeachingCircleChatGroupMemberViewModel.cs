@@ -18,6 +18,7 @@ namespace ZenreVia.ViewModels
     {
         DataModel dataModel;
         bool isLoadFinish = false;
+        bool loadFailed = false;
 
         string searchText;
         public bool FirstLoad { set; get; }
@@ -128,8 +129,8 @@ namespace ZenreVia.ViewModels
             IsBusy = true;
             await LoadUsersAsync(isrefresh);
             IsBusy = false;
-            // Marks the screen as loaded so CheckRefresh does not reload it again.
-            FirstLoad = true;
+            // Marks the screen as loaded after a successful load so CheckRefresh does not reload it again.
+            FirstLoad = !loadFailed;
         }
 
 
@@ -157,6 +158,7 @@ namespace ZenreVia.ViewModels
 
             try
             {
+                loadFailed = false;
                 // A refresh starts over from page 1 and clears the list and the end-of-data flag.
                 if (isrefresh == true)
                 {
@@ -209,11 +211,17 @@ namespace ZenreVia.ViewModels
                         UserList.Add(new view_Chat_UserInGroup_User() { UserId = -1 });
                     }
                 }
+                else
+                {
+                    loadFailed = true;
+                }
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                loadFailed = true;
+                System.Diagnostics.Debug.WriteLine(ex);
             }
 
             // Reset outside the try so a failed request still allows later loads.
