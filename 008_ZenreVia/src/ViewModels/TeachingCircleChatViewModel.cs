@@ -309,23 +309,24 @@ namespace ZenreVia.ViewModels
 
                         Models.ChatMessage maxMessage = null;
 
-                        // messages[0] is the entry that the insert loop below places lowest of
+                        // The last entry is the one that the insert loop below places lowest of
                         // this batch, directly above the messages already shown. It is passed with
                         // true so the view scrolls to the boundary.
                         if (messages.Count > 0) 
                         {
-                            maxMessage = messages[0];
+                            maxMessage = messages[messages.Count - 1];
                         }
 
+                        var insertIndex = 0;
                         foreach (var item in messages)
                         {
                             item.IsVisibleNiceName = IsVisibleNiceName;
 
                             item.HeadUrl = Utility.GetAvatarSourceUrl(item.UserId);
 
-                            // Each item goes to the front in turn, so the batch ends up reversed
-                            // on screen. The last item fetched sits at index 0.
-                            Messages.Insert(0, item);
+                            // Each item goes after the previous one at the front, so the batch
+                            // keeps its order on screen. The first item fetched sits at index 0.
+                            Messages.Insert(insertIndex++, item);
                         }
 
                         if(maxMessage != null)
