@@ -322,7 +322,7 @@ namespace ZenreVia.ViewModels
                 WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
                 var parms = new Dictionary<string, object>();
                 parms.Add("lb", "");
-                parms.Add("name", "");
+                parms.Add("name", searchText ?? "");
                 parms.Add("pagesize", pageSize);
                 // The page counter advances before the request is sent, so a failed or null
                 // response still moves on to the next page.
