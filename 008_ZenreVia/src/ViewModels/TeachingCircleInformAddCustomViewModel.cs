@@ -235,6 +235,7 @@ namespace ZenreVia.ViewModels
         public ICommand SaveCommand =>
             _saveCommand ?? new Command(async () =>
             {
+                IProgressDialog loadingDlg = null;
                 try
                 {
                     // The column and match lists are rebuilt on every check, so a repeated check
@@ -294,7 +295,7 @@ namespace ZenreVia.ViewModels
                     KeyTableFieldName = (pickerKeyTableField.SelectedItem as KeyField).FieldName;
 
                     var ud = Acr.UserDialogs.UserDialogs.Instance;
-                    IProgressDialog loadingDlg = ud.Loading("数据核查...", null, null, true, Acr.UserDialogs.MaskType.Black);
+                    loadingDlg = ud.Loading("数据核查...", null, null, true, Acr.UserDialogs.MaskType.Black);
                     loadingDlg.Show();
 
                     WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
@@ -369,6 +370,8 @@ namespace ZenreVia.ViewModels
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex);
+                    loadingDlg?.Hide();
+                    await ContentPage.DisplayAlert("信息", "获取数据出了问题！", "确定");
                 }
             });
 
@@ -378,10 +381,11 @@ namespace ZenreVia.ViewModels
         /// </summary>
         public async Task PostDataAsync()
         {
+            IProgressDialog loadingDlg = null;
             try
             {
                 var ud = Acr.UserDialogs.UserDialogs.Instance;
-                IProgressDialog loadingDlg = ud.Loading("发送...", null, null, true, Acr.UserDialogs.MaskType.Black);
+                loadingDlg = ud.Loading("发送...", null, null, true, Acr.UserDialogs.MaskType.Black);
                 loadingDlg.Show();
 
                 var exlExcelPush = new ExcelPush()
@@ -421,6 +425,8 @@ namespace ZenreVia.ViewModels
             catch (Exception ex)
             {
                 Console.WriteLine(ex);
+                loadingDlg?.Hide();
+                await ContentPage.DisplayAlert("", $"发送通知出现了错误！", "确定");
             }
         }
 
