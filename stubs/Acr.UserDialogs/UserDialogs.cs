@@ -13,7 +13,7 @@ namespace Acr.UserDialogs
 {
     public enum MaskType { Black, None }
 
-    public interface IProgressDialog
+    public interface IProgressDialog : IDisposable
     {
         string Title { get; set; }
         int PercentComplete { get; set; }
@@ -133,6 +133,8 @@ namespace Acr.UserDialogs
             public void Hide()
             {
             }
+
+            public void Dispose() => Hide();
         }
     }
 }

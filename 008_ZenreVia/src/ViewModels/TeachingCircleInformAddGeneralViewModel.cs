@@ -266,6 +266,7 @@ namespace ZenreVia.ViewModels {
                             });
                         };
 
+                        try {
                         foreach (var fItem in AttachmentPickFileItems) {
                             string saveFileName = "";
                             string fName = "";
@@ -372,6 +373,11 @@ namespace ZenreVia.ViewModels {
                                 });
 
                             }
+                        }
+                        }
+                        finally {
+                            progressDlg.Hide();
+                            progressDlg.Dispose();
                         }
 
 
