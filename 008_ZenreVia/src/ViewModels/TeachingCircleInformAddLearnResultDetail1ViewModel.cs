@@ -30,6 +30,7 @@ namespace ZenreVia.ViewModels
         private bool isLoadFinish;
         private int pageSize = 20;
         private int page = 1;
+        private bool lastLoadFailed;
 
         public TeachingCircleInformAddLearnResultDetail1ViewModel(long id, StudentTeacherLearnAnswerGroupQuestion studentTeacherLearnAnswerGroupQuestion)
         {
@@ -119,8 +120,8 @@ namespace ZenreVia.ViewModels
             IsBusy = true;
             await LoadDataAsync(isrefresh);
             IsBusy = false;
-            // After the first completed load, CheckRefresh stops reloading the screen.
-            FirstLoad = true;
+            // After the first successful load, CheckRefresh stops reloading the screen.
+            FirstLoad = !lastLoadFailed;
         }
 
 
@@ -140,6 +141,7 @@ namespace ZenreVia.ViewModels
         public long TeacherLearnId;
         public async Task LoadDataAsync(bool isrefresh = false)
         {
+            lastLoadFailed = false;
             if (isLoadFinish)
             {
                 return;
@@ -168,12 +170,13 @@ namespace ZenreVia.ViewModels
                 pars.Add("teacherLearnId", TeacherLearnId);
                 pars.Add("questionId", StudentTeacherLearnAnswerGroupQuestion.QuestionID);
                 pars.Add("pagesize", pageSize);
-                // Post-increment sends the current page and then advances. The first call asks for
-                // page 1, the next call asks for page 2.
-                pars.Add("page", page++);
+                // The current page is sent, and the counter advances only once a result arrives.
+                // The first call asks for page 1, the next call asks for page 2.
+                pars.Add("page", page);
                 var response = await WebApi.GetAsync<List<StudentAnswerByQuestion>>(App.DataModel.AuthHelper.ResourceServer, $"Inform/StudentTeacherLearnAnswerQuestions", pars);
                 if (response.ResponseResult != null)
                 {
+                    page++;
                     // A short page means there is nothing more to fetch. With a page size of 20, a
                     // page of 13 rows ends the list and no placeholder is added.
                     isLoadFinish = response.ResponseResult.Count < pageSize;
@@ -207,9 +210,14 @@ namespace ZenreVia.ViewModels
                         StudentAnswerByQuestionList.Add(new StudentAnswerByQuestion() { UserId = -1 });
                     }
                 }
+                else
+                {
+                    lastLoadFailed = true;
+                }
             }
             catch (Exception ex)
             {
+                lastLoadFailed = true;
             }
             // The guard is cleared after every attempt, including a failed or empty one, so later
             // calls can run again.
