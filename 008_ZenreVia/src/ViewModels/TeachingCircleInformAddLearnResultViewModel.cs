@@ -207,10 +207,13 @@ namespace ZenreVia.ViewModels
             if (ResultLb == 2)
                 isLoadFinish2 = true;
 
-            // The flag for tab 0 or 2 is already set here, so returning now still leaves it
-            // cleared by the finally block.
+            // The flag for tab 0 or 2 is already set here, so it is cleared before returning.
             if (!IsInline)
+            {
+                isLoadFinish = false;
+                isLoadFinish2 = false;
                 return;
+            }
             await Task.Delay(0);
 
             try
@@ -230,14 +233,15 @@ namespace ZenreVia.ViewModels
                     Dictionary<string, object> parameters = new Dictionary<string, object>();
                     parameters.Add("teacherLearnId", TeacherLearnId);
                     parameters.Add("pagesize", pageSize);
-                    // The post-increment sends the current page, then advances it. After a
-                    // refresh, 1 is sent and the next load-more asks for 2.
-                    parameters.Add("page", page++);
+                    // The current page is sent, and it advances only once a result arrives. After
+                    // a refresh, 1 is sent and the next load-more asks for 2.
+                    parameters.Add("page", page);
 
                     var result = await WebApi.GetAsync<List<StudentTeacherLearnAnswer>>(App.DataModel.AuthHelper.ResourceServer, $"Inform/StudentTeacherLearnAnswers", parameters);
 
                     if (result.ResponseResult != null)
                     {
+                        page++;
                         // A page shorter than pageSize marks the last page. For example, 20 rows
                         // may mean more remain, while 13 rows means the end was reached. An empty
                         // page also counts as the end.
@@ -327,12 +331,13 @@ namespace ZenreVia.ViewModels
                     Dictionary<string, object> parameters = new Dictionary<string, object>();
                     parameters.Add("teacherLearnId", TeacherLearnId);
                     parameters.Add("pagesize", pageSize);
-                    parameters.Add("page", page2++);
+                    parameters.Add("page", page2);
 
                     var result = await WebApi.GetAsync<List<UserAllInfo>>(App.DataModel.AuthHelper.ResourceServer, $"Inform/StudentTeacherLearnNotDone", parameters);
 
                     if (result.ResponseResult != null)
                     {
+                        page2++;
                         isLoadFinish2 = result.ResponseResult.Count < pageSize;
                         var data = result.ResponseResult;
                         if (!isrefresh)
