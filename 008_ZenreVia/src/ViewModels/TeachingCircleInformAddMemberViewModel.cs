@@ -261,12 +261,21 @@ namespace ZenreVia.ViewModels
 
             IsBusy = true;
 
-            await LoadOrganzierPathAsync();
-            await LoadUsersAsync(isrefresh);
+            try
+            {
+                await LoadOrganzierPathAsync();
+                await LoadUsersAsync(isrefresh);
 
-            IsBusy = false;
-
-            FirstLoad = true;
+                FirstLoad = true;
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex);
+            }
+            finally
+            {
+                IsBusy = false;
+            }
         }
 
         /// <summary>
@@ -303,6 +312,8 @@ namespace ZenreVia.ViewModels
 
             await Task.Delay(0);
 
+            int pageBefore = page;
+
             try
             {
                 if (isrefresh)
@@ -315,6 +326,7 @@ namespace ZenreVia.ViewModels
                     isLoadFinish = false;
                 }
                 List<UserAllInfo_Ext> resultList = new List<UserAllInfo_Ext>();
+                int fetchedCount = 0;
 
                 WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
                 var parameters = new Dictionary<string, object>
@@ -333,17 +345,19 @@ namespace ZenreVia.ViewModels
 
                 parameters.Add("nameLike", SearchBar.Text);
                 parameters.Add("pagesize", pageSize);
-                // Post-increment: this request sends the current page, and the next call asks for
-                // the one after. For example, the first call after a refresh sends page 1 and
-                // leaves page at 2.
-                parameters.Add("page", page++);
+                // This request sends the current page, and the next call asks for the one after
+                // once it has come back. For example, the first call after a refresh sends page 1
+                // and leaves page at 2.
+                parameters.Add("page", page);
 
                 var response = await WebApi.GetAsync<List<UserAllInfo_Ext>>(App.DataModel.AuthHelper.ResourceServer,
                        "ChatGroup/GetGroupUsersSearch", parameters);
 
                 if (response.ResponseResult != null)
                 {
+                    page++;
                     resultList = response.ResponseResult;
+                    fetchedCount = resultList.Count;
 
                     //剔除自己
                     var userme = resultList.FirstOrDefault(m => m.UserId == ZenreVia.Helpers.Settings.UserId);
@@ -357,7 +371,7 @@ namespace ZenreVia.ViewModels
                 {
                     // A page shorter than pageSize is taken as the last one. For example, 20 rows
                     // means more may follow, and 7 rows ends the list.
-                    isLoadFinish = resultList.Count < pageSize;
+                    isLoadFinish = fetchedCount < pageSize;
                     //将用户中已选择项转为用户列表已选状态
                     foreach (var item in resultList)
                     {
@@ -392,9 +406,10 @@ namespace ZenreVia.ViewModels
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                Console.WriteLine(ex);
+                page = isrefresh ? 1 : pageBefore;
             }
 
             isLoading = false;
