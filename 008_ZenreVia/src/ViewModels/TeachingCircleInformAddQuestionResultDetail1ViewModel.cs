@@ -125,7 +125,10 @@ namespace ZenreVia.ViewModels
 			isLoadFinish = true;
 
 			if (!IsInline)
+			{
+				isLoadFinish = false;
 				return;
+			}
 
 			await Task.Delay(0);
 
@@ -145,11 +148,12 @@ namespace ZenreVia.ViewModels
 						{"teacherQuestionId", TeacherQuestionId},
 						{"questionId", StudentTeacherQuestionAnswerGroupQuestion.QuestionID },
 						{"pagesize", pageSize },
-						{ "page", page++ } };
+						{ "page", page } };
 
 				var ret = await WebApi.GetAsync<List<StudentAnswerByQuestion>>(App.DataModel.AuthHelper.ResourceServer, "Inform/StudentTeacherQuestionAnswerQuestions", para);
 				if (ret.ResponseResult != null)
 				{
+					page++;
 					// With pageSize 20, a reply of 13 rows ends paging, so no load-more row is
 					// added.
 					isLoadFinish = ret.ResponseResult.Count < pageSize;
