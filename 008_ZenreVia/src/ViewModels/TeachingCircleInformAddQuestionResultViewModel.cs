@@ -238,14 +238,19 @@ namespace ZenreVia.ViewModels
             {
                 isLoadFinish2 = true;
             }
-            // Returning here leaves the flag set; for tab 2 this blocks paging until a refresh
-            // clears it.
+            // Returning here leaves the answers-tab flag set; tab 2's flag is cleared so paging
+            // can resume later.
             if (!IsInline)
             {
+                if (ResultLb == 2)
+                {
+                    isLoadFinish2 = false;
+                }
                 return;
             }
             await Task.Delay(0);
 
+            int retryPage2 = 0;
             try
             {
                 if (ResultLb == 0)
@@ -343,6 +348,7 @@ namespace ZenreVia.ViewModels
                         page2 = 1;
                         isLoadFinish2 = false;
                     }
+                    retryPage2 = page2;
                     WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
                     var requestParamares = new Dictionary<string, object>
                         {
@@ -356,6 +362,7 @@ namespace ZenreVia.ViewModels
                         requestParamares);
                     if (apiResponse.ResponseResult != null)
                     {
+                        retryPage2 = 0;
                         isLoadFinish2 = apiResponse.ResponseResult.Count < pageSize;
                         var one = apiResponse.ResponseResult;
                         if (!isrefresh)
@@ -381,6 +388,11 @@ namespace ZenreVia.ViewModels
             catch (Exception)
             {
 
+            }
+            if (retryPage2 > 0)
+            {
+                isLoadFinish2 = false;
+                page2 = retryPage2;
             }
             // This runs after every tab's load, so the answers-tab finish flag is cleared even
             // when the last page was seen; only tab 2's flag survives past this point to stop
