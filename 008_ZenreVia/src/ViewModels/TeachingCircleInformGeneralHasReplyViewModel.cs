@@ -36,13 +36,17 @@ namespace ZenreVia.ViewModels
             Title = "签收人员";
             informId = inform.InformId;
             this.inform = inform;
-            // Blocks the constructor until the SMS rule is known, so IsSms is computed from a
-            // settled value. _groupName is filled by the same call and used later by SmsCommand.
+            // Loads the SMS rule in the background and updates IsSms once it is known.
+            // _groupName is filled by the same call and used later by SmsCommand.
             Task task = Task.Run(async () =>
             {
                 _allowSmsTimeout = await AllowSmsAsync();
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    if (replyLb == 0)
+                        IsSms = UserList.Count > 0 && _allowSmsTimeout;
+                });
             });
-            task.Wait();
         }
 
         private bool _isSms;
@@ -163,6 +167,7 @@ namespace ZenreVia.ViewModels
 
         private int pageSize = 20;
         private int page = 1;
+        private int refreshCount = 0;
         private XamControls.Helpers.ObservableRangeCollection<UserAllInfo_InfoReply> _userList = new XamControls.Helpers.ObservableRangeCollection<UserAllInfo_InfoReply>();
         public XamControls.Helpers.ObservableRangeCollection<UserAllInfo_InfoReply> UserList
         {
@@ -221,11 +226,11 @@ namespace ZenreVia.ViewModels
                     MessageText = inform.Title.Length > 100? inform.Title.Substring(0, 99) + "..." : inform.Title,
                     ToUsers = new List<int>(),
                 };
-                // Every row in UserList is sent, so a placeholder row still in the list adds -1 to
-                // ToUsers.
+                // Every row in UserList is sent except a placeholder row (UserId -1).
                 foreach (UserAllInfo_InfoReply user in UserList)
                 {
-                    jiguangSmsSend.ToUsers.Add(user.UserId);
+                    if (user.UserId != -1)
+                        jiguangSmsSend.ToUsers.Add(user.UserId);
                 }
                 string inputjson = JsonConvert.SerializeObject(jiguangSmsSend);
                 var informSmsSendResult = await XamControls.Helpers.WebApi.PostAsync<InformSmsSendResult>(App.DataModel.AuthHelper.AuthServer, "User/SendSmsInform", inputjson);
@@ -265,16 +270,18 @@ namespace ZenreVia.ViewModels
 
         /// <summary>
         /// Paging loader for the reply list. isLoadFinish doubles as a re-entry guard: it is set
-        /// before any work and always cleared on exit, so a second call while one is running
-        /// returns at once. Between pages it also briefly holds "last page reached".
+        /// before any work and always cleared on exit, so a second non-refresh call while one is
+        /// running returns at once. A refresh goes ahead, and a running load that a later refresh
+        /// has replaced drops its rows. Between pages it also briefly holds "last page reached".
         /// </summary>
         public async Task LoadUsersAsync(bool isrefresh = false)
         {
-            if (isLoadFinish)
-                return;
-            isLoadFinish = true;
             if (!IsInline)
                 return;
+            if (isLoadFinish && !isrefresh)
+                return;
+            isLoadFinish = true;
+            int load = isrefresh ? ++refreshCount : refreshCount;
             await Task.Delay(0);
             try
             {
@@ -289,12 +296,13 @@ namespace ZenreVia.ViewModels
                 dic.Add("informId", informId);
                 dic.Add("isReply", replyLb);
                 dic.Add("pagesize", pageSize);
-                // page is advanced after it is sent, so the next call asks for the following page.
-                // A refresh resets it to 1 first.
-                dic.Add("page", page++);
+                // page is advanced once the page has been received, so the next call asks for the
+                // following page. A refresh resets it to 1 first.
+                dic.Add("page", page);
                 var result = await XamControls.Helpers.WebApi.GetAsync<List<UserAllInfo_InfoReply>>(App.DataModel.AuthHelper.ResourceServer, "Inform/ReplyUsers", dic);
-                if (result.ResponseResult != null)
+                if (result.ResponseResult != null && load == refreshCount)
                 {
+                    page++;
                     // A page shorter than pageSize marks the end of the list. With pageSize 20, a
                     // reply of 20 rows asks for another page and a reply of 7 stops.
                     isLoadFinish = result.ResponseResult.Count < pageSize;
@@ -338,8 +346,9 @@ namespace ZenreVia.ViewModels
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.WriteLine(ex);
             }
             isLoadFinish = false;
        }
