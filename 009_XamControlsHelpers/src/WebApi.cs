@@ -449,15 +449,18 @@ namespace XamControls.Helpers
             return (requestUrl);
         }
 
+        // Shared by every client; it keeps no cookies, so no call sends what an earlier reply set.
+        private static readonly HttpClientHandler _sharedHandler = new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip, UseCookies = false };
+
         /// <summary>
-        /// A new client is built for each call and never disposed; the bearer header is set here as
-        /// well as in the handler.
+        /// A new client over one shared handler is built for each call and never disposed; the
+        /// bearer header is set here as well as in the handler.
         /// </summary>
         private static HttpClient CreateHttpClient()
         {
             // GZip decompression lets the server compress JSON replies without the callers
             // handling it.
-            var client = new HttpClient(new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip })
+            var client = new HttpClient(_sharedHandler, false)
             {
                 DefaultRequestHeaders =
                                    {
