@@ -555,8 +555,11 @@ namespace XamControls2.ApiHelpers
 
             ApiResponse<int> response = await PostAsync<int>(apiUrl, methodName, buffer, query);
 
-            // Success is not checked, so any failure returns 0 and cannot be told apart from a
-            // server reply of 0.
+            // A failed request returns -1, as a refused write does, so callers checking -1 see it.
+            if (!response.Success)
+            {
+                return -1;
+            }
             return response.ResponseResult;
         }
 
@@ -641,17 +644,23 @@ namespace XamControls2.ApiHelpers
         }
 
         /// <summary>
+        /// The handler shared by all clients, so connections are pooled and reused. It keeps no
+        /// cookies, so no call sends what an earlier reply set.
+        /// </summary>
+        private static readonly HttpClientHandler SharedHandler = new HttpClientHandler
+        {
+            AutomaticDecompression = DecompressionMethods.GZip,
+            UseCookies = false
+        };
+
+        /// <summary>
         /// Creates the HTTP client.
         /// </summary>
         /// <returns>HttpClient.</returns>
         private static HttpClient CreateHttpClient()
         {
             // GZip replies are decompressed by the handler before the body is read.
-            HttpClientHandler handler = new HttpClientHandler
-            {
-                AutomaticDecompression = DecompressionMethods.GZip
-            };
-            HttpClient httpClient = new HttpClient(handler);
+            HttpClient httpClient = new HttpClient(SharedHandler, false);
             // The token is copied into this client when it is created, so a later Init affects
             // only clients created afterwards.
             httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", _accessToken);
@@ -663,7 +672,7 @@ namespace XamControls2.ApiHelpers
 
         /// <summary>
         /// Returns null for a null part. The four numeric fields are always sent, even when zero;
-        /// the string fields only when non-empty. Nothing is URL-encoded. Example: chunk 3 of 10
+        /// the string fields only when non-empty, URL-encoded. Example: chunk 3 of 10
         /// gives "ResumableChunkNumber=3" and "ResumableTotalChunks=10".
         /// </summary>
         private static List<string> LoadParmsFilePart(FilePart part)
@@ -675,12 +684,12 @@ namespace XamControls2.ApiHelpers
             var str = "";
             if (!String.IsNullOrEmpty(part.ResumableIdentifier))
             {
-                str = "ResumableIdentifier=" + part.ResumableIdentifier;
+                str = "ResumableIdentifier=" + WebUtility.UrlEncode(part.ResumableIdentifier);
                 parms.Add(str);
             }
             if (!string.IsNullOrEmpty(part.ResumableFilename))
             {
-                str = "ResumableFilename=" + part.ResumableFilename;
+                str = "ResumableFilename=" + WebUtility.UrlEncode(part.ResumableFilename);
                 parms.Add(str);
             }
 
@@ -695,7 +704,7 @@ namespace XamControls2.ApiHelpers
 
             if (!string.IsNullOrEmpty(part.ResumableRelativePath))
             {
-                str = "ResumableRelativePath=" + part.ResumableRelativePath;
+                str = "ResumableRelativePath=" + WebUtility.UrlEncode(part.ResumableRelativePath);
                 parms.Add(str);
             }
 
