@@ -172,9 +172,8 @@ namespace ZenreVia.ViewModels
                     string resourceIdsAll = "";
                     foreach (var item in response.ResponseResult)
                     {
-                        // Strips "00:" then "0:" from the duration, so "00:05:30" becomes "05:30";
-                        // every "0:" is removed, so "10:20" becomes "120".
-                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : item.DurationTime.Replace("00:", "").Replace("0:", "");
+                        // Strips a leading "00:" from the duration, so "00:05:30" becomes "05:30".
+                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : (item.DurationTime.StartsWith("00:") ? item.DurationTime.Substring(3) : item.DurationTime);
                         if (string.IsNullOrEmpty(item.DurationTime))
                         {
                             // Items whose duration is empty are collected separately so their

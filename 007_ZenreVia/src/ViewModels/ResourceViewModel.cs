@@ -188,10 +188,8 @@ namespace ZenreVia.ViewModels
                         // Name is overwritten with author and date, e.g. "作者：X (2024-3-5)" style.
                         // Reformatting the same item again would nest the prefix.
                         item.Name = string.Format("作者：{0} ({1})", item.Name, item.CreateDate.ToString("yyyy-M-d"));
-                        // Strips "00:" then "0:" so "00:03:25" shows as "03:25". The second
-                        // replace also acts on other substrings ending in "0:", e.g. "10:05"
-                        // becomes "105".
-                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : item.DurationTime.Replace("00:", "").Replace("0:", "");
+                        // Strips a leading "00:" so "00:03:25" shows as "03:25".
+                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : (item.DurationTime.StartsWith("00:") ? item.DurationTime.Substring(3) : item.DurationTime);
 
                         // Items with no length are collected into a comma list, e.g. "12,15,",
                         // trimmed below to "12,15", for a second lookup.
@@ -314,7 +312,7 @@ namespace ZenreVia.ViewModels
                     isLoadFinish = response.ResponseResult.Count < pageSize;
                     foreach(View_Resource item in response.ResponseResult)
                     {
-                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : item.DurationTime.Replace("00:", "").Replace("0:", "");
+                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : (item.DurationTime.StartsWith("00:") ? item.DurationTime.Substring(3) : item.DurationTime);
                     }
                     return (response.ResponseResult);
                 }
@@ -345,7 +343,7 @@ namespace ZenreVia.ViewModels
                 {
                     foreach (Resource_DurationTime _item in response.ResponseResult)
                     {
-                        _item.DurationTime = string.IsNullOrEmpty(_item.DurationTime) ? "" : _item.DurationTime.Replace("00:", "").Replace("0:", "");
+                        _item.DurationTime = string.IsNullOrEmpty(_item.DurationTime) ? "" : (_item.DurationTime.StartsWith("00:") ? _item.DurationTime.Substring(3) : _item.DurationTime);
                         // Matches by ResourceId in the current list, so items dropped by a refresh
                         // meanwhile are skipped.
                         var item = _resourceItems.Where(e => e.ResourceId == _item.ResourceId).FirstOrDefault();
