@@ -150,10 +150,11 @@ namespace ZenreVia.ViewModels
                 ps.Add("id", CourseId);
                 ps.Add("searchtext", "");
                 ps.Add("pagesize", "20");
-                ps.Add("page", PageNumber++);
+                ps.Add("page", PageNumber);
                 var res = await WebApi.GetAsync<List<View_ResourceLearn_Search>>(App.DataModel.AuthHelper.ResourceServer, "Learn/SearchVisit", ps);
                 if (res.ResponseResult != null)
                 {
+                    PageNumber++;
                     foreach (var item in res.ResponseResult)
                     {
                         idsAll += item.ResLearnId.ToString() + @",";

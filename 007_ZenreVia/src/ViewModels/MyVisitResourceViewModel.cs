@@ -156,7 +156,7 @@ namespace ZenreVia.ViewModels
                     { "id", CourseId },
                     { "searchtext", "" },
                     { "pagesize", "20" },
-                    { "page", PageNumber++ }
+                    { "page", PageNumber }
 
                 };
                 var response = await WebApi.GetAsync<List<View_Resource>>(App.DataModel.AuthHelper.ResourceServer, "Resource/SearchVisit", param);
@@ -164,6 +164,7 @@ namespace ZenreVia.ViewModels
 
                 if (response.ResponseResult != null)
                 {
+                    PageNumber++;
                     // A page shorter than PageSize marks the end; later calls return before any
                     // request until a refresh clears IsLoadFinish.
                     IsLoadFinish = response.ResponseResult.Count < PageSize;

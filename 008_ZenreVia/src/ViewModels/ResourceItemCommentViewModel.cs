@@ -175,15 +175,15 @@ namespace ZenreVia.ViewModels {
 				Dictionary<string, object> jo = new Dictionary<string, object> ();
 				jo.Add ("id", _resItem.ResourceId);
 				jo.Add ("pagesize", pageSize);
-				// The page number is post-incremented here, so it advances even when the request
-				// then fails; a refresh is needed to go back to page 1.
-				jo.Add ("page",page++);
+				// The page number advances only when the request returns a result.
+				jo.Add ("page",page);
 				var res = await WebApi.GetAsync<List<view_Course_Resource_Dicuss>> (App.DataModel.AuthHelper.ResourceServer, "Resource/GetDicusses", jo);
 
 				if (res.ResponseResult != null) {
 					// A short page ends paging. For example, 20 items keep it open, while 7 items,
 					// or 0, mark the end.
 					isLoadFinish = (res.ResponseResult.Count < pageSize);
+					page++;
 					return res.ResponseResult;
 				}
 			} catch (Exception) {

@@ -39,7 +39,7 @@ namespace ZenreVia.ViewModels
         public bool FirstLoad { get; set; }
 
         /// <summary>
-        /// page is the next page to request; LoadData increments it after each request and a
+        /// page is the next page to request; LoadData increments it after each reply and a
         /// refresh resets it to 1.
         /// </summary>
         int pageSize = 20;
@@ -241,6 +241,7 @@ namespace ZenreVia.ViewModels
 
             await Task.Delay(0);
 
+            int lastPage = page;
             try
             {
                 if (isrefresh)
@@ -251,6 +252,11 @@ namespace ZenreVia.ViewModels
 
                 
                 var list = await LoadData();
+                // A failed refresh leaves the old rows in the list, so paging goes on after them.
+                if (list == null && isrefresh)
+                {
+                    page = lastPage;
+                }
 
                 if (list != null)
                 {
@@ -648,8 +654,8 @@ namespace ZenreVia.ViewModels
 
 
         /// <summary>
-        /// Fetches the next page of lessons and advances the page counter even when the request
-        /// fails, so a failed page is skipped rather than retried. Returns null on failure.
+        /// Fetches the next page of lessons; the page counter advances only after a reply, so a
+        /// failed page is asked for again. Returns null on failure.
         /// </summary>
         private async Task<List<View_Resource>> LoadData()
         {
@@ -664,15 +670,16 @@ namespace ZenreVia.ViewModels
                 dic.Add("appraisalResult", "");
                 dic.Add("searchtext", $"{searchText}");
                 dic.Add("pagesize", pageSize);
-                // The post-increment sends the current page and then steps it, e.g. page 1 is sent
-                // and page becomes 2.
-                dic.Add("page", page++);
+                // The current page is sent; it steps only after a reply, e.g. page 1 is sent and
+                // page becomes 2.
+                dic.Add("page", page);
               
 
                 var response = await WebApi.GetAsync<List<View_Resource>>(App.DataModel.AuthHelper.ResourceServer, "Resource/Search", dic);
 
                 if (response.ResponseResult != null)
                 {
+                    page++;
                     // A short page marks the end; a full last page still adds a placeholder, and
                     // the next load returns an empty page.
                     isLoadFinish = response.ResponseResult.Count < pageSize;

@@ -342,6 +342,7 @@ namespace ZenreVia.ViewModels
 
             await Task.Delay(0);
 
+            int previousPage = page;
             try
             {
                 if (isrefresh)
@@ -372,8 +373,8 @@ namespace ZenreVia.ViewModels
                 p.Add("courseId", courseId);
                 p.Add("name", name);
                 p.Add("pagesize", pageSize);
-                // The current page is sent, then the counter advances. For example, the first
-                // refresh sends page 1 and leaves page at 2.
+                // The current page is sent, then the counter advances; it is put back when no page
+                // comes. For example, the first refresh sends page 1 and leaves page at 2.
                 p.Add("page", page++);
 
                 var result = await WebApi.GetAsync<List<View_User_Teacher_Resource>>(
@@ -451,6 +452,10 @@ namespace ZenreVia.ViewModels
 
                     // 设置是否关注老师。
                     await TeachersIsAttention(userIds);
+                }
+                else
+                {
+                    page = previousPage;
                 }
 
             }

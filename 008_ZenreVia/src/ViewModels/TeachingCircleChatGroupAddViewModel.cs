@@ -260,12 +260,13 @@ namespace ZenreVia.ViewModels
                     { "keyCode",SchoolPath.CodeKey },
                     { "nameLike",SearchBar.Text },
                     { "pagesize", pageSize },
-                    { "page", page++ }
+                    { "page", page }
                 };
 
                 var response = await WebApi.GetAsync<List<View_Chat_Group>>(App.DataModel.AuthHelper.ResourceServer, "ChatGroup/GroupsSearch", dictionary);
                 if (response.ResponseResult != null)
                 {
+                    page++;
                     // A short page means the server has no more results. For example, 13 rows
                     // against a page size of 20 ends paging, and no placeholder row is added.
                     isLoadFinish = (response.ResponseResult.Count < pageSize);

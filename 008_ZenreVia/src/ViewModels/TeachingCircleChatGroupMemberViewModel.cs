@@ -170,17 +170,18 @@ namespace ZenreVia.ViewModels
                 // The client is initialised with the current token before every request.
                 XamControls.Helpers.WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
 
-                // The page number is posted first and then advanced, so the next call asks for the
-                // following page even if this one returns nothing.
+                // The page number is posted first and advanced only when the page comes back, so a
+                // failed request asks for the same page again.
                 var result = await XamControls.Helpers.WebApi.GetAsync<List<view_Chat_UserInGroup_User>>(App.DataModel.AuthHelper.ResourceServer, "ChatGroup/GetGroupUsers", new Dictionary<string, object> {
                         { "jiguangGroupId",ChatTo.Id},
                         { "nameLike",SearchBar.Text},
                         { "pagesize",pageSize},
-                        { "page",page++}
+                        { "page",page}
                     });
 
                 if (result.ResponseResult != null)
                 {
+                    page++;
                     // A page shorter than pageSize means the server has no more rows; e.g. 13
                     // results with pageSize 20 ends paging.
                     isLoadFinish = result.ResponseResult.Count < pageSize;

@@ -324,14 +324,15 @@ namespace ZenreVia.ViewModels
                 parms.Add("lb", "");
                 parms.Add("name", searchText ?? "");
                 parms.Add("pagesize", pageSize);
-                // The page counter advances before the request is sent, so a failed or null
-                // response still moves on to the next page.
-                parms.Add("page", page++);
+                // The page counter advances only when a page comes, so a failed or null response
+                // is asked for again.
+                parms.Add("page", page);
 
                 var d = await WebApi.GetAsync<List<view_Circle_Friend>>(App.DataModel.AuthHelper.ResourceServer, "Circle/FriendsSearch", parms);
 
                 if (d.ResponseResult != null)
                 {
+                    page++;
                     // A short page (fewer than pageSize rows, e.g. 7 of 20) marks the end; a page
                     // of exactly 20 still allows one more request, which may come back empty.
                     isLoadFinish = d.ResponseResult.Count < pageSize;

@@ -238,10 +238,13 @@ namespace ZenreVia.ViewModels
             {
                 isLoadFinish2 = true;
             }
-            // Returning here leaves the answers-tab flag set; tab 2's flag is cleared so paging
-            // can resume later.
+            // Returning here clears the flag just set, so paging can resume later.
             if (!IsInline)
             {
+                if (ResultLb == 0)
+                {
+                    isLoadFinish = false;
+                }
                 if (ResultLb == 2)
                 {
                     isLoadFinish2 = false;
@@ -268,7 +271,7 @@ namespace ZenreVia.ViewModels
                         {
                             {"teacherQuestionId", TeacherQuestionId},
                              {"pagesize", pageSize},
-                            { "page", page++}
+                            { "page", page}
                         };
 
                     var apiResponse = await WebApi.GetAsync<List<StudentTeacherQuestionAnswer>>(App.DataModel.AuthHelper.ResourceServer,
@@ -276,6 +279,7 @@ namespace ZenreVia.ViewModels
                         requestParamares);
                     if (apiResponse.ResponseResult != null)
                     {
+                        page++;
                         // A short page means the server has no more rows; with pageSize 20, a
                         // reply of 20 rows keeps paging and 19 rows ends it.
                         isLoadFinish = apiResponse.ResponseResult.Count < pageSize;
