@@ -349,10 +349,9 @@ namespace ZenreVia.ViewModels
                 case GroupInType.County:
                     dictionary.Add("countykey", ViewChatGroup.OwnKey);
                     var response2 = await WebApi.GetAsync<List<County>>(App.DataModel.AuthHelper.ResourceServer, "User/GetCounties", dictionary);
-                    if (response2.ResponseResult != null)
+                    if (response2.ResponseResult != null && response2.ResponseResult.Count > 0)
                     {
-                        // The county and city names are taken from the first returned row, so this
-                        // case expects at least one row.
+                        // The county and city names are taken from the first returned row.
                         SchoolPath = new SchoolPath() { Lb = 2, CodeKey = response2.ResponseResult[0].CountyKey, CodeName = response2.ResponseResult[0].CountyName };
                         OrgznizerPathItems.Add(new SchoolPath() { Lb = 1, CodeKey = response2.ResponseResult[0].CityKey, CodeName = response2.ResponseResult[0].CityName });
                         OrgznizerPathItems.Add(SchoolPath);
@@ -374,7 +373,7 @@ namespace ZenreVia.ViewModels
                 case GroupInType.TheSchool:
                     dictionary.Add("schoolkey", ViewChatGroup.OwnKey);
                     var response4 = await WebApi.GetAsync<List<School>>(App.DataModel.AuthHelper.ResourceServer, "User/GetSchools", dictionary);
-                    if (response4.ResponseResult != null)
+                    if (response4.ResponseResult != null && response4.ResponseResult.Count > 0)
                     {
                         // The school, county and city are all read from the first returned row.
                         // The breadcrumb is ordered city, county, school.

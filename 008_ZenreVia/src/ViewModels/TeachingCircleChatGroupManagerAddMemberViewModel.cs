@@ -379,7 +379,7 @@ namespace ZenreVia.ViewModels
                 case GroupInType.County:
                     keyValuePairs.Add("countykey", ViewChatGroup.OwnKey);
                     var apiInCounty = await XamControls.Helpers.WebApi.GetAsync<List<County>>(App.DataModel.AuthHelper.ResourceServer, "User/GetCounties", keyValuePairs);
-                    if (apiInCounty.ResponseResult != null)
+                    if (apiInCounty.ResponseResult != null && apiInCounty.ResponseResult.Count > 0)
                     {
                         // Only the first returned county is used. The lookup is by the group's own
                         // county key, so a single match is expected.
@@ -405,7 +405,7 @@ namespace ZenreVia.ViewModels
                 case GroupInType.TheSchool:
                     keyValuePairs.Add("schoolkey", ViewChatGroup.OwnKey);
                     var apiInSchool = await XamControls.Helpers.WebApi.GetAsync<List<School>>(App.DataModel.AuthHelper.ResourceServer, "User/GetSchools", keyValuePairs);
-                    if (apiInSchool.ResponseResult != null)
+                    if (apiInSchool.ResponseResult != null && apiInSchool.ResponseResult.Count > 0)
                     {
                         // As with the county lookup, the first returned school provides the city,
                         // county and school path entries.

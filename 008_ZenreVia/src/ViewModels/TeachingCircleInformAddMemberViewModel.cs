@@ -454,10 +454,9 @@ namespace ZenreVia.ViewModels
                     var countyResponse1 = await WebApi.GetAsync<List<County>>(App.DataModel.AuthHelper.ResourceServer,
                         "User/GetCounties", parameters);
 
-                    if (countyResponse1.ResponseResult != null)
+                    if (countyResponse1.ResponseResult != null && countyResponse1.ResponseResult.Count > 0)
                     {
-                        // Takes the first county returned for this key as the path node. If the
-                        // list comes back empty, indexing [0] throws.
+                        // Takes the first county returned for this key as the path node.
                         SchoolPath= new SchoolPath { Lb = 2, CodeKey = countyResponse1.ResponseResult[0].CountyKey, CodeName = countyResponse1.ResponseResult[0].CountyName };
                         OrgznizerPathItems.Add(SchoolPath);
                     }
@@ -484,7 +483,7 @@ namespace ZenreVia.ViewModels
                     var schoolResponse1 = await WebApi.GetAsync<List<School>>(App.DataModel.AuthHelper.ResourceServer,
                         "User/GetSchools", parameters);
 
-                    if (schoolResponse1.ResponseResult != null)
+                    if (schoolResponse1.ResponseResult != null && schoolResponse1.ResponseResult.Count > 0)
                     {
                         SchoolPath = new SchoolPath { Lb = 3, CodeKey = schoolResponse1.ResponseResult[0].SchoolKey, CodeName = schoolResponse1.ResponseResult[0].SchoolName };
                         OrgznizerPathItems.Add(SchoolPath);
