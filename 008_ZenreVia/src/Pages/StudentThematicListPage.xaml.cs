@@ -30,7 +30,6 @@ namespace ZenreVia.Pages
             CleanupPage();
             MessagingCenter.Subscribe<string>(this, "LoginSucceed", async (arg) =>
             {
-                MessagingCenter.Unsubscribe<string>(this, "LoginSucceed");
                 await ViewModel.ExecuteLoadData(isrefresh: true);
                 ViewModel.CheckError();
             });

@@ -30,10 +30,6 @@ namespace ZenreVia.Pages
             // adding them again, so each message runs only one handler.
             CleanupPage();
             MessagingCenter.Subscribe<string>(this, "LoginSucceed", async arg=> {
-                // The handler unsubscribes itself first, so it reloads only on the first login
-                // message after construction; later logins don't reload unless it is subscribed
-                // again.
-                MessagingCenter.Unsubscribe<string>(this, "LoginSucceed");
                 await ViewModel.ExecuteLoadData(true);
                 ViewModel.CheckError();
             });

@@ -33,10 +33,6 @@ namespace ZenreVia.Pages
 			MessagingCenter.Subscribe<string>(this,
 				   "LoginSucceed", async (arg) =>
 				   {
-					   // The login handler removes itself first, so a later LoginSucceed message
-					   // triggers no second load.
-					   MessagingCenter.Unsubscribe<string>(this,
-						   "LoginSucceed");
 					   await ViewModel.ExecuteLoadData(true);
 					   ViewModel.CheckError();
 				   });
