@@ -42,6 +42,11 @@ namespace ZenreVia.Pages
         protected override async void OnAppearing()
         {
             base.OnAppearing();
+#if OFFLINE
+#else//OFFLINE
+            CrossConnectivity.Current.ConnectivityChanged -= Current_ConnectivityChanged;
+            CrossConnectivity.Current.ConnectivityChanged += Current_ConnectivityChanged;
+#endif
             ViewModel.CheckError();
             App.DataModel.HasAppearing = true;
             await Task.Delay(10);
@@ -50,6 +55,15 @@ namespace ZenreVia.Pages
                 return; // Do nothing if `ListView` can't load more data.
             }
             await ViewModel.ExecuteLoadData(isrefresh: false);
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+#if OFFLINE
+#else//OFFLINE
+            CrossConnectivity.Current.ConnectivityChanged -= Current_ConnectivityChanged;
+#endif
         }
 
         void OnItemTapped(object sender, ItemTappedEventArgs e)
