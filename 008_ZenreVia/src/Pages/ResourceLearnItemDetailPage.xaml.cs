@@ -144,7 +144,7 @@ namespace ZenreVia.Pages
                             // query string. The scheme is then forced to https.
                             file += "&access_token=" + App.DataModel.Token.AccessToken;
                             file = file.Replace("http://", "https://");
-                            var name = result.ResponseResult.HeadTitle;
+                            var name = result.ResponseResult.HeadTitle ?? "";
                             // Strips a trailing price suffix from the title. For "Intro ￥12",
                             // index is 5 and the name becomes "Intro". Index 0 is left alone, so
                             // the title is never emptied.
