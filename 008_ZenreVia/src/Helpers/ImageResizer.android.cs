@@ -35,6 +35,10 @@ namespace ZenreVia.Helpers
             {
                 // Save the resize bitmap to a stream, get its byte[] and return it
                 resizedImage.Compress(Bitmap.CompressFormat.Jpeg, 100, ms);
+                resizedImage.Recycle();
+                originalImage.Recycle();
+                resizedImage.Dispose();
+                originalImage.Dispose();
 
                 return ms.ToArray();
             }
