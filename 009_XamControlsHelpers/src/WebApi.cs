@@ -396,8 +396,11 @@ namespace XamControls.Helpers
             qryParms.Add("offset", offset);
             qryParms.Add("length", length);
             var rtn = await WebApi.PostAsync<int>(apiUrl, methodName, buffer, qryParms);
-            // A failed call yields default(int), 0, which callers cannot tell apart from a reply
-            // of 0.
+            // A failed call yields -1, as a refused write does, so callers checking -1 see it.
+            if (!rtn.Success)
+            {
+                return -1;
+            }
             return (rtn.ResponseResult);
         }
 
