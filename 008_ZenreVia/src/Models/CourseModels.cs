@@ -509,16 +509,15 @@ namespace ZenreVia.Models
         private string _durationTime;
 
         /// <summary>
-        /// Same rule as ResName, so assignment order matters: HasResource follows whichever of
-        /// ResName and DurationTime was set last. An empty DurationTime set after a non-empty
-        /// ResName leaves HasResource false.
+        /// Same rule as ResName, except that an empty DurationTime leaves HasResource true while
+        /// ResName is set.
         /// </summary>
         public string DurationTime
         {
             get { return _durationTime; }
             set {
                 SetProperty(ref _durationTime, value);
-                if (string.IsNullOrEmpty(value))
+                if (string.IsNullOrEmpty(value) && string.IsNullOrEmpty(_resName))
                 {
                     HasResource = false;
                 }
