@@ -636,6 +636,8 @@ namespace ZenreVia.ViewModels
         /// <returns></returns>
         public async Task ShowSelectGradeAsync()
         {
+            // Without loaded profile data there is no grade to change.
+            if (UserAllInfo == null) return;
             SchoolVisible = false;
             GradeVisible = true;
 
