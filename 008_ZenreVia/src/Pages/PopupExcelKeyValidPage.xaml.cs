@@ -19,7 +19,6 @@ namespace ZenreVia.Pages
 
             // This is important because otherwise the user is stuck
             CloseWhenBackgroundIsClicked = true;
-            BackgroundClicked += (s, e) => Navigation.PopPopupAsync(true);
 
             // 绑定
             BindingContext = new PopupExcelKeyValidViewModel();
