@@ -130,8 +130,8 @@ namespace ZenreVia.Pages
 		private BindingBase ThemeBinding(string lightKey, string darkKey)
 		{
 			var extension = new AppThemeBindingExtension { Light = Resource(lightKey), Dark = Resource(darkKey) };
-			// ProvideValue is passed null, so the extension gets no service provider here.
-			return ((IMarkupExtension<BindingBase>)extension).ProvideValue(null);
+			// ValueTarget names a colour property as the target, which the extension needs.
+			return ((IMarkupExtension<BindingBase>)extension).ProvideValue(new ValueTarget(null, Label.TextColorProperty));
 		}
 
 		/// <summary>

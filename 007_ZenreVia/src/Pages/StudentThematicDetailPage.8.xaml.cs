@@ -17,12 +17,11 @@ namespace ZenreVia.Pages
             // XamEffects draws a green touch feedback over the whole row and runs the command
             // bound below.
             itemGrid.SetValue(XamEffects.TouchEffect.ColorProperty, Color.Green);
-            // The row's binding context is the item, so the command is reached through the element
-            // named MainPage, whose BindingContext holds SelectCommand; the item itself is passed
-            // as the parameter.
+            // The row's binding context is the item, so the command is reached through this page,
+            // whose BindingContext holds SelectCommand; the item itself is passed as the parameter.
             itemGrid.SetBinding(
                 XamEffects.Commands.TapProperty,
-                new Binding("BindingContext.SelectCommand", source: this.FindByName<Element>("MainPage"))
+                new Binding("BindingContext.SelectCommand", source: this)
                 );
             itemGrid.SetBinding(XamEffects.Commands.TapParameterProperty, new Binding("."));
             itemGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
