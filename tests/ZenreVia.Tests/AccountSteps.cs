@@ -119,13 +119,18 @@ namespace ZenreVia.Tests
         }
     }
 
-    // What the stand-ins write to the screen (standard output: alerts, toasts, the browser) while it lives.
+    // What the stand-ins write to the screen (standard output: alerts, toasts, the browser) while it lives, and to
+    // standard error (the main loop's FATAL EXCEPTION, where Android would stop the app).
     sealed class ScreenLog : TextWriter
     {
-        readonly TextWriter old = Console.Out;
+        readonly TextWriter old = Console.Out, oldError = Console.Error;
         readonly StringBuilder seen = new StringBuilder();
 
-        public ScreenLog() => Console.SetOut(this);
+        public ScreenLog()
+        {
+            Console.SetOut(this);
+            Console.SetError(this);
+        }
 
         public override Encoding Encoding => old.Encoding;
 
@@ -152,6 +157,7 @@ namespace ZenreVia.Tests
         protected override void Dispose(bool disposing)
         {
             Console.SetOut(old);
+            Console.SetError(oldError);
             base.Dispose(disposing);
         }
     }
