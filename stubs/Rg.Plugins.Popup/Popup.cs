@@ -74,6 +74,8 @@ namespace Rg.Plugins.Popup.Services
         {
             _popupStack.Add(page);
             page.Parent = Application.Current;
+            // A popup on screen has its renderer, so its DisplayAlert calls, held until then, go out.
+            page.IsPlatformEnabled = true;
             Console.WriteLine($"[popup] {page.GetType().Name} {page.Title}");
             page.SendAppearing();
             return Task.CompletedTask;

@@ -53,6 +53,24 @@ namespace ZenreVia.Tests
             app.WaitFor(() => app.CurrentPage != comments && app.Describe(app.CurrentPage).Contains("同意！"));
         }
 
+        [Fact]
+        public void ABlankCommentTheServerRefusesStaysOnThePopupWithAMessage()
+        {
+            var vm = (ContentCommentViewModel)VideoComments().BindingContext;
+            app.Run(() => vm.AddCommand.Execute(vm));
+            app.WaitFor(() => PopupNavigation.Instance.PopupStack.LastOrDefault() is ContentCommentAddPage);
+            var popup = app.Run(() => PopupNavigation.Instance.PopupStack.Last());
+            using var screen = new ScreenLog();
+            app.Run(() => popup.FindByName<Editor>("TxtMessage").Text = "   ");
+            app.Tap(popup, "确定");
+            app.WaitFor(() => screen.Shows("[alert] 错误: 评论发送失败，请重试！") || !PopupNavigation.Instance.PopupStack.Contains(popup));
+            Assert.True(app.Run(() => PopupNavigation.Instance.PopupStack.Contains(popup)));
+            Assert.Equal("   ", app.Run(() => popup.FindByName<Editor>("TxtMessage").Text));
+            Assert.True(screen.Shows("[alert] 错误: 评论发送失败，请重试！"));
+            app.Tap(popup, "取消");
+            app.WaitFor(() => !PopupNavigation.Instance.PopupStack.Contains(popup));
+        }
+
         ContentCommentPage VideoComments()
         {
             AccountSteps.SignInAs(app, "student1", "study123");
