@@ -186,6 +186,36 @@ namespace ZenreVia.Tests
             app.WaitFor(() => app.Describe(me).Contains("登录") && !app.Describe(me).Contains("李明"));
         }
 
+        // The session ends and its refresh is refused (the server no longer knows its refresh token): the "我" page still
+        // shows the user, and the profile opens without the user's data.
+        [Fact]
+        public void WithoutTheProfileDataATapOnTheGradeDoesNothing()
+        {
+            var user = AccountSteps.NewUser(app);
+            AccountSteps.SignInAs(app, AccountSteps.Field(app, user, "UserName"), "pw123");
+            app.Run(() =>
+            {
+                Settings.RefreshToken = "revoked";
+                Settings.LastRefreshTimeTicks = System.DateTime.UtcNow.AddSeconds(50 - Settings.ExpiresIn).Ticks;
+            });
+            var me = AccountSteps.OpenMenu(app, "我");
+            app.Tap(me, "编辑个人信息");
+            var profile = app.WaitForPage<MyProfilePage>();
+            System.Threading.Thread.Sleep(1000);
+            Assert.Null(app.Run(() => ((MyProfileViewModel)profile.BindingContext).UserAllInfo));
+            using (var screen = new ScreenLog())
+            {
+                app.Run(() =>
+                {
+                    var grade = profile.FindByName<ViewCell>("GradeIdCell");
+                    ((ITableViewController)grade.Parent).Model.RowSelected(grade);
+                });
+                app.Run(() => { });
+                Assert.False(screen.Shows("FATAL EXCEPTION"));
+            }
+            AccountSteps.OpenSignIn(app);
+        }
+
         // 编辑个人信息 on the "我" page: the profile, once it has read the user.
         MyProfileViewModel OpenProfile(Page me)
         {

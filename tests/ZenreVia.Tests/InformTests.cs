@@ -22,7 +22,7 @@ namespace ZenreVia.Tests
         }
 
         // An inform that teacher1 sent to class group 1 (李明 and 张丽), to be signed for: the server's rows, as Inform/Add stores them.
-        long Sent(string text)
+        long Sent(string text, JsonArray files = null)
         {
             lock (app.Store)
             {
@@ -30,7 +30,7 @@ namespace ZenreVia.Tests
                 {
                     ["SendUserId"] = 1, ["GroupId"] = 1, ["InformLb"] = 1, ["OtherId"] = 0, ["ActionJson"] = "{\"AcceptText\":\"签收\",\"CancelText\":\"\",\"WaitText\":\"\"}",
                     ["InformToJson"] = "{\"ToGroupType\":5,\"ChatGroupId\":1,\"GroupName\":\"三年级二班\",\"Members\":[]}",
-                    ["InformContentJson"] = new JsonObject { ["ContentText"] = text }.ToJsonString(), ["CreateDate"] = DateTime.UtcNow.ToString("o")
+                    ["InformContentJson"] = new JsonObject { ["ContentText"] = text, ["Files"] = files }.ToJsonString(), ["CreateDate"] = DateTime.UtcNow.ToString("o")
                 });
                 foreach (var user in new[] { 1, 2, 3 })
                     app.Store.Add("InformTos", "InformToId", new JsonObject { ["InformId"] = id, ["UserId"] = user, ["IsRead"] = user == 1, ["IsReply"] = false, ["ReplyResult"] = 0 });
@@ -61,6 +61,25 @@ namespace ZenreVia.Tests
             app.WaitFor(() => Copy(id, 2).B("IsReply"));
             Assert.Equal(1, Copy(id, 2).I("ReplyResult"));
             app.WaitFor(() => !app.Describe(informs).Contains("签收"));
+        }
+
+        // A link attached as the teacher typed it, without "http://", does nothing when tapped: the informs stay on screen.
+        [Fact]
+        public void ALinkWithoutItsSchemeTappedLeavesTheInformsOnScreen()
+        {
+            var text = "课外阅读推荐 " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            var id = Sent(text, new JsonArray(new JsonObject { ["FileType"] = (int)Models.Inform.FileType.Url, ["FileUrl"] = "www.example.com", ["FileName"] = "www.example.com", ["Icon"] = "fileWebPage.png", ["Length"] = 0 }));
+            AccountSteps.SignInAs(app, "student1", "study123");
+            var circle = ShowCircle(app);
+            app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
+            Push("NOTIFICATION_OPENED", $"{{\"GroupId\":1,\"InformId\":{id},\"InformLb\":1}}");
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains(text));
+            var informs = app.CurrentPage;
+            using var screen = new ScreenLog();
+            app.Run(() => Tap(Views(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformId == id)).OfType<Label>().First(l => l.Text == "www.example.com")));
+            Assert.Equal(informs, app.CurrentPage);
+            Assert.Contains(text, app.Describe(informs));
+            Assert.False(screen.Shows("FATAL EXCEPTION"));
         }
 
         // The lines the page shows.

@@ -93,6 +93,22 @@ namespace ZenreVia.Tests
             app.WaitFor(() => app.Describe(circle).Contains(name + "(2)"));
         }
 
+        // A notification whose extras name no inform (null) is dropped, and the app goes on: the next one tapped opens its inform.
+        [Fact]
+        public void ANotificationWithoutAnInformIsDroppedAndTheNextOneStillOpens()
+        {
+            AccountSteps.SignInAs(app, "student1", "study123");
+            var circle = ShowCircle(app);
+            app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
+            using var screen = new ScreenLog();
+            Push("NOTIFICATION_RECEIVED", "{\"GroupId\":1,\"InformId\":null,\"InformLb\":1}");
+            var text = "周四下午开家长会 " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            var id = Inform(text);
+            Push("NOTIFICATION_OPENED", $"{{\"GroupId\":1,\"InformId\":{id},\"InformLb\":1}}");
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains(text));
+            Assert.False(screen.Shows("FATAL EXCEPTION"));
+        }
+
         // An inform push that comes while 我 is on screen counts on the launcher badge; tapped, it brings the circle to
         // screen with the informs of its group.
         [Fact]

@@ -1,6 +1,7 @@
 // J12: my teachers (StudentTeacherPage), a teacher's resources (ResourcePage), following one more (StudentTeacherAddPage);
 // finding teachers by course and name.
 using System.Linq;
+using System.Text.Json.Nodes;
 using Xamarin.Forms;
 using Server;
 using Xunit;
@@ -52,6 +53,43 @@ namespace ZenreVia.Tests
 
             app.Run(() => vm.RemoveAttentionCommand.Execute(5));
             app.WaitFor(() => !Follows(5) && !app.Describe(teachers).Contains("赵强"));
+        }
+
+        [Fact]
+        public void AFollowedTeachersLessonShowsItsMinutesAndSeconds()
+        {
+            var student = AccountSteps.NewUser(app);
+            var teacher = AccountSteps.NewUser(app);
+            lock (app.Store)
+            {
+                teacher["Name"] = "孙磊";
+                teacher["Lb"] = "老师";
+                teacher["RoleNames"] = "Teacher";
+                app.Store.Add("Resources", "ResourceId", new JsonObject
+                {
+                    ["TocId"] = 4011, ["UserId"] = teacher.I("UserId"), ["HeadTitle"] = "匀速直线运动 实验", ["KeyWord"] = "实验", ["Description"] = "用打点计时器测速度。",
+                    ["CreateDate"] = "2024-09-06T08:00:00", ["IsAudit"] = true, ["Price"] = 0, ["DurationTime"] = "00:10:05"
+                });
+                app.Store.Add("Attentions", "AttentionId", new JsonObject { ["UserId"] = student.I("UserId"), ["Add_UserId"] = teacher.I("UserId"), ["CourseId"] = 4 });
+            }
+            AccountSteps.SignInAs(app, AccountSteps.Field(app, student, "UserName"), "pw123");
+            app.Tap(AccountSteps.OpenMenu(app, "我的老师"), "孙磊");
+            var resources = app.WaitForPage<ResourcePage>();
+            app.WaitFor(() => app.Describe(resources).Contains("匀速直线运动 实验") && app.Describe(resources).Contains("10:05"));
+        }
+
+        [Fact]
+        public void UnfollowingATeacherFollowedUnderTwoCoursesTakesHimOffTheList()
+        {
+            var student = AccountSteps.NewUser(app);
+            lock (app.Store)
+                foreach (var course in new[] { 1, 2 })
+                    app.Store.Add("Attentions", "AttentionId", new JsonObject { ["UserId"] = student.I("UserId"), ["Add_UserId"] = 5, ["CourseId"] = course });
+            AccountSteps.SignInAs(app, AccountSteps.Field(app, student, "UserName"), "pw123");
+            var teachers = AccountSteps.OpenMenu(app, "我的老师");
+            app.WaitFor(() => app.Describe(teachers).Split("赵强").Length == 3);
+            app.Run(() => ((StudentTeacherViewModel)teachers.BindingContext).RemoveAttentionCommand.Execute(5));
+            app.WaitFor(() => !app.Describe(teachers).Contains("赵强"));
         }
 
         // the teachers found for a course picked (as the picker lists it) and a name typed

@@ -121,14 +121,81 @@ namespace ZenreVia.Tests
                 Assert.Contains(app.Store.Rows("Friends"), f => f.I("UserId") == 2 && f.I("FriendUserId") == 1 && f.B("IsAgreed"));
         }
 
+        [Fact]
+        public void AUserSearchesHisFriendsByName()
+        {
+            lock (app.Store)
+                foreach (var friend in new[] { 2, 3 })
+                    if (!app.Store.Rows("Friends").Any(f => f.I("UserId") == 5 && f.I("FriendUserId") == friend))
+                        app.Store.Add("Friends", "FriendId", new JsonObject { ["UserId"] = 5, ["FriendUserId"] = friend, ["IsAgreed"] = true });
+            AccountSteps.SignInAs(app, "teacher2", "teach456");
+            var circle = ShowCircle(app);
+            app.Run(() => circle.CurrentPage = circle.Children[1]);
+            app.WaitFor(() => app.CurrentPage is TeachingFriendListPage && app.Describe(app.CurrentPage).Contains("张丽"));
+            app.Run(() => TapRow<view_Jiguang_User>(Views(app.CurrentPage).OfType<ListView>().First(), u => u.Name == "张丽"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleFriendPage page && app.Describe(page).Contains("李明") && app.Describe(page).Contains("张丽") && !((ViewModels.BaseViewModel)page.BindingContext).IsBusy);
+            var friends = app.CurrentPage;
+            app.Run(() =>
+            {
+                var search = friends.FindByName<SearchBar>("TxtSearch");
+                search.Text = "张";
+                search.OnSearchButtonPressed();
+            });
+            app.WaitFor(() => !((ViewModels.BaseViewModel)friends.BindingContext).IsBusy);
+            var shown = app.Describe(friends);
+            Assert.Contains("张丽", shown);
+            Assert.DoesNotContain("李明", shown);
+        }
+
         // Opens the chat of class group 1 from the group list.
         TeachingCircleChatPage ClassChat(TeachingCircleTabbedPage circle)
         {
             app.WaitFor(() => app.Describe(circle).Contains("三年级二班(3)"));
+            return GroupChat(1);
+        }
+
+        // Opens the chat of a group from the group list.
+        TeachingCircleChatPage GroupChat(long group)
+        {
             var groups = (TeachingCircleChatGroupPage)app.CurrentPage;
-            app.Run(() => Tap(Views(Row<View_Chat_UserInGroup>(groups.FindByName<ListView>("ListChatGroupView"), g => g.GroupId == 1)).OfType<Label>().First()));
+            app.Run(() => Tap(Views(Row<View_Chat_UserInGroup>(groups.FindByName<ListView>("ListChatGroupView"), g => g.GroupId == group)).OfType<Label>().First()));
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatPage);
             return (TeachingCircleChatPage)app.CurrentPage;
+        }
+
+        [Fact]
+        public void PullingTheChatLoadsTheOlderMessagesInTheOrderTheyWereSent()
+        {
+            var name = NewName("数学组");
+            var group = OwnGroup(name);
+            AccountSteps.SignInAs(app, "teacher1", "teach123");
+            var circle = ShowCircle(app);
+            app.Run(() => ((IListViewController)circle.Children[0].FindByName<ListView>("ListChatGroupView")).SendRefreshing());
+            app.WaitFor(() => app.Describe(circle).Contains(name + "(1)"));
+            var chat = GroupChat(group);
+            app.WaitFor(() => chat.FindByName<Editor>("MsgText").IsEnabled);
+            // more texts than a page of the chat's history holds (10)
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 4);
+            var texts = Enumerable.Range(1, 13).Select(i => $"第{i}题 {tag}").ToArray();
+            foreach (var text in texts)
+            {
+                app.Run(() =>
+                {
+                    chat.FindByName<Editor>("MsgText").Text = text;
+                    Press(chat, "发送");
+                });
+                app.WaitFor(() => string.IsNullOrEmpty(chat.FindByName<Editor>("MsgText").Text));
+            }
+            app.Run(() => chat.Navigation.PopAsync());
+            app.WaitFor(() => app.CurrentPage == circle.Children[0]);
+            chat = GroupChat(group);
+            // the chat opens on the newest page; the user pulls it down for the older texts
+            app.WaitFor(() => texts.Skip(3).All(app.Describe(chat).Contains) && !((ViewModels.BaseViewModel)chat.BindingContext).IsBusy);
+            Assert.DoesNotContain(texts[2], app.Describe(chat));
+            app.Run(() => ((IListViewController)chat.FindByName<ListView>("MessagesListView")).SendRefreshing());
+            app.WaitFor(() => texts.All(app.Describe(chat).Contains));
+            var page = app.Describe(chat);
+            Assert.Equal(texts, texts.OrderBy(t => page.IndexOf(t)));
         }
 
         // A student may write to a teacher, not to another student (the chat setting the server gives allows no student to student
@@ -171,12 +238,13 @@ namespace ZenreVia.Tests
             return (TeachingCircleChatPage)app.CurrentPage;
         }
 
-        // A group of teacher1's class that he made earlier, with him in it as its manager: the server's rows.
-        long OwnGroup(string name)
+        // A group of teacher1's class (or of the unit lb, ownKey) that he made earlier, with him in it as its manager: the
+        // server's rows.
+        long OwnGroup(string name, int lb = 4, string ownKey = "1")
         {
             lock (app.Store)
             {
-                var group = new JsonObject { ["GroupName"] = name, ["Description"] = "", ["Lb"] = 4, ["OwnKey"] = "1", ["UserId"] = 1, ["CreateDate"] = "2024-09-20T08:00:00", ["IsVisible"] = true };
+                var group = new JsonObject { ["GroupName"] = name, ["Description"] = "", ["Lb"] = lb, ["OwnKey"] = ownKey, ["UserId"] = 1, ["CreateDate"] = "2024-09-20T08:00:00", ["IsVisible"] = true };
                 var id = app.Store.Add("ChatGroups", "GroupId", group);
                 group["JiguangGroupId"] = 20000000 + id;
                 app.Store.Add("GroupMembers", "UserInGroupId", new JsonObject { ["GroupId"] = id, ["UserId"] = 1, ["IsAgreed"] = true, ["IsManager"] = true, ["CreateDate"] = "2024-09-20T08:00:00" });
@@ -243,6 +311,32 @@ namespace ZenreVia.Tests
             app.Run(() => add.Navigation.PopAsync());
             app.WaitFor(() => app.CurrentPage == edit && app.Describe(edit).Contains("李明"));
         }
+
+        // The name he typed and the group's own unit (his school, not the first of the units he may make groups for) stay
+        // when he comes back from adding members.
+        [Fact]
+        public void TheOwnersUnsavedNameStaysWhileHeAddsMembers()
+        {
+            var name = NewName("美术组");
+            OwnGroup(name, 3, "S01");
+            var edit = Manage(name);
+            var entry = app.Run(() => Views(edit).OfType<Entry>().First(e => e.Text == name));
+            Assert.Equal("东城实验小学", app.Run(() => Unit(edit)));
+            app.Run(() =>
+            {
+                entry.Text = name + "二";
+                Press(edit, "添加成员");
+            });
+            app.WaitFor(() => app.CurrentPage is TeachingCircleChatGroupManagerAddMemberPage && app.Describe(app.CurrentPage).Contains("李明"));
+            app.Run(() => app.CurrentPage.Navigation.PopAsync());
+            app.WaitFor(() => app.CurrentPage == edit);
+            System.Threading.Thread.Sleep(500);
+            Assert.Equal(name + "二", app.Run(() => entry.Text));
+            Assert.Equal("东城实验小学", app.Run(() => Unit(edit)));
+        }
+
+        // The unit shown on a group's edit page, beside 所属单位.
+        static string Unit(Page edit) => Views(edit).OfType<Label>().SkipWhile(l => l.Text != "所属单位").ElementAt(1).Text;
 
         // Nothing is deleted unless the owner confirms.
         [Theory]

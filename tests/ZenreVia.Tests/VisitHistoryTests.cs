@@ -40,6 +40,25 @@ namespace ZenreVia.Tests
         }
     
         [Fact]
+        public void TheHistoryShowsALessonsMinutesAndSeconds()
+        {
+            var user = AccountSteps.NewUser(app);
+            lock (app.Store)
+            {
+                var id = app.Store.Add("Resources", "ResourceId", new JsonObject
+                {
+                    ["TocId"] = 4011, ["UserId"] = 5, ["HeadTitle"] = "平均速度 讲解", ["KeyWord"] = "速度", ["Description"] = "路程除以时间。",
+                    ["CreateDate"] = "2024-09-06T08:00:00", ["IsAudit"] = true, ["Price"] = 0, ["DurationTime"] = "00:20:40"
+                });
+                app.Store.Table("Visits").Add(new JsonObject { ["UserId"] = user.I("UserId"), ["Kind"] = "Resource", ["ItemId"] = id, ["VisitDate"] = Store.Now });
+            }
+            AccountSteps.SignInAs(app, AccountSteps.Field(app, user, "UserName"), "pw123");
+            var me = AccountSteps.OpenMenu(app, "我");
+            app.Run(() => ((OptionViewModel)me.BindingContext).VisitWkCommand.Execute(null));
+            app.WaitFor(() => app.CurrentPage is MyVisitResourcePage resources && app.Describe(resources).Contains("平均速度 讲解") && app.Describe(resources).Contains("20:40"));
+        }
+    
+        [Fact]
         public void TheCoursePickerNarrowsTheHistory()
         {
             var user = AccountSteps.NewUser(app, "13900000052");
