@@ -12,10 +12,10 @@ namespace ZenreVia.Pages
 
 			var grid = new Grid();
 			grid.SetValue(TouchEffect.ColorProperty, Color.Green);
-			// The tap command comes from the element named "MainPage", so each item's tap goes to
+			// The tap command comes from this page, so each item's tap goes to
 			// the page view model's SelectCommand, and the "." binding passes the item itself as
 			// the parameter.
-			grid.SetBinding(Commands.TapProperty, new Binding("BindingContext.SelectCommand", source: this.FindByName("MainPage")));
+			grid.SetBinding(Commands.TapProperty, new Binding("BindingContext.SelectCommand", source: this));
 			grid.SetBinding(Commands.TapParameterProperty, new Binding("."));
 			grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
 			grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
@@ -130,8 +130,8 @@ namespace ZenreVia.Pages
 		private BindingBase ThemeBinding(string lightKey, string darkKey)
 		{
 			var extension = new AppThemeBindingExtension { Light = Resource(lightKey), Dark = Resource(darkKey) };
-			// ProvideValue is passed null, so the extension gets no service provider here.
-			return ((IMarkupExtension<BindingBase>)extension).ProvideValue(null);
+			// ValueTarget names a colour property as the target, which the extension needs.
+			return ((IMarkupExtension<BindingBase>)extension).ProvideValue(new ValueTarget(null, Label.TextColorProperty));
 		}
 
 		/// <summary>

@@ -39,7 +39,7 @@ namespace ZenreVia.ViewModels
         public bool FirstLoad { get; set; }
 
         /// <summary>
-        /// page is the next page to request; LoadData increments it after each request and a
+        /// page is the next page to request; LoadData increments it after each reply and a
         /// refresh resets it to 1.
         /// </summary>
         int pageSize = 20;
@@ -241,6 +241,7 @@ namespace ZenreVia.ViewModels
 
             await Task.Delay(0);
 
+            int lastPage = page;
             try
             {
                 if (isrefresh)
@@ -251,6 +252,11 @@ namespace ZenreVia.ViewModels
 
                 
                 var list = await LoadData();
+                // A failed refresh leaves the old rows in the list, so paging goes on after them.
+                if (list == null && isrefresh)
+                {
+                    page = lastPage;
+                }
 
                 if (list != null)
                 {
@@ -260,10 +266,10 @@ namespace ZenreVia.ViewModels
                     foreach (View_Resource item in list)
                     {
                         item.Name = $"{item.Name}";
-                        // Strips "00:" and "0:" from the duration; "00:03:25" becomes "03:25".
+                        // Strips a leading "00:" or "0:" from the duration; "00:03:25" becomes "03:25".
                         // Lessons whose duration ends up empty are collected for a separate
                         // duration lookup.
-                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime)? "" : item.DurationTime.Replace("00:", "").Replace("0:", "");
+                        item.DurationTime = TrimDuration(item.DurationTime);
                         if (string.IsNullOrEmpty(item.DurationTime))
                         {
                             resourceIds = resourceIds + item.ResourceId.ToString() + ",";
@@ -648,8 +654,8 @@ namespace ZenreVia.ViewModels
 
 
         /// <summary>
-        /// Fetches the next page of lessons and advances the page counter even when the request
-        /// fails, so a failed page is skipped rather than retried. Returns null on failure.
+        /// Fetches the next page of lessons; the page counter advances only after a reply, so a
+        /// failed page is asked for again. Returns null on failure.
         /// </summary>
         private async Task<List<View_Resource>> LoadData()
         {
@@ -664,22 +670,23 @@ namespace ZenreVia.ViewModels
                 dic.Add("appraisalResult", "");
                 dic.Add("searchtext", $"{searchText}");
                 dic.Add("pagesize", pageSize);
-                // The post-increment sends the current page and then steps it, e.g. page 1 is sent
-                // and page becomes 2.
-                dic.Add("page", page++);
+                // The current page is sent; it steps only after a reply, e.g. page 1 is sent and
+                // page becomes 2.
+                dic.Add("page", page);
               
 
                 var response = await WebApi.GetAsync<List<View_Resource>>(App.DataModel.AuthHelper.ResourceServer, "Resource/Search", dic);
 
                 if (response.ResponseResult != null)
                 {
+                    page++;
                     // A short page marks the end; a full last page still adds a placeholder, and
                     // the next load returns an empty page.
                     isLoadFinish = response.ResponseResult.Count < pageSize;
 
                     foreach (View_Resource row in response.ResponseResult)
                     {
-                        row.DurationTime = string.IsNullOrEmpty(row.DurationTime) ? "" : row.DurationTime.Replace("00:", "").Replace("0:", "");
+                        row.DurationTime = TrimDuration(row.DurationTime);
                         row.PriceString = string.Format("¥{0}", row.Price.ToString("0.00"));
 
                         //判断是否免费 免费的为 "(虚)xxx ¥"  转换为  "(虚)xxx"
@@ -701,6 +708,33 @@ namespace ZenreVia.ViewModels
             }
 
             return null;
+        }
+
+        private static string TrimDuration(string duration)
+        {
+            if (string.IsNullOrEmpty(duration))
+            {
+                return "";
+            }
+
+            // LoadData and LoadResources both trim each lesson, so a value without an hour part
+            // ("00:45") is left as it is.
+            if (duration.Split(':').Length != 3)
+            {
+                return duration;
+            }
+
+            if (duration.StartsWith("00:", StringComparison.Ordinal))
+            {
+                return duration.Substring(3);
+            }
+
+            if (duration.StartsWith("0:", StringComparison.Ordinal))
+            {
+                return duration.Substring(2);
+            }
+
+            return duration;
         }
 
 

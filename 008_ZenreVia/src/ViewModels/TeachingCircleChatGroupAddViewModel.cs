@@ -260,12 +260,13 @@ namespace ZenreVia.ViewModels
                     { "keyCode",SchoolPath.CodeKey },
                     { "nameLike",SearchBar.Text },
                     { "pagesize", pageSize },
-                    { "page", page++ }
+                    { "page", page }
                 };
 
                 var response = await WebApi.GetAsync<List<View_Chat_Group>>(App.DataModel.AuthHelper.ResourceServer, "ChatGroup/GroupsSearch", dictionary);
                 if (response.ResponseResult != null)
                 {
+                    page++;
                     // A short page means the server has no more results. For example, 13 rows
                     // against a page size of 20 ends paging, and no placeholder row is added.
                     isLoadFinish = (response.ResponseResult.Count < pageSize);
@@ -348,10 +349,9 @@ namespace ZenreVia.ViewModels
                 case GroupInType.County:
                     dictionary.Add("countykey", ViewChatGroup.OwnKey);
                     var response2 = await WebApi.GetAsync<List<County>>(App.DataModel.AuthHelper.ResourceServer, "User/GetCounties", dictionary);
-                    if (response2.ResponseResult != null)
+                    if (response2.ResponseResult != null && response2.ResponseResult.Count > 0)
                     {
-                        // The county and city names are taken from the first returned row, so this
-                        // case expects at least one row.
+                        // The county and city names are taken from the first returned row.
                         SchoolPath = new SchoolPath() { Lb = 2, CodeKey = response2.ResponseResult[0].CountyKey, CodeName = response2.ResponseResult[0].CountyName };
                         OrgznizerPathItems.Add(new SchoolPath() { Lb = 1, CodeKey = response2.ResponseResult[0].CityKey, CodeName = response2.ResponseResult[0].CityName });
                         OrgznizerPathItems.Add(SchoolPath);
@@ -373,7 +373,7 @@ namespace ZenreVia.ViewModels
                 case GroupInType.TheSchool:
                     dictionary.Add("schoolkey", ViewChatGroup.OwnKey);
                     var response4 = await WebApi.GetAsync<List<School>>(App.DataModel.AuthHelper.ResourceServer, "User/GetSchools", dictionary);
-                    if (response4.ResponseResult != null)
+                    if (response4.ResponseResult != null && response4.ResponseResult.Count > 0)
                     {
                         // The school, county and city are all read from the first returned row.
                         // The breadcrumb is ordered city, county, school.
@@ -708,14 +708,22 @@ namespace ZenreVia.ViewModels
                 inform.InformContentJson = JsonConvert.SerializeObject(informContent);
                 inform.InformToJson = JsonConvert.SerializeObject(informTo);
                 var jsonParam = JsonConvert.SerializeObject(inform);
-                WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
-                var reponse1 = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.ResourceServer, "ChatGroup/ApplyforAddGroup", jsonParam);
-                dlg.Hide();
-                // A result above zero means the request was recorded. Otherwise no message is
-                // shown.
-                if (reponse1.ResponseResult > 0)
+                try
                 {
-                    await ContentPage.DisplayAlert("", string.Format("你已经成功申请加入群组：“{0}”，请等待审核！", viewChatGroup.GroupName), "确定");
+                    WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
+                    var reponse1 = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.ResourceServer, "ChatGroup/ApplyforAddGroup", jsonParam);
+                    dlg.Hide();
+                    // A result above zero means the request was recorded. Otherwise no message is
+                    // shown.
+                    if (reponse1.ResponseResult > 0)
+                    {
+                        await ContentPage.DisplayAlert("", string.Format("你已经成功申请加入群组：“{0}”，请等待审核！", viewChatGroup.GroupName), "确定");
+                    }
+                }
+                catch (Exception ex)
+                {
+                    dlg.Hide();
+                    Console.WriteLine(ex);
                 }
             }
         }

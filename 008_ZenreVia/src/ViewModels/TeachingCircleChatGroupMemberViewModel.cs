@@ -18,6 +18,7 @@ namespace ZenreVia.ViewModels
     {
         DataModel dataModel;
         bool isLoadFinish = false;
+        bool loadFailed = false;
 
         string searchText;
         public bool FirstLoad { set; get; }
@@ -128,8 +129,8 @@ namespace ZenreVia.ViewModels
             IsBusy = true;
             await LoadUsersAsync(isrefresh);
             IsBusy = false;
-            // Marks the screen as loaded so CheckRefresh does not reload it again.
-            FirstLoad = true;
+            // Marks the screen as loaded after a successful load so CheckRefresh does not reload it again.
+            FirstLoad = !loadFailed;
         }
 
 
@@ -157,6 +158,7 @@ namespace ZenreVia.ViewModels
 
             try
             {
+                loadFailed = false;
                 // A refresh starts over from page 1 and clears the list and the end-of-data flag.
                 if (isrefresh == true)
                 {
@@ -168,17 +170,18 @@ namespace ZenreVia.ViewModels
                 // The client is initialised with the current token before every request.
                 XamControls.Helpers.WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
 
-                // The page number is posted first and then advanced, so the next call asks for the
-                // following page even if this one returns nothing.
+                // The page number is posted first and advanced only when the page comes back, so a
+                // failed request asks for the same page again.
                 var result = await XamControls.Helpers.WebApi.GetAsync<List<view_Chat_UserInGroup_User>>(App.DataModel.AuthHelper.ResourceServer, "ChatGroup/GetGroupUsers", new Dictionary<string, object> {
                         { "jiguangGroupId",ChatTo.Id},
                         { "nameLike",SearchBar.Text},
                         { "pagesize",pageSize},
-                        { "page",page++}
+                        { "page",page}
                     });
 
                 if (result.ResponseResult != null)
                 {
+                    page++;
                     // A page shorter than pageSize means the server has no more rows; e.g. 13
                     // results with pageSize 20 ends paging.
                     isLoadFinish = result.ResponseResult.Count < pageSize;
@@ -209,11 +212,17 @@ namespace ZenreVia.ViewModels
                         UserList.Add(new view_Chat_UserInGroup_User() { UserId = -1 });
                     }
                 }
+                else
+                {
+                    loadFailed = true;
+                }
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                loadFailed = true;
+                System.Diagnostics.Debug.WriteLine(ex);
             }
 
             // Reset outside the try so a failed request still allows later loads.
