@@ -1,5 +1,5 @@
 // J24 push and IM events: JPush's broadcasts to the Droid head's Receiver and the IM SDK's events (from its stand-in,
-// playing another member's phone) to LorbeNiaEventReceiver, handed on through MessagingCenter to the pages.
+// playing another member's phone) to JMessageEventReceiver, handed on through MessagingCenter to the pages.
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -66,9 +66,9 @@ namespace ZenreVia.Tests
             var groups = (TeachingCircleChatGroupPage)app.CurrentPage;
             app.Run(() => Tap(Views(Row<View_Chat_UserInGroup>(groups.FindByName<ListView>("ListChatGroupView"), g => g.GroupId == 1)).OfType<Label>().First()));
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatPage);
-            // student1's phone sends a text to the group (its IM id): the IM service delivers it to LorbeNiaEventReceiver
+            // student1's phone sends a text to the group (its IM id): the IM service delivers it to JMessageEventReceiver
             var text = "老师，作业写完了 " + Guid.NewGuid().ToString("N").Substring(0, 4);
-            JMessage.LorbeNiaClient.Receive("torsavio_2", "李明", text, 20000001, "三年级二班");
+            JMessage.JMessageClient.Receive("torsavio_2", "李明", text, 20000001, "三年级二班");
             app.WaitFor(() => app.Describe(app.CurrentPage).Contains("李明" + Environment.NewLine + "  " + text));
         }
 
@@ -135,13 +135,13 @@ namespace ZenreVia.Tests
         {
             AccountSteps.SignInAs(app, "student1", "study123");
             var me = AccountSteps.OpenMenu(app, "我");
-            app.WaitFor(() => JMessage.LorbeNiaClient.getMyInfo() != null);
+            app.WaitFor(() => JMessage.JMessageClient.getMyInfo() != null);
             var unread = app.Run(() => App.DataModel.UnReadInformCount + App.DataModel.UnReadMsgCount);
             var text = "李明，明天交作文 " + Guid.NewGuid().ToString("N").Substring(0, 4);
-            var message = JMessage.LorbeNiaClient.Receive("torsavio_1", "王芳", text);
+            var message = JMessage.JMessageClient.Receive("torsavio_1", "王芳", text);
             app.WaitFor(() => ME.Leolin.Shortcutbadger.ShortcutBadger.Count == unread + 1);
             Assert.Equal(me, app.CurrentPage);
-            JMessage.LorbeNiaClient.TapNotification(message);
+            JMessage.JMessageClient.TapNotification(message);
             app.WaitFor(() => app.CurrentPage is TeachingCircleChatPage chat && chat.Title == "王芳" && app.Describe(chat).Contains(text));
         }
     }

@@ -9,7 +9,7 @@ namespace ZenreVia.Models
     /// Chatroom = 2  聊天室， 主要用于直播、客服等， 用户无需加入聊天室即可发送消息，
     /// 如果需要接收聊天室的消息，要调用enterChatRoom接口（以后还会再次段时间连ping聊天室）； 用户可以被踢出聊天室或从聊天室退出。
     ///     直接进入聊天室发送的消息，不会持久化，只在线上扩散，只有在聊天室的用户才能收到消息；
-    /// api文档地址：https://docs.jiguang.cn/lorbenia/client/xamarin_building/#_1
+    /// api文档地址：https://docs.jiguang.cn/jmessage/client/xamarin_building/#_1
     /// </summary>
     public enum ChatType
     {

@@ -5,7 +5,7 @@ using SQLite;
 
 namespace ZenreVia.Models
 {
-    public class LorbeNiaGroup
+    public class JMessageGroup
     {
         public Int64 gid { get; set; }// 群组ID
         public String owner_username { get; set; } // 群主帐号

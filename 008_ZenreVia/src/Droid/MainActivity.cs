@@ -74,9 +74,9 @@ namespace ZenreVia.Droid
                 //极光推送客户端SDK集成   请注意，在集成极光推送客户端 SDK 前，请确保已经配置了你的应用的 Package Name（详见 Xamarin 平台集成指南）
                 CN.Jpush.Android.Api.JPushInterface.SetDebugMode(true); //开启debug
                 CN.Jpush.Android.Api.JPushInterface.Init(this);
-                CN.Jpush.IM.Android.Api.LorbeNiaClient.SetDebugMode(true); //开启debug
-                CN.Jpush.IM.Android.Api.LorbeNiaClient.Init(this);
-                CN.Jpush.IM.Android.Api.LorbeNiaClient.RegisterEventReceiver(new LorbeNiaEventReceiver());
+                CN.Jpush.IM.Android.Api.JMessageClient.SetDebugMode(true); //开启debug
+                CN.Jpush.IM.Android.Api.JMessageClient.Init(this);
+                CN.Jpush.IM.Android.Api.JMessageClient.RegisterEventReceiver(new JMessageEventReceiver());
 
                 // Loaded last so the shared app can use every plugin initialised above.
                 LoadApplication(new App());

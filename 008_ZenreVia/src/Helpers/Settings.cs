@@ -86,7 +86,7 @@ namespace ZenreVia.Helpers
         static readonly string jmUserNameDefault = "";
 
         const string jmPasswordKey = "JmPassword";
-        static readonly string jmPasswordDefault = "YOUR_LORBENIA_PASSWORD";
+        static readonly string jmPasswordDefault = "YOUR_JMESSAGE_PASSWORD";
 
 
         const string lastRefreshFreeStatusTimeTicksKey = "LastRefreshFreeStatusTimeTicks";

@@ -66,7 +66,7 @@ namespace JMessage
 
 		public List<Message> getMessagesFromNewest (int startIndex, int limit)
 		{
-			lock (LorbeNiaClient.gate)
+			lock (JMessageClient.gate)
 				return Enumerable.Reverse (Messages).Skip (startIndex).Take (limit).ToList ();
 		}
 	}
@@ -100,9 +100,9 @@ namespace JMessage
 
 		// The other side as the user logged in here sees it: the group, or of two users the one who is not him.
 		public string getTargetID () => Conversation.Type == ConversationType.group ? Conversation.Target [0]
-			: Conversation.Target.FirstOrDefault (u => u != (LorbeNiaClient.getMyInfo () ?? from).getUserName ()) ?? Conversation.Target [0];
+			: Conversation.Target.FirstOrDefault (u => u != (JMessageClient.getMyInfo () ?? from).getUserName ()) ?? Conversation.Target [0];
 
-		public string getTargetName () => Conversation.Type == ConversationType.group ? Conversation.Title ?? "" : LorbeNiaClient.User (getTargetID ())?.getNickname () ?? "";
+		public string getTargetName () => Conversation.Type == ConversationType.group ? Conversation.Title ?? "" : JMessageClient.User (getTargetID ())?.getNickname () ?? "";
 
 		public void setOnSendCompleteCallback (BasicCallback callback) => SendCallback = callback;
 		public void setOnContentUploadProgressCallback (object callback) => UploadCallback = callback;

@@ -40,12 +40,12 @@ namespace ZenreVia.Droid.Renderers
 
         private void TeachingCircleChatPageRenderer_ViewDetachedFromWindow(object sender, ViewDetachedFromWindowEventArgs e)
         {
-            LorbeNiaClient.ExitConversation();
+            JMessageClient.ExitConversation();
         }
 
         protected override void Dispose(bool disposing)
         {
-            LorbeNiaClient.ExitConversation();
+            JMessageClient.ExitConversation();
             base.Dispose(disposing);
         }
 

@@ -45,10 +45,10 @@ namespace ZenreVia.Droid.Services
 
 		public void Login(string userName, string pass)
 		{
-			var myInfo = CN.Jpush.IM.Android.Api.LorbeNiaClient.MyInfo;
+			var myInfo = CN.Jpush.IM.Android.Api.JMessageClient.MyInfo;
 			if (myInfo == null)
 			{
-				CN.Jpush.IM.Android.Api.LorbeNiaClient.Login(userName, pass, new LoginCallback());
+				CN.Jpush.IM.Android.Api.JMessageClient.Login(userName, pass, new LoginCallback());
 			}
 			else
 			{
@@ -72,7 +72,7 @@ namespace ZenreVia.Droid.Services
 				var response = await XamControls.Helpers.WebApi.GetAsync<int>(App.DataModel.AuthHelper.ResourceServer, "Jiguang/RegisterUser", keyValuePairs);
 			});
 
-			CN.Jpush.IM.Android.Api.LorbeNiaClient.Register(userName, pass, new Registercallback());
+			CN.Jpush.IM.Android.Api.JMessageClient.Register(userName, pass, new Registercallback());
 		}
 
 		public void SetAliasAndTags(string jUsername)
@@ -113,7 +113,7 @@ namespace ZenreVia.Droid.Services
 
 		public void Logout()
 		{
-			CN.Jpush.IM.Android.Api.LorbeNiaClient.Logout();
+			CN.Jpush.IM.Android.Api.JMessageClient.Logout();
 		}
 
 		public void SendTextMessage(ChatTo chatTo, string text)
@@ -123,18 +123,18 @@ namespace ZenreVia.Droid.Services
 				CN.Jpush.IM.Android.Api.Model.Message message = null;
 				if (chatTo.ConversationType == ChatType.Single)
 				{
-					message = CN.Jpush.IM.Android.Api.LorbeNiaClient.CreateSingleTextMessage(Utility.GetJiguangUserName((int)chatTo.Id), text);
+					message = CN.Jpush.IM.Android.Api.JMessageClient.CreateSingleTextMessage(Utility.GetJiguangUserName((int)chatTo.Id), text);
 				}
 				else
 				{
-					message = CN.Jpush.IM.Android.Api.LorbeNiaClient.CreateGroupTextMessage(chatTo.Id, text);
+					message = CN.Jpush.IM.Android.Api.JMessageClient.CreateGroupTextMessage(chatTo.Id, text);
 				}
 
 				if (message != null)
 				{
 					message.SetOnSendCompleteCallback(new SendCompleteCallback());
 
-					CN.Jpush.IM.Android.Api.LorbeNiaClient.SendMessage(message);
+					CN.Jpush.IM.Android.Api.JMessageClient.SendMessage(message);
 
 					var contentJson = message.Content.ToJson();
 
@@ -171,11 +171,11 @@ namespace ZenreVia.Droid.Services
 				CN.Jpush.IM.Android.Api.Model.Message message = null;
 				if (chatTo.ConversationType == ChatType.Single)
 				{
-					message = CN.Jpush.IM.Android.Api.LorbeNiaClient.CreateSingleImageMessage(Utility.GetJiguangUserName((int)chatTo.Id), file);
+					message = CN.Jpush.IM.Android.Api.JMessageClient.CreateSingleImageMessage(Utility.GetJiguangUserName((int)chatTo.Id), file);
 				}
 				else
 				{
-					message = CN.Jpush.IM.Android.Api.LorbeNiaClient.CreateGroupImageMessage(chatTo.Id, file);
+					message = CN.Jpush.IM.Android.Api.JMessageClient.CreateGroupImageMessage(chatTo.Id, file);
 				}
 
 				if (message != null)
@@ -183,7 +183,7 @@ namespace ZenreVia.Droid.Services
 					message.SetOnSendCompleteCallback(new SendCompleteCallback());
 					message.SetOnContentUploadProgressCallback(new ContentUploadProgressCallback(message.Id.ToString(), message.TargetID));
 
-					CN.Jpush.IM.Android.Api.LorbeNiaClient.SendMessage(message);
+					CN.Jpush.IM.Android.Api.JMessageClient.SendMessage(message);
 
 					var contentJson = message.Content.ToJson();
 
@@ -222,11 +222,11 @@ namespace ZenreVia.Droid.Services
 				CN.Jpush.IM.Android.Api.Model.Message message = null;
 				if (chatTo.ConversationType == ChatType.Single)
 				{
-					message = CN.Jpush.IM.Android.Api.LorbeNiaClient.CreateSingleImageMessage(Utility.GetJiguangUserName((int)chatTo.Id), file);
+					message = CN.Jpush.IM.Android.Api.JMessageClient.CreateSingleImageMessage(Utility.GetJiguangUserName((int)chatTo.Id), file);
 				}
 				else
 				{
-					message = CN.Jpush.IM.Android.Api.LorbeNiaClient.CreateGroupImageMessage(chatTo.Id, file);
+					message = CN.Jpush.IM.Android.Api.JMessageClient.CreateGroupImageMessage(chatTo.Id, file);
 				}
 
 				if (message != null)
@@ -236,7 +236,7 @@ namespace ZenreVia.Droid.Services
 
 					message.Content.SetStringExtra("videoUrl", videoUrl);
 
-					CN.Jpush.IM.Android.Api.LorbeNiaClient.SendMessage(message);
+					CN.Jpush.IM.Android.Api.JMessageClient.SendMessage(message);
 
 					var contentJson = message.Content.ToJson();
 
@@ -280,11 +280,11 @@ namespace ZenreVia.Droid.Services
 				CN.Jpush.IM.Android.Api.Model.Message message = null;
 				if (chatTo.ConversationType == ChatType.Single)
 				{
-					message = CN.Jpush.IM.Android.Api.LorbeNiaClient.CreateSingleVoiceMessage(Utility.GetJiguangUserName((int)chatTo.Id), ZenreVia.Helpers.Settings.JAppKey, file, duration / 1000);
+					message = CN.Jpush.IM.Android.Api.JMessageClient.CreateSingleVoiceMessage(Utility.GetJiguangUserName((int)chatTo.Id), ZenreVia.Helpers.Settings.JAppKey, file, duration / 1000);
 				}
 				else
 				{
-					message = CN.Jpush.IM.Android.Api.LorbeNiaClient.CreateGroupVoiceMessage(chatTo.Id, file, duration / 1000);
+					message = CN.Jpush.IM.Android.Api.JMessageClient.CreateGroupVoiceMessage(chatTo.Id, file, duration / 1000);
 				}
 
 				if (message != null)
@@ -292,7 +292,7 @@ namespace ZenreVia.Droid.Services
 					message.SetOnSendCompleteCallback(new SendCompleteCallback());
 					message.SetOnContentUploadProgressCallback(new ContentUploadProgressCallback(message.Id.ToString(), message.TargetID));
 
-					CN.Jpush.IM.Android.Api.LorbeNiaClient.SendMessage(message);
+					CN.Jpush.IM.Android.Api.JMessageClient.SendMessage(message);
 
 					var contentJson = message.Content.ToJson();
 
@@ -332,11 +332,11 @@ namespace ZenreVia.Droid.Services
 				CN.Jpush.IM.Android.Api.Model.Message message = null;
 				if (chatTo.ConversationType == ChatType.Single)
 				{
-					message = CN.Jpush.IM.Android.Api.LorbeNiaClient.CreateSingleFileMessage(Utility.GetJiguangUserName((int)chatTo.Id), ZenreVia.Helpers.Settings.JAppKey, file, file.Name);
+					message = CN.Jpush.IM.Android.Api.JMessageClient.CreateSingleFileMessage(Utility.GetJiguangUserName((int)chatTo.Id), ZenreVia.Helpers.Settings.JAppKey, file, file.Name);
 				}
 				else
 				{
-					message = CN.Jpush.IM.Android.Api.LorbeNiaClient.CreateGroupFileMessage(chatTo.Id, file, file.Name);
+					message = CN.Jpush.IM.Android.Api.JMessageClient.CreateGroupFileMessage(chatTo.Id, file, file.Name);
 				}
 
 				if (message != null)
@@ -344,7 +344,7 @@ namespace ZenreVia.Droid.Services
 					message.SetOnSendCompleteCallback(new SendCompleteCallback());
 					message.SetOnContentUploadProgressCallback(new ContentUploadProgressCallback(message.Id.ToString(), message.TargetID));
 
-					CN.Jpush.IM.Android.Api.LorbeNiaClient.SendMessage(message);
+					CN.Jpush.IM.Android.Api.JMessageClient.SendMessage(message);
 
 					var contentJson = message.Content.ToJson();
 
@@ -508,11 +508,11 @@ namespace ZenreVia.Droid.Services
 				CN.Jpush.IM.Android.Api.Model.Conversation conversation = null;
 				if (chatTo.ConversationType == ChatType.Single)
 				{
-					conversation = CN.Jpush.IM.Android.Api.LorbeNiaClient.GetSingleConversation(Utility.GetJiguangUserName((int)chatTo.Id));
+					conversation = CN.Jpush.IM.Android.Api.JMessageClient.GetSingleConversation(Utility.GetJiguangUserName((int)chatTo.Id));
 				}
 				else
 				{
-					conversation = CN.Jpush.IM.Android.Api.LorbeNiaClient.GetGroupConversation(chatTo.Id);
+					conversation = CN.Jpush.IM.Android.Api.JMessageClient.GetGroupConversation(chatTo.Id);
 				}
 
 				IList<CN.Jpush.IM.Android.Api.Model.Message> messageList = conversation.GetMessagesFromNewest(startIndex, limit);
@@ -621,9 +621,9 @@ namespace ZenreVia.Droid.Services
 
 		public void UpdateMyInfoNickname(string nickname)
 		{
-			var myInfo = CN.Jpush.IM.Android.Api.LorbeNiaClient.MyInfo;
+			var myInfo = CN.Jpush.IM.Android.Api.JMessageClient.MyInfo;
 			myInfo.SetNickname(nickname);
-			CN.Jpush.IM.Android.Api.LorbeNiaClient.UpdateMyInfo(CN.Jpush.IM.Android.Api.Model.UserInfo.Field.Nickname, myInfo, new UpdateMyInfocallback());
+			CN.Jpush.IM.Android.Api.JMessageClient.UpdateMyInfo(CN.Jpush.IM.Android.Api.Model.UserInfo.Field.Nickname, myInfo, new UpdateMyInfocallback());
 		}
 
 		public List<ChatConversation> GetChatConversations()
@@ -631,7 +631,7 @@ namespace ZenreVia.Droid.Services
 			List<ChatConversation> res = new List<ChatConversation>();
 			try
 			{
-				IList<CN.Jpush.IM.Android.Api.Model.Conversation> conversationList = CN.Jpush.IM.Android.Api.LorbeNiaClient.ConversationList;
+				IList<CN.Jpush.IM.Android.Api.Model.Conversation> conversationList = CN.Jpush.IM.Android.Api.JMessageClient.ConversationList;
 				foreach (var conversation in conversationList)
 				{
 					string createTimeString = string.Empty;
@@ -745,12 +745,12 @@ namespace ZenreVia.Droid.Services
 
 		public void DeleteConversationsGroup(long jiguangGroupId)
 		{
-			CN.Jpush.IM.Android.Api.LorbeNiaClient.DeleteGroupConversation(jiguangGroupId);
+			CN.Jpush.IM.Android.Api.JMessageClient.DeleteGroupConversation(jiguangGroupId);
 		}
 
 		public int GetUnReadMsgCnt()
 		{
-			return CN.Jpush.IM.Android.Api.LorbeNiaClient.AllUnReadMsgCount;
+			return CN.Jpush.IM.Android.Api.JMessageClient.AllUnReadMsgCount;
 		}
 
 		public void SetAppBadgeCount()

@@ -18,15 +18,15 @@ namespace ZenreVia.Droid.Services
             //801003 未注册
             if (p0 == 801003)
             {
-                LorbeNiaClient.Register(Settings.JmUserName, Settings.JmPassword, new Registercallback());
+                JMessageClient.Register(Settings.JmUserName, Settings.JmPassword, new Registercallback());
             }
             else if(p0==0)
             {
-                var user = LorbeNiaClient.MyInfo;
+                var user = JMessageClient.MyInfo;
                 user.SetNickname(Settings.UserXm);
                 // The nickname is set on the local user object first, because UpdateMyInfo sends
                 // only the named field from it.
-                LorbeNiaClient.UpdateMyInfo(UserInfo.Field.Nickname, user, new UpdateMyInfocallback());
+                JMessageClient.UpdateMyInfo(UserInfo.Field.Nickname, user, new UpdateMyInfocallback());
             }
         }
     }

@@ -16,11 +16,11 @@ namespace ZenreVia.Droid.Services
         {
             if (p0 == 0)
             {
-                LorbeNiaClient.Login(Settings.JmUserName, Settings.JmPassword, new LoginCallback());
+                JMessageClient.Login(Settings.JmUserName, Settings.JmPassword, new LoginCallback());
             }
             else
             {
-                LorbeNiaClient.Login(Settings.JmUserName, Settings.JmPassword, (RequestCallback)null);
+                JMessageClient.Login(Settings.JmUserName, Settings.JmPassword, (RequestCallback)null);
             }
         }
     }

@@ -23,9 +23,9 @@ namespace com.ZenreVia.Droid
             JPushInterface.SetDebugMode(true);
             JPushInterface.Init(this);
 
-            LorbeNiaClient.SetDebugMode(true);
-            LorbeNiaClient.Init(this);
-            LorbeNiaClient.RegisterEventReceiver(new LorbeNiaEventReceiver());
+            JMessageClient.SetDebugMode(true);
+            JMessageClient.Init(this);
+            JMessageClient.RegisterEventReceiver(new JMessageEventReceiver());
         }
 
 
@@ -33,7 +33,7 @@ namespace com.ZenreVia.Droid
         {
             base.OnDestroy();
             // Restarts the service whenever it is destroyed, so OnCreate runs again and
-            // re-initializes JPush and LorbeNia. Stopping this service does not keep it stopped.
+            // re-initializes JPush and JMessage. Stopping this service does not keep it stopped.
             this.StartService(new Intent(this, typeof(RegisterService)));
         }
     }

@@ -126,14 +126,14 @@ namespace CN.Jpush.IM.Android.Api.Model
 		}
 
 		[global::Android.Runtime.Register ("msgBody")]
-		protected CN.Lorbenia.Support.Google.Gson.JsonElement MsgBody {
+		protected CN.Jmessage.Support.Google.Gson.JsonElement MsgBody {
 			get {
-				const string __id = "msgBody.Lcn/lorbenia/support/google/gson/JsonElement;";
+				const string __id = "msgBody.Lcn/jmessage/support/google/gson/JsonElement;";
 			var __v = _members.InstanceFields.GetObjectValue (__id, this);
-				return global::Java.Lang.Object.GetObject<CN.Lorbenia.Support.Google.Gson.JsonElement>(__v.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<CN.Jmessage.Support.Google.Gson.JsonElement>(__v.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				const string __id = "msgBody.Lcn/lorbenia/support/google/gson/JsonElement;";
+				const string __id = "msgBody.Lcn/jmessage/support/google/gson/JsonElement;";
 				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
 				try {
 					_members.InstanceFields.SetValue (__id, this, new JniObjectReference (native_value));
@@ -162,14 +162,14 @@ namespace CN.Jpush.IM.Android.Api.Model
 		}
 
 		[global::Android.Runtime.Register ("notification")]
-		protected CN.Lorbenia.Support.Google.Gson.JsonElement Notification {
+		protected CN.Jmessage.Support.Google.Gson.JsonElement Notification {
 			get {
-				const string __id = "notification.Lcn/lorbenia/support/google/gson/JsonElement;";
+				const string __id = "notification.Lcn/jmessage/support/google/gson/JsonElement;";
 			var __v = _members.InstanceFields.GetObjectValue (__id, this);
-				return global::Java.Lang.Object.GetObject<CN.Lorbenia.Support.Google.Gson.JsonElement>(__v.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<CN.Jmessage.Support.Google.Gson.JsonElement>(__v.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
-				const string __id = "notification.Lcn/lorbenia/support/google/gson/JsonElement;";
+				const string __id = "notification.Lcn/jmessage/support/google/gson/JsonElement;";
 				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
 				try {
 					_members.InstanceFields.SetValue (__id, this, new JniObjectReference (native_value));

@@ -1,0 +1,71 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+using CN.Jpush.IM.Android.Api.Callback;
+
+namespace CN.Jmessage.Biz.Httptask.Task
+{
+	/// <summary>
+	/// Managed peer for the Java task that fetches the list of group ids through a
+	/// GetGroupIDListCallback.
+	/// </summary>
+	[Register("cn/jmessage/biz/httptask/task/GetGroupIDListTask", DoNotGenerateAcw = true)]
+	public class GetGroupIDListTask : AbstractTask
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers("cn/jmessage/biz/httptask/task/GetGroupIDListTask", typeof(GetGroupIDListTask));
+
+		internal static IntPtr class_ref
+		{
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override JniPeerMembers JniPeerMembers
+		{
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass
+		{
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override Type ThresholdType
+		{
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected GetGroupIDListTask(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+		{
+		}
+
+		[Register(".ctor", "(JLcn/jpush/im/android/api/callback/GetGroupIDListCallback;Z)V", "")]
+		public unsafe GetGroupIDListTask(long p0, GetGroupIDListCallback p1, bool p2) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			const string __id = "(JLcn/jpush/im/android/api/callback/GetGroupIDListCallback;Z)V";
+
+			// Skips creation if a derived constructor already made the Java object, which would
+			// otherwise be made twice.
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try
+			{
+				JniArgumentValue* __args = stackalloc JniArgumentValue[3];
+				__args[0] = new JniArgumentValue(p0);
+				__args[1] = new JniArgumentValue(p1 == null ? IntPtr.Zero : p1.Handle);
+				__args[2] = new JniArgumentValue(p2);
+				// The handle is set between Start and Finish, so the Java constructor can call
+				// back into this managed peer.
+				JniObjectReference reference = _members.InstanceMethods.StartCreateInstance(__id, GetType(), __args);
+				SetHandle(reference.Handle, JniHandleOwnership.TransferLocalRef);
+				_members.InstanceMethods.FinishCreateInstance(__id, this, __args);
+			}
+			finally
+			{
+				// Keeps the callback alive until the Java constructor has taken its handle. A null
+				// callback is passed to Java as null.
+				GC.KeepAlive(p1);
+			}
+		}
+	}
+}

@@ -1,0 +1,52 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace CN.Jmessage.Support.Google.Protobuf {
+
+	[global::Android.Runtime.Register ("cn/jmessage/support/google/protobuf/WireFormat", DoNotGenerateAcw=true)]
+	public sealed class WireFormat : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("cn/jmessage/support/google/protobuf/WireFormat", typeof (WireFormat));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal WireFormat (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		[global::Android.Runtime.Register ("cn/jmessage/support/google/protobuf/WireFormat$FieldType", DoNotGenerateAcw=true)]
+		public class FieldType : global::Java.Lang.Enum {
+			static readonly JniPeerMembers _members = new XAPeerMembers ("cn/jmessage/support/google/protobuf/WireFormat$FieldType", typeof (FieldType));
+
+			internal static IntPtr class_ref {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+				get { return _members; }
+			}
+
+			protected override IntPtr ThresholdClass {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return _members.ManagedPeerType; }
+			}
+
+			internal FieldType (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		}
+	}
+}

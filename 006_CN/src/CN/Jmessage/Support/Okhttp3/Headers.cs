@@ -1,0 +1,52 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace CN.Jmessage.Support.Okhttp3 {
+
+	[global::Android.Runtime.Register ("cn/jmessage/support/okhttp3/Headers", DoNotGenerateAcw=true)]
+	public sealed class Headers : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("cn/jmessage/support/okhttp3/Headers", typeof (Headers));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal Headers (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		[global::Android.Runtime.Register ("cn/jmessage/support/okhttp3/Headers$Builder", DoNotGenerateAcw=true)]
+		public class Builder : global::Java.Lang.Object {
+			static readonly JniPeerMembers _members = new XAPeerMembers ("cn/jmessage/support/okhttp3/Headers$Builder", typeof (Builder));
+
+			internal static IntPtr class_ref {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+				get { return _members; }
+			}
+
+			protected override IntPtr ThresholdClass {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return _members.ManagedPeerType; }
+			}
+
+			protected Builder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+		}
+	}
+}

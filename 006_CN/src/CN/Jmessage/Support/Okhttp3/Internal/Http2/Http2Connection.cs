@@ -1,0 +1,29 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace CN.Jmessage.Support.Okhttp3.Internal.Http2 {
+
+	[global::Android.Runtime.Register ("cn/jmessage/support/okhttp3/internal/http2/Http2Connection", DoNotGenerateAcw=true)]
+	public sealed class Http2Connection : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("cn/jmessage/support/okhttp3/internal/http2/Http2Connection", typeof (Http2Connection));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal Http2Connection (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace CN.Jmessage.Support.Qiniu.Android.Http {
+
+	[global::Android.Runtime.Register ("cn/jmessage/support/qiniu/android/http/PostArgs", DoNotGenerateAcw=true)]
+	public sealed class PostArgs : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("cn/jmessage/support/qiniu/android/http/PostArgs", typeof (PostArgs));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal PostArgs (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
