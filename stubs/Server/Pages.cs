@@ -1,4 +1,4 @@
-// Stands in for the web pages (RedirectUrl and ResourceServer) that the app's jobs open in its web view, signed in
+// Stands in for the web pages (RedirectUrl and ResourceServer) that the app opens in its web view, signed in
 // by the access_token in their query: a learn resource, a thematic guide entry, the cart checkout, orders and
 // balance, a teacher's question or learn task (students answer it here), a gathering's results, a
 // resource's exercises from the question bank (and a teacher's pick of them), a resource's purchase page, a search, a

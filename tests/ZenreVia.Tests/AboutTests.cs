@@ -1,4 +1,4 @@
-// J6 about: the version the app's package and assembly give, and the update check against the server.
+// About: the version the app's package and assembly give, and the update check against the server.
 using System.Text.Json.Nodes;
 using Xunit;
 using ZenreVia.ViewModels;

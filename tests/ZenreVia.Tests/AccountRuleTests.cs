@@ -1,4 +1,4 @@
-// The rules under J2-J4: what the sign-in, the SMS sign-in (and the phone number rule App.PHONEPART), the register
+// The rules under sign-in, registering and the profile: what the sign-in, the SMS sign-in (and the phone number rule App.PHONEPART), the register
 // and the password change refuse, each with the alert the user sees.
 using System.Text.RegularExpressions;
 using Xunit;

@@ -1,4 +1,4 @@
-// Steps of the tests of J2-J6 and J13-J15 (account, settings, about, orders, web pages, visit history): the menu as
+// Steps of the tests of the account, settings, about, orders, web pages and visit history: the menu as
 // the user taps it, signing in on the app's own sign-in page, a user of the server's own, the SMS code the server
 // "sent", and what the stand-ins write to the screen.
 using System;

@@ -1,4 +1,4 @@
-// J2 sign in, J3 register, J4 profile, password and phone binding, J5 settings and sign out: through the "我" page.
+// Sign in, register, profile, password and phone binding, settings and sign out: through the "我" page.
 using System.IO;
 using System.Linq;
 using Server;

@@ -1,4 +1,4 @@
-// The harness of the job tests: stubs/Server on a free loopback port, and the app started against it as the host
+// The harness of the tests: stubs/Server on a free loopback port, and the app started against it as the host
 // example starts it (stubs/AndroidHost), in a data folder of its own. The host's main loop, activities and settings
 // belong to the process, so one app serves the whole run: each test class joins [Collection("App")] and takes this
 // fixture in its constructor.

@@ -1,4 +1,4 @@
-// J18-J24: the steps a user takes in the teaching circle (the circle's pages, taps, a push from JPush), shared
+// The steps a user takes in the teaching circle (the circle's pages, taps, a push from JPush), shared
 // by the teaching circle's test files.
 using System;
 using System.Collections.Generic;

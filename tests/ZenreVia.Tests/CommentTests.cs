@@ -1,4 +1,4 @@
-// J11: comments (ContentCommentPage, ContentCommentAddPage), here on a video lesson: a comment, and a reply to it; a like,
+// Comments (ContentCommentPage, ContentCommentAddPage), here on a video lesson: a comment, and a reply to it; a like,
 // kept for its user and taken back by a second tap.
 using System.Linq;
 using Rg.Plugins.Popup.Services;

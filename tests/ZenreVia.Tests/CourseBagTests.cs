@@ -1,4 +1,4 @@
-// J7: the course bag (StudentBagTabbedPage, StudentBagAllPage), choosing a book into it (CourseBookPage) and taking it out;
+// The course bag (StudentBagTabbedPage, StudentBagAllPage), choosing a book into it (CourseBookPage) and taking it out;
 // the books of the stage chosen, those owned marked.
 using System.Linq;
 using Xamarin.Forms;

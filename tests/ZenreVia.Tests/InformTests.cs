@@ -1,4 +1,4 @@
-// J21 informs: list, detail, reply; J22 composing informs; J23 question results, replies, gathered data.
+// Informs: list, detail, reply; composing informs; question results, replies, gathered data.
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -92,7 +92,7 @@ namespace ZenreVia.Tests
             return int.TryParse(next, out _) ? next : "";
         }
 
-        // J21 from the circle: 通知 lists the student's groups with their unread informs; an inform signed for there is
+        // The informs from the circle: 通知 lists the student's groups with their unread informs; an inform signed for there is
         // one fewer, on the launcher badge too; signed out, the tab says so.
         [Fact]
         public void TheStudentSignsForAnInformFromHisGroupsInTheInformsTab()

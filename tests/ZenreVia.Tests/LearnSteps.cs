@@ -1,4 +1,4 @@
-// Steps of the tests of J7-J12, J16 and J17 (course bag, learning, teachers, QR): taps and tabs as the user makes them,
+// Steps of the tests of the course bag, learning, teachers, videos and QR codes: taps and tabs as the user makes them,
 // the activity on top, a QR code before the camera.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// J8: resource learning (ResourceLearnPage, ResourceLearnItemDetailPage) and the resource list (ResourcePage), opened from a
+// Resource learning (ResourceLearnPage, ResourceLearnItemDetailPage) and the resource list (ResourcePage), opened from a
 // book of the bag.
 using System;
 using Xamarin.Forms;

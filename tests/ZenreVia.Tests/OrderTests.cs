@@ -1,4 +1,4 @@
-// J13 orders and payment: the cart's checkout page hands the total to the checkstand, which makes the order; the
+// Orders and payment: the cart's checkout page hands the total to the checkstand, which makes the order; the
 // Alipay renderer's payment is left by the user (the Alipay stand-in), so the order stays unpaid until a payment the
 // test makes.
 using System.Net.Http;

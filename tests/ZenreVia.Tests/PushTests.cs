@@ -1,4 +1,4 @@
-// J24 push and IM events: JPush's broadcasts to the Droid head's Receiver and the IM SDK's events (from its stand-in,
+// Push and IM events: JPush's broadcasts to the Droid head's Receiver and the IM SDK's events (from its stand-in,
 // playing another member's phone) to JMessageEventReceiver, handed on through MessagingCenter to the pages.
 using System;
 using System.Linq;

@@ -1,4 +1,4 @@
-// J17: a group's QR code shown (PopupQRPage, from the group's management page) and saved as a picture; a QR code scanned
+// A group's QR code shown (PopupQRPage, from the group's management page) and saved as a picture; a QR code scanned
 // (ZXingScannerPage through DataModel.QrScaning and QrTextKnowAsync), here a group's join link scanned from the bag; what
 // each kind of scanned text leads to.
 using System.IO;

@@ -1,4 +1,4 @@
-// J1: the launcher starts MainActivity, which loads App, which shows RootPage: the menu (MenuPage) beside the
+// The launcher starts MainActivity, which loads App, which shows RootPage: the menu (MenuPage) beside the
 // default detail page.
 using System.Linq;
 using Xamarin.Forms;

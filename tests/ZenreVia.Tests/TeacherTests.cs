@@ -1,4 +1,4 @@
-// J12: my teachers (StudentTeacherPage), a teacher's resources (ResourcePage), following one more (StudentTeacherAddPage);
+// My teachers (StudentTeacherPage), a teacher's resources (ResourcePage), following one more (StudentTeacherAddPage);
 // finding teachers by course and name.
 using System.Linq;
 using System.Text.Json.Nodes;

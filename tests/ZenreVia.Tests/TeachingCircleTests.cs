@@ -1,4 +1,4 @@
-// J18 teaching circle groups and chat, J19 group management, J20 friends.
+// Teaching circle groups and chat, group management, friends.
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;

@@ -1,5 +1,5 @@
-// J9: thematic guides (StudentThematicPage, StudentThematicListPage, StudentThematicDetailPage); J10: video lessons
-// (StudentVideoPage); J16: playing a video lesson (IVideo -> the Droid head's Video service -> VideoActivity with 005's
+// Thematic guides (StudentThematicPage, StudentThematicListPage, StudentThematicDetailPage); video lessons
+// (StudentVideoPage); playing a video lesson (IVideo -> the Droid head's Video service -> VideoActivity with 005's
 // VideoView). The bag's tabs hold them. Where the device is not in a free region, the video does not open.
 using System;
 using System.Linq;

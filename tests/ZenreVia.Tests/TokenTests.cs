@@ -1,4 +1,4 @@
-// Under J2: the signed-in session's token (Helpers/Token.cs) is refreshed as it nears its end, against the server's
+// Under sign-in: the signed-in session's token (Helpers/Token.cs) is refreshed as it nears its end, against the server's
 // refresh grant; the first refresh checks the password the app remembers, and a refused refresh leaves no token.
 using System;
 using System.Threading;

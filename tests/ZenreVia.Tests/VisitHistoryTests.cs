@@ -1,4 +1,4 @@
-// J15 visit history: the learn resources and resources the user viewed, on the "我" page's 看过的课程 and 看过的微课,
+// Visit history: the learn resources and resources the user viewed, on the "我" page's 看过的课程 and 看过的微课,
 // and the course picker that narrows them.
 using System.Linq;
 using System.Text.Json.Nodes;

@@ -1,4 +1,4 @@
-// Under every job that calls the servers: XamControls.Helpers.WebApi reports a refused call (a non-success status)
+// Under every call the app makes to the servers: XamControls.Helpers.WebApi reports a refused call (a non-success status)
 // and a failed one (an exception: no server) in its answer, and throws neither.
 using System.Collections.Generic;
 using System.Net;

@@ -1,4 +1,4 @@
-// J14 web pages with the JS bridge: "我要查询" of the "我" tab opens the search page in a web page, which shows once its
+// Web pages with the JS bridge: "我要查询" of the "我" tab opens the search page in a web page, which shows once its
 // load has finished; a resource found there opens in the app through the page's playResourceMedia call.
 using System;
 using System.Net.Http;
