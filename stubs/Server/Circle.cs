@@ -279,7 +279,7 @@ namespace Server
                     return v;
                 }));
             });
-            api.Map("Circle/DelFriend", r => (long)r.Db.Remove("Friends", f => f.I("UserId") == r.UserId && f.I("FriendUserId") == r.L("friendUserId")));
+            api.Map("Circle/DelFriend", r => r.Db.Remove("Friends", f => f.I("UserId") == r.UserId && f.I("FriendUserId") == r.L("friendUserId")));
 
             api.Map("Jiguang/SetRegistrationID", r =>
             {
