@@ -78,7 +78,7 @@ namespace ZenreVia.CustomControls
             {
                 using (await SelectSchoolControl.mutexForRootOrganizer.LockAsync())
                 {
-                    await my.ViewModel.LoadOrganzierPathAsync(newvalue as OrganizerInfo);
+                    await my.ViewModel.LoadOrganizerPathAsync(newvalue as OrganizerInfo);
                     // This only raises the event. SelectedItemCommand runs only through
                     // ExeccuteSelectItem.
                     my.OnSelectedItem();
@@ -128,7 +128,7 @@ namespace ZenreVia.CustomControls
                 {
                     // A value that is not a string reaches the loader as null. The default of
                     // String.Empty never raises this callback.
-                    await my.ViewModel.LoadOrganzierPathAsync(newvalue as string);
+                    await my.ViewModel.LoadOrganizerPathAsync(newvalue as string);
                     my.OnSelectedItem();
                 }
 

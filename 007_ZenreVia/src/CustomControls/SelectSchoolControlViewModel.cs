@@ -20,10 +20,10 @@ namespace ZenreVia.CustomControls
     public class SelectSchoolControlViewModel : BaseViewModel
     {
         /// <summary>
-        /// Each flag is set true when the matching LoadOrganzierPathAsync overload finishes.
+        /// Each flag is set true when the matching LoadOrganizerPathAsync overload finishes.
         /// Nothing in this class resets them.
         /// </summary>
-        public bool LoadForOrganzierComplete, LoadForSchoolKeyComplete;
+        public bool LoadForOrganizerComplete, LoadForSchoolKeyComplete;
 
         private bool _hasPathChildren;
         private ObservableRangeCollection<SchoolPath> _orgznizerPathItems = new ObservableRangeCollection<SchoolPath>();
@@ -72,7 +72,7 @@ namespace ZenreVia.CustomControls
                     {
                         // Each action captures its own loop item, because a foreach variable is
                         // per iteration since C# 5.
-                        config.Add(item.CodeName, async () => { await SelectOrganzierAsync(item); });
+                        config.Add(item.CodeName, async () => { await SelectOrganizerAsync(item); });
                         config.SetCancel("取消", () => { });
                     }
 
@@ -89,7 +89,7 @@ namespace ZenreVia.CustomControls
                 {
                     if (o is SchoolPath path)
                     {
-                        await SelectOrganzierAsync(path);
+                        await SelectOrganizerAsync(path);
                     }
 
                     return;
@@ -104,7 +104,7 @@ namespace ZenreVia.CustomControls
         /// Example: with [root, city A, county B, school C], tapping city A in the breadcrumb cuts
         /// it to [root, city A] and reloads the counties of A.
         /// </summary>
-        async Task SelectOrganzierAsync(SchoolPath schoolPath)
+        async Task SelectOrganizerAsync(SchoolPath schoolPath)
         {
             SchoolPath = schoolPath;
             // ParentControl must be set before any pick. It is notified after SchoolPath changes
@@ -284,7 +284,7 @@ namespace ZenreVia.CustomControls
         /// Builds a breadcrumb that ends at the school with this key. A null or empty key returns
         /// at once with nothing changed, and LoadForSchoolKeyComplete stays false.
         /// </summary>
-        public async Task LoadOrganzierPathAsync(string schoolkey)
+        public async Task LoadOrganizerPathAsync(string schoolkey)
         {
             // Task.Delay(0) returns a completed task, so execution continues synchronously past
             // this await.
@@ -424,7 +424,7 @@ namespace ZenreVia.CustomControls
         /// On the first load (empty breadcrumb) the path is built from GroupLb. Otherwise the
         /// existing breadcrumb is cut back to the entry matching organizerInfo.KeyCode.
         /// </summary>
-        public async Task LoadOrganzierPathAsync(OrganizerInfo organizerInfo)
+        public async Task LoadOrganizerPathAsync(OrganizerInfo organizerInfo)
         {
             await Task.Delay(0);
             OrganizerItems.Clear();
@@ -646,7 +646,7 @@ namespace ZenreVia.CustomControls
                 SchoolPath = OrgznizerPathItems[count - 1];
             }
 
-            LoadForOrganzierComplete = true;
+            LoadForOrganizerComplete = true;
         }
 
         /// <summary>

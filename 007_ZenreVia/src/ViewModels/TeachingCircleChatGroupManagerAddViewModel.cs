@@ -51,25 +51,25 @@ namespace ZenreVia.ViewModels
             set { SetProperty(ref _description, value); }
         }
 
-        private string _drganizationTitle;
+        private string _organizationTitle;
         public string OrganizationTitle
         {
-            get { return _drganizationTitle; }
-            set { SetProperty(ref _drganizationTitle, value); }
+            get { return _organizationTitle; }
+            set { SetProperty(ref _organizationTitle, value); }
         }
 
-        private string _drganizationKeyCode;
+        private string _organizationKeyCode;
         public string OrganizationKeyCode
         {
-            get { return _drganizationKeyCode; }
-            set { SetProperty(ref _drganizationKeyCode, value); }
+            get { return _organizationKeyCode; }
+            set { SetProperty(ref _organizationKeyCode, value); }
         }
 
-        private GroupInType _drganizationLb;
+        private GroupInType _organizationLb;
         public GroupInType OrganizationLb
         {
-            get { return _drganizationLb; }
-            set { SetProperty(ref _drganizationLb, value); }
+            get { return _organizationLb; }
+            set { SetProperty(ref _organizationLb, value); }
         }
 
         private string _avatarSource;
@@ -95,7 +95,7 @@ namespace ZenreVia.ViewModels
             if (!isrefresh && OrganizationItems.Count > 0)
                 return;
             if (!isrefresh) IsBusy = true;
-            await LoadOrganzationAsync();
+            await LoadOrganizationAsync();
             IsBusy = false;
         }
 
@@ -131,7 +131,7 @@ namespace ZenreVia.ViewModels
                         {
                             // Each action closes over its own item, since the foreach variable is
                             // fresh on every pass.
-                            await SelectOrganzierAsync(item);
+                            await SelectOrganizerAsync(item);
                         });
                         actionConfig.SetCancel("取消", () =>
                         {
@@ -285,7 +285,7 @@ namespace ZenreVia.ViewModels
             }
         }
 
-        private async Task SelectOrganzierAsync(ManagerInOrganization organization)
+        private async Task SelectOrganizerAsync(ManagerInOrganization organization)
         {
             // Waits briefly before setting the fields; the title is set last, so it is the last
             // one filled in.
@@ -295,7 +295,7 @@ namespace ZenreVia.ViewModels
             OrganizationTitle = organization.Title;
         }
 
-        public async Task LoadOrganzationAsync()
+        public async Task LoadOrganizationAsync()
         {
             // Clearing first means a failed request leaves an empty list, which lets the next
             // non-refresh load try again.

@@ -150,25 +150,25 @@ namespace ZenreVia.ViewModels
             set { SetProperty(ref _description, value); }
         }
 
-        string _drganizationTitle;
+        string _organizationTitle;
         public string OrganizationTitle
         {
-            get { return _drganizationTitle; }
-            set { SetProperty(ref _drganizationTitle, value); }
+            get { return _organizationTitle; }
+            set { SetProperty(ref _organizationTitle, value); }
         }
 
-        string _drganizationKeyCode;
+        string _organizationKeyCode;
         public string OrganizationKeyCode
         {
-            get { return _drganizationKeyCode; }
-            set { SetProperty(ref _drganizationKeyCode, value); }
+            get { return _organizationKeyCode; }
+            set { SetProperty(ref _organizationKeyCode, value); }
         }
 
-        GroupInType _drganizationLb;
+        GroupInType _organizationLb;
         public GroupInType OrganizationLb
         {
-            get { return _drganizationLb; }
-            set { SetProperty(ref _drganizationLb, value); }
+            get { return _organizationLb; }
+            set { SetProperty(ref _organizationLb, value); }
         }
 
 
@@ -207,7 +207,7 @@ namespace ZenreVia.ViewModels
 
             // The three loads run one after another; each reinitialises WebApi, so order only
             // matters for the busy flag, which is cleared after all three.
-            await LoadOrganzationAsync();
+            await LoadOrganizationAsync();
             await LoadGroupInfoAsync();
             // Passes isrefresh, so on an explicit refresh the paging state is reset here and
             // page 1 is loaded again.
@@ -250,7 +250,7 @@ namespace ZenreVia.ViewModels
         }
 
         /// <summary>
-        /// Shows one action sheet entry per organization loaded by LoadOrganzationAsync. Picking
+        /// Shows one action sheet entry per organization loaded by LoadOrganizationAsync. Picking
         /// one only changes the local fields; SaveCommand does not send them.
         /// </summary>
         public ICommand OrganizationCommand
@@ -274,7 +274,7 @@ namespace ZenreVia.ViewModels
 
                     foreach (var item in OrganizationItems)
                     {
-                        config.Add(item.Title, async () => { await SelectOrganzierAsync(item); });
+                        config.Add(item.Title, async () => { await SelectOrganizerAsync(item); });
 
                         // SetCancel runs once per item but just replaces the same cancel button,
                         // so the sheet ends up with a single cancel entry.
@@ -672,7 +672,7 @@ namespace ZenreVia.ViewModels
         }
 
 
-        async Task SelectOrganzierAsync(ManagerInOrganization organization)
+        async Task SelectOrganizerAsync(ManagerInOrganization organization)
         {
             await Task.Delay(10);
 
@@ -685,7 +685,7 @@ namespace ZenreVia.ViewModels
         /// Clears the list before the request, so a failed or null response leaves it empty and the
         /// next non-refresh load tries again.
         /// </summary>
-        public async Task LoadOrganzationAsync()
+        public async Task LoadOrganizationAsync()
         {
             OrganizationItems.Clear();
             WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);

@@ -253,17 +253,17 @@ namespace ZenreVia.ViewModels
                     {
                         return;
                     }
-                    var bralatro = new ActionSheetConfig()
+                    var config = new ActionSheetConfig()
                         .SetTitle("请选择表").SetMessage("")
                         .SetUseBottomSheet(false);
                     foreach (var make in TableItems)
                     {
-                        bralatro.Add(make, async () => await SelectTableAsync(make));
+                        config.Add(make, async () => await SelectTableAsync(make));
                         // The cancel button is set again on every pass through the loop; this
                         // leaves the same single button as setting it once.
-                        bralatro.SetCancel("取消", () => { });
+                        config.SetCancel("取消", () => { });
                     }
-                    _dialogs.ActionSheet(bralatro);
+                    _dialogs.ActionSheet(config);
                 });
             }
         }
@@ -278,19 +278,19 @@ namespace ZenreVia.ViewModels
                     {
                         return;
                     }
-                    var bralatro = new ActionSheetConfig()
+                    var config = new ActionSheetConfig()
                         .SetTitle("请选择关键字段").SetMessage("")
                         .SetUseBottomSheet(false);
                     foreach (var make in KeyFieldItems)
                     {
-                        bralatro.Add(make.Title, () =>
+                        config.Add(make.Title, () =>
                         {
                             KeyFieldName = make.FieldName;
                             KeyFieldNameTitle = make.Title;
                         });
-                        bralatro.SetCancel("取消", () => { });
+                        config.SetCancel("取消", () => { });
                     }
-                    _dialogs.ActionSheet(bralatro);
+                    _dialogs.ActionSheet(config);
                 });
             }
         }
@@ -305,19 +305,19 @@ namespace ZenreVia.ViewModels
                     {
                         return;
                     }
-                    var bralatro = new ActionSheetConfig()
+                    var config = new ActionSheetConfig()
                         .SetTitle("请选择匹配字段").SetMessage("")
                         .SetUseBottomSheet(false);
                     foreach (var make in TableFieldItems)
                     {
-                        bralatro.Add(make.Title, () =>
+                        config.Add(make.Title, () =>
                         {
                             KeyTableFieldName = make.FieldName;
                             KeyTableFieldNameTitle = make.Title;
                         });
-                        bralatro.SetCancel("取消", () => { });
+                        config.SetCancel("取消", () => { });
                     }
-                    _dialogs.ActionSheet(bralatro);
+                    _dialogs.ActionSheet(config);
                 });
             }
         }

@@ -41,10 +41,10 @@ namespace ZenreVia.ViewModels
         private bool _hasSignfor;
         private bool _hasOrganization;
         private bool _isTeacher;
-        private string _drganizationTitle;
-        private string _drganizationKeyCode;
-        private GroupInType _drganizationLb;
-        private bool _orginisztionVisible;
+        private string _organizationTitle;
+        private string _organizationKeyCode;
+        private GroupInType _organizationLb;
+        private bool _organizationVisible;
         private bool _isSaveButton;
         private bool _isAllowSms;
         private bool _isSms;
@@ -250,40 +250,40 @@ namespace ZenreVia.ViewModels
         public string OrganizationTitle
         {
             get
-            { return _drganizationTitle; }
+            { return _organizationTitle; }
             set
             {
-                SetProperty(ref _drganizationTitle, value);
+                SetProperty(ref _organizationTitle, value);
             }
         }
 
         public string OrganizationKeyCode
         {
             get
-            { return _drganizationKeyCode; }
+            { return _organizationKeyCode; }
             set
             {
-                SetProperty(ref _drganizationKeyCode, value);
+                SetProperty(ref _organizationKeyCode, value);
             }
         }
 
         public GroupInType OrganizationLb
         {
             get
-            { return _drganizationLb; }
+            { return _organizationLb; }
             set
             {
-                SetProperty(ref _drganizationLb, value);
+                SetProperty(ref _organizationLb, value);
             }
         }
 
         public bool OrganizationVisible
         {
             get
-            { return _orginisztionVisible; }
+            { return _organizationVisible; }
             set
             {
-                SetProperty(ref _orginisztionVisible, value);
+                SetProperty(ref _organizationVisible, value);
             }
         }
 
@@ -342,7 +342,7 @@ namespace ZenreVia.ViewModels
             if (!isrefresh) IsBusy = true;
 
             // Organizations are needed only in organization mode. A chat group has a fixed target.
-            if (_groupId == 0) await LoadOrganzationAsync();
+            if (_groupId == 0) await LoadOrganizationAsync();
 
             IsBusy = false;
         }
@@ -401,7 +401,7 @@ namespace ZenreVia.ViewModels
                 {
                     config.Add(item.Title, async () =>
                     {
-                        await SelectOrganzierAsync(item);
+                        await SelectOrganizerAsync(item);
                     });
                     // The cancel button is set inside the loop, but each call replaces the
                     // previous one, so only one cancel option appears.
@@ -990,7 +990,7 @@ namespace ZenreVia.ViewModels
             // UserId 0 opens the picker instead of removing it.
             MemberList.Add(new MemberVm { UserId = 0, Title = "", IconUrl = "\uF055", IconWidth = 24 });
         }
-        private async Task SelectOrganzierAsync(ManagerInOrganization organization)
+        private async Task SelectOrganizerAsync(ManagerInOrganization organization)
         {
 
             await Task.Delay(10);
@@ -1002,7 +1002,7 @@ namespace ZenreVia.ViewModels
             OrganizationTitle = organization.Title;
         }
 
-        public async Task LoadOrganzationAsync()
+        public async Task LoadOrganizationAsync()
         {
             // The list is cleared before the request, so a failed request leaves it empty and the
             // picker does nothing.

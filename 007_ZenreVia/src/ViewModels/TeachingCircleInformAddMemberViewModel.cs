@@ -69,12 +69,12 @@ namespace ZenreVia.ViewModels
         }
 
 
-        private bool _rganizerPathVisible;
+        private bool _organizerPathVisible;
 
         public bool OrganizerPathVisible
         {
-            get => _rganizerPathVisible;
-            set => SetProperty(ref _rganizerPathVisible, value);
+            get => _organizerPathVisible;
+            set => SetProperty(ref _organizerPathVisible, value);
         }
 
         public override async Task ExecuteLoadDataAsync(bool isrefresh = false)

@@ -30,7 +30,7 @@ namespace ZenreVia.Helpers
         /// This prefix joined with the user id forms the push-service user name, and
         /// GetTorsavioUserId strips it again, so changing it breaks lookups of existing names.
         /// </summary>
-        public const string JITWKNAME = "torsavio_";
+        public const string JiguangUserNamePrefix = "torsavio_";
         /// <summary>
         /// 128 KiB (131072 bytes) serves as both the read buffer and the upload chunk size. The
         /// Range download uses the same 128 * 1024 figure, written out literally.
@@ -473,7 +473,7 @@ namespace ZenreVia.Helpers
                     case (int)ChatGroupLb.City:
                         informTo.ToGroupType = InformToGroupType.City;
                         break;
-                    case (int)ChatGroupLb.Country:
+                    case (int)ChatGroupLb.County:
                         informTo.ToGroupType = InformToGroupType.County;
                         break;
                     case (int)ChatGroupLb.School:
@@ -1420,7 +1420,7 @@ namespace ZenreVia.Helpers
 
         public static string GetJiguangUserName(int userId)
         {
-            return $"{JITWKNAME}{userId}";
+            return $"{JiguangUserNamePrefix}{userId}";
         }
 
         /// <summary>
@@ -1430,9 +1430,9 @@ namespace ZenreVia.Helpers
         public static int GetTorsavioUserId(string jiguangUserName)
         {
             int userId = 0;
-            if (!string.IsNullOrEmpty(jiguangUserName) && jiguangUserName.IndexOf(JITWKNAME) >= 0)
+            if (!string.IsNullOrEmpty(jiguangUserName) && jiguangUserName.IndexOf(JiguangUserNamePrefix) >= 0)
             {
-                int.TryParse(jiguangUserName.Replace(JITWKNAME, ""), out userId);
+                int.TryParse(jiguangUserName.Replace(JiguangUserNamePrefix, ""), out userId);
             }
             return userId;
         }
@@ -1451,7 +1451,7 @@ namespace ZenreVia.Helpers
             }
             // When the server fails or returns no tags, the prefix itself is used as the single
             // tag, so callers always get at least one tag.
-            return new string[] { Utility.JITWKNAME };
+            return new string[] { Utility.JiguangUserNamePrefix };
         }
 
         public static DateTime GetTimeFromTimeStamp(string timeStamp)

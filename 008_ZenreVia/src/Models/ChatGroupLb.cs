@@ -6,7 +6,7 @@ namespace ZenreVia.Models
     public enum ChatGroupLb
     {
         City = 1,
-        Country,
+        County,
         School,
         SchoolClass,
         Class,

@@ -17,10 +17,10 @@ namespace ZenreVia.Pages
         /// </summary>
         private Action<CommentDetail> CreateCommentInserter()
         {
-            var semaphone = new SemaphoreSlim(1);
+            var semaphore = new SemaphoreSlim(1);
             return async model =>
             {
-                await semaphone.WaitAsync();
+                await semaphore.WaitAsync();
                 // CommentItems and Childs are only changed inside this main-thread callback.
                 Device.BeginInvokeOnMainThread(() => {
                     try
@@ -58,7 +58,7 @@ namespace ZenreVia.Pages
                         Console.WriteLine(e);
                     }
                 });
-                semaphone.Release();
+                semaphore.Release();
             };
         }
     }

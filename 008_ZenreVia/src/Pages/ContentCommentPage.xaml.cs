@@ -29,7 +29,7 @@ namespace ZenreVia.Pages
             ViewModel.Navigation = this.Navigation;
             ViewModel.ContentPage = this;
 
-            SemaphoreSlim semaphone = new SemaphoreSlim(1);
+            SemaphoreSlim semaphore = new SemaphoreSlim(1);
             
             MessagingCenter.Unsubscribe<ChatMessage>(this, "AddCommentMessage");
             MessagingCenter.Subscribe<CommentDetail>(this, "AddCommentMessage", CreateCommentInserter());

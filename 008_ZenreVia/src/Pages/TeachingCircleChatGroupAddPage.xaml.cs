@@ -54,7 +54,7 @@ namespace ZenreVia.Pages
             if (!(e.Item is SchoolPath organzier))
                 return;
 
-            await ViewModel.SelectOrganzierAsync(organzier);
+            await ViewModel.SelectOrganizerAsync(organzier);
         }
 
         private void TxtSearch_OnTextChanged(object sender, TextChangedEventArgs e)

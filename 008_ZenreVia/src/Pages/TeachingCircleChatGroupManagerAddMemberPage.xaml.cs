@@ -73,7 +73,7 @@ namespace ZenreVia.Pages
             var path = e.Item as SchoolPath;
             if (path == null) return;
 
-            await ViewModel.SelectOrganzierAsync(path);
+            await ViewModel.SelectOrganizerAsync(path);
         }
 
         private void TxtSearch_OnTextChanged(object sender, TextChangedEventArgs e)

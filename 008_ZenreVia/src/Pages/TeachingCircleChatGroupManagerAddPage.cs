@@ -36,7 +36,7 @@ namespace ZenreVia.Pages {
             // Runs on every appearance, so the avatar and organisation list reload each time the
             // page returns to view.
             ViewModel.AvatarSource = await global::ZenreVia.Helpers.Utility.GetAvatarFileAsync(0,1,false);
-            await ViewModel.LoadOrganzationAsync();
+            await ViewModel.LoadOrganizationAsync();
         }
 
         private async void OrganizationListView_OnItemTapped(object sender, ItemTappedEventArgs e)

@@ -72,7 +72,7 @@ namespace ZenreVia.Pages
 				// survive when the page returns.
 				if (!_fieldsInitialized)
 				{
-					await ViewModel.LoadOrganzationAsync();
+					await ViewModel.LoadOrganizationAsync();
 					_fieldsInitialized = true;
 					ViewModel.GroupName = ViewModel.ViewChatGroup.GroupName;
 					ViewModel.Description = ViewModel.ViewChatGroup.Description;

@@ -41,7 +41,7 @@ namespace ZenreVia.Pages
                 {
                     try
                     {
-                        ViewModel.AddGroupToListViewAsync(model);
+                        ViewModel.AddGroupToListView(model);
                     }
                     catch (Exception e)
                     {
@@ -53,7 +53,7 @@ namespace ZenreVia.Pages
                 {
                     try
                     {
-                        ViewModel.UpdateGroupFromListViewAsync(model);
+                        ViewModel.UpdateGroupInListView(model);
                     }
                     catch (Exception e)
                     {

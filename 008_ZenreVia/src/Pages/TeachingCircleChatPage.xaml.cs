@@ -42,7 +42,7 @@ namespace ZenreVia.Pages
             // so a result is not handled twice.
             CleanupPage();
 
-            var semaphone = new SemaphoreSlim(1);
+            var semaphore = new SemaphoreSlim(1);
             MessagingCenter.Subscribe<string, Page>(this, "GetQrText", async (qrText,ownPage) =>
             {
                 // Every chat page receives this message; only the page passed as sender acts on
@@ -55,12 +55,12 @@ namespace ZenreVia.Pages
                 // runs its guarded part at a time. Here it only guards the queueing of the
                 // main-thread work, not the QR lookup, because the lock is released right after
                 // BeginInvokeOnMainThread returns.
-                await semaphone.WaitAsync();
+                await semaphore.WaitAsync();
                 Xamarin.Forms.Device.BeginInvokeOnMainThread(async () =>
                 {
                     await App.DataModel.QrTextKnowAsync(qrText,this);
                 });
-                semaphone.Release();
+                semaphore.Release();
             }, null);
 
             MessagingCenter.Subscribe<string, Page>(this, "GetQrTextUrl", async (source,ownPage) =>
@@ -69,7 +69,7 @@ namespace ZenreVia.Pages
                 {
                     return;
                 }
-                await semaphone.WaitAsync();
+                await semaphore.WaitAsync();
                 Xamarin.Forms.Device.BeginInvokeOnMainThread(async () =>
                 {
                     var loadingDlg = UserDialogs.Instance.Loading("二维码识别中...", maskType: MaskType.Black);
@@ -78,7 +78,7 @@ namespace ZenreVia.Pages
                     await Utility.GetQrTextAsync(source,this);
                     loadingDlg.Hide();
                 });
-                semaphone.Release();
+                semaphore.Release();
             }, null);
 
             try
@@ -153,7 +153,7 @@ namespace ZenreVia.Pages
                 MessagingCenter.Unsubscribe<ChatMessage>(this, romePushId);
                 MessagingCenter.Subscribe<ChatMessage>(this, romePushId, async model =>
                 {
-                    await semaphone.WaitAsync();
+                    await semaphore.WaitAsync();
                     try
                     {
                         model.IsVisibleNiceName = ViewModel.IsVisibleNiceName;
@@ -173,7 +173,7 @@ namespace ZenreVia.Pages
                     }
                     // Released outside the try, so an exception in the handler cannot leave the
                     // semaphore held and block the QR handlers.
-                    semaphone.Release();
+                    semaphore.Release();
                 });
                 // Progress for this chat's key updates the matching message in place; reports for
                 // a MsgId not in the list are ignored.

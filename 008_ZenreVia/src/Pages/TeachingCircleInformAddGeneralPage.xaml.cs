@@ -49,7 +49,7 @@ namespace ZenreVia.Pages
             Device.BeginInvokeOnMainThread(async () => {
                 if (ViewModel.GroupId == 0)
                 {
-                    await ViewModel.LoadOrganzationAsync();
+                    await ViewModel.LoadOrganizationAsync();
                 }
             });
 

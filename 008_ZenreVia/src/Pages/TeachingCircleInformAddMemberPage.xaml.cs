@@ -90,7 +90,7 @@ namespace ZenreVia.Pages
             var item = e.Item as SchoolPath;
             if (item == null)
                 return;
-            await ViewModel.SelectOrganzierAsync(item);
+            await ViewModel.SelectOrganizerAsync(item);
         }
 
 

@@ -32,7 +32,7 @@ namespace ZenreVia.Pages {
                 //清理此页面
                 CleanupPage();
                 //建立一个信号量，限制使用前置条件的代码同时只能供一个线程使用，
-                System.Threading.SemaphoreSlim semaphone = new System.Threading.SemaphoreSlim(1);
+                System.Threading.SemaphoreSlim semaphore = new System.Threading.SemaphoreSlim(1);
                 //收到扫描的二维号的数据后报告
                 MessagingCenter.Subscribe<string, Page>(this, "GetQrText", async (qrText, ownPage) =>
                 {
@@ -42,7 +42,7 @@ namespace ZenreVia.Pages {
 
 
                     //使用信号量限制线程的数量
-                    await semaphone.WaitAsync();
+                    await semaphore.WaitAsync();
 
                     //使用UI线程直接显示
                     Device.BeginInvokeOnMainThread(async () =>
@@ -53,7 +53,7 @@ namespace ZenreVia.Pages {
 
 
                     });
-                    semaphone.Release();
+                    semaphore.Release();
 
                 });
                 //根据二维码内容数据，如果是一个URL，那么解析URL内容
@@ -64,7 +64,7 @@ namespace ZenreVia.Pages {
                     if (!ownPage.Equals(this)) return;
 
                     //使用信号量限制线程的数量 
-                    await semaphone.WaitAsync();
+                    await semaphore.WaitAsync();
 
                     //使用UI线程直接显示
                     Device.BeginInvokeOnMainThread(async () =>
@@ -88,7 +88,7 @@ namespace ZenreVia.Pages {
 
 
                     });
-                    semaphone.Release();
+                    semaphore.Release();
 
                 });
 

@@ -36,26 +36,26 @@ namespace ZenreVia.Pages
             CleanupPage();
             // One semaphore shared by both handlers, so text and image messages are queued one at
             // a time.
-            SemaphoreSlim semaphone = new SemaphoreSlim(1);
+            SemaphoreSlim semaphore = new SemaphoreSlim(1);
             MessagingCenter.Subscribe<string, Page>(this, "GetQrText", async (qrText, ownPage) =>
             {
                 // MessagingCenter delivers to every subscriber, so only the page passed with the
                 // message handles it.
                 if (!ownPage.Equals(this))
                     return;
-                await semaphone.WaitAsync();
+                await semaphore.WaitAsync();
                 Device.BeginInvokeOnMainThread(async () =>
                 {
                     await App.DataModel.QrTextKnowAsync(qrText, this);
                 });
-                semaphone.Release();
+                semaphore.Release();
             });
 
             MessagingCenter.Subscribe<string, Page>(this, "GetQrTextUrl", async (source, ownPage) =>
             {
                 if (!ownPage.Equals(this))
                     return;
-                await semaphone.WaitAsync();
+                await semaphore.WaitAsync();
                 Device.BeginInvokeOnMainThread(async () =>
                 {
                     var dialog = UserDialogs.Instance;
@@ -66,7 +66,7 @@ namespace ZenreVia.Pages
                     await Utility.GetQrTextAsync(source, this);
                     loadingDlg.Hide();
                 });
-                semaphone.Release();
+                semaphore.Release();
             });
         }
 

@@ -42,7 +42,7 @@ namespace ZenreVia.Pages
 
 			// One gate shared by both QR handlers, so their locks only serialize the posting of
 			// work; the posted lambdas themselves run later on the main thread.
-			SemaphoreSlim semaphone = new SemaphoreSlim(1);
+			SemaphoreSlim semaphore = new SemaphoreSlim(1);
 
 			MessagingCenter.Subscribe<string, Page>(this, "GetQrText", async (qrText, ownPage) =>
 			{
@@ -53,14 +53,14 @@ namespace ZenreVia.Pages
 					return;
 				}
 
-				await semaphone.WaitAsync();
+				await semaphore.WaitAsync();
 
 				Device.BeginInvokeOnMainThread(async () =>
 				{
 					await App.DataModel.QrTextKnowAsync(qrText, this);
 				});
 
-				semaphone.Release();
+				semaphore.Release();
 			});
 
 			MessagingCenter.Subscribe<string, Page>(this, "GetQrTextUrl", async (source, ownPage) =>
@@ -70,7 +70,7 @@ namespace ZenreVia.Pages
 					return;
 				}
 
-				await semaphone.WaitAsync();
+				await semaphore.WaitAsync();
 
 				Device.BeginInvokeOnMainThread(async () =>
 				{
@@ -86,7 +86,7 @@ namespace ZenreVia.Pages
 					loadingDlg.Hide();
 				});
 
-				semaphone.Release();
+				semaphore.Release();
 			});
 		}
 

@@ -48,7 +48,7 @@ namespace ZenreVia.Pages
             // Unsubscribing before subscribing keeps this page from holding two handlers for the
             // same message name, which would run each QR result twice.
             CleanupPage();
-            var semaphone = new SemaphoreSlim(1);
+            var semaphore = new SemaphoreSlim(1);
 
             MessagingCenter.Subscribe<string, Page>(this, "GetQrText", async (qrText, ownPage) =>
             {
@@ -59,18 +59,18 @@ namespace ZenreVia.Pages
                 // One semaphore is shared by both QR subscriptions so that only one QR message is
                 // taken at a time. It is released as soon as the main-thread work is queued, not
                 // when that work finishes, so it orders the queuing only.
-                await semaphone.WaitAsync();
+                await semaphore.WaitAsync();
                 Device.BeginInvokeOnMainThread(async () =>
                 {
                     await App.DataModel.QrTextKnowAsync(qrText, this);
                 });
-                semaphone.Release();
+                semaphore.Release();
             });
 
             MessagingCenter.Subscribe<string, Page>(this, "GetQrTextUrl", async (source, ownPage) =>
             {
                 if (!ownPage.Equals(this)) return;
-                await semaphone.WaitAsync();
+                await semaphore.WaitAsync();
                 Device.BeginInvokeOnMainThread(async () =>
                 {
                     var dialogs = UserDialogs.Instance;
@@ -85,7 +85,7 @@ namespace ZenreVia.Pages
                     await Utility.GetQrTextAsync(source, this);
                     loadingDlg.Hide();
                 });
-                semaphone.Release();
+                semaphore.Release();
             });
         }
 

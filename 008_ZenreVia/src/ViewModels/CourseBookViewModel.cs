@@ -21,7 +21,7 @@ namespace ZenreVia.ViewModels
         /// Shared by every instance with a count of one, so the main-thread bodies of
         /// LoadSchoolParagraph and LoadCourses never run at the same time, even across pages.
         /// </summary>
-        private static System.Threading.SemaphoreSlim semaphone = new System.Threading.SemaphoreSlim(1);
+        private static System.Threading.SemaphoreSlim semaphore = new System.Threading.SemaphoreSlim(1);
 
         /// <summary>
         /// 课本类别，0：产品课本，其他：教师课本
@@ -297,7 +297,7 @@ namespace ZenreVia.ViewModels
                 // running.
                 Device.BeginInvokeOnMainThread(async () =>
                 {
-                    await semaphone.WaitAsync();
+                    await semaphore.WaitAsync();
 
                     SchoolParagraphItems.Clear();
 
@@ -362,13 +362,13 @@ namespace ZenreVia.ViewModels
                         LoadCourses();
                     }
 
-                    semaphone.Release();
+                    semaphore.Release();
                    
                 });
             }
             catch (Exception ex)
             {
-                semaphone.Dispose();
+                semaphore.Dispose();
             }
         }
 
@@ -413,7 +413,7 @@ namespace ZenreVia.ViewModels
             {
                 Device.BeginInvokeOnMainThread(async () =>
                 {
-                    await semaphone.WaitAsync();
+                    await semaphore.WaitAsync();
 
                     IsBusy = true;
                     IsLoading = true;
@@ -568,14 +568,14 @@ namespace ZenreVia.ViewModels
                     IsLoading = false;
                     IsBusy = false;
 
-                    semaphone.Release();
+                    semaphore.Release();
                    
                 });
             }
             catch (Exception ex)
             {
                 IsLoading = false;
-                semaphone.Dispose();
+                semaphore.Dispose();
             }
         }        
 

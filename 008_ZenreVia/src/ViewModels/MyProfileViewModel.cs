@@ -235,8 +235,8 @@ namespace ZenreVia.ViewModels
 
                     // Storage permission is checked before the picker opens; without it the
                     // command stops after the alert and uploads nothing.
-                    bool berrhas = await Utility.HasRequestPermissionsAsync(Permission.Storage);
-                    if (!berrhas)
+                    bool hasStoragePermission = await Utility.HasRequestPermissionsAsync(Permission.Storage);
+                    if (!hasStoragePermission)
                     {
                         await ContentPage.DisplayAlert("信息", ":( 你没有访问存储的权限.", "确定");
                         return;

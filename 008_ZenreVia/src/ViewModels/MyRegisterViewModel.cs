@@ -229,8 +229,8 @@ namespace ZenreVia.ViewModels
                                return;
                            }
 
-                           var okvc = await Utility.ValidSmsCodeAsync(msgId, PhoneCode);
-                           if (!okvc)
+                           var isCodeValid = await Utility.ValidSmsCodeAsync(msgId, PhoneCode);
+                           if (!isCodeValid)
                            {
                                await ContentPage.DisplayAlert("错误", "手机验证码错误，请核查！", "确定");
                                return;

@@ -399,14 +399,14 @@ namespace ZenreVia.ViewModels
 
                 if (response.ResponseResult != null)
                 {
-                    var bconotopage = false;
+                    var skippedFirst = false;
                     foreach (TocPath item in response.ResponseResult)
                     {
                         // The first entry that is not the root is skipped; every later non-root
                         // entry is added, and root entries are never repeated.
-                        if (!bconotopage && item.tocId != TocId)
+                        if (!skippedFirst && item.tocId != TocId)
                         {
-                            bconotopage = true;
+                            skippedFirst = true;
 
                         }
                         else if (item.tocId != TocId)

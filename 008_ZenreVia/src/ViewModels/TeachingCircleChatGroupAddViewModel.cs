@@ -151,7 +151,7 @@ namespace ZenreVia.ViewModels
                     SchoolPath item = obj as SchoolPath;
                     if (obj != null)
                     {
-                        await SelectOrganzierAsync(item);
+                        await SelectOrganizerAsync(item);
                     }
                 }));
             }
@@ -191,7 +191,7 @@ namespace ZenreVia.ViewModels
         }
 
         /// <summary>
-        /// The path is loaded before the groups because LoadOrganzierPathAsync sets SchoolPath,
+        /// The path is loaded before the groups because LoadOrganizerPathAsync sets SchoolPath,
         /// whose Lb and CodeKey are used as the search keys.
         /// </summary>
         public override async Task ExecuteLoadData(bool isrefresh = false)
@@ -201,7 +201,7 @@ namespace ZenreVia.ViewModels
                 return;
             }
             IsBusy = true;
-            await LoadOrganzierPathAsync();
+            await LoadOrganizerPathAsync();
             await LoadGroupsAsync(isrefresh);
             IsBusy = false;
             FirstLoad = true;
@@ -316,7 +316,7 @@ namespace ZenreVia.ViewModels
         /// Levels are 0 for the root ("设区市"), 1 for city, 2 for county and 3 for school. The root
         /// entry is always first.
         /// </summary>
-        public async Task LoadOrganzierPathAsync()
+        public async Task LoadOrganizerPathAsync()
         {
             await Task.Delay(0);
             OrgznizerPathItems.Clear();
@@ -419,7 +419,7 @@ namespace ZenreVia.ViewModels
         /// not already there, and then loads its children. Groups are reloaded for the new path
         /// before the breadcrumb changes.
         /// </summary>
-        public async Task SelectOrganzierAsync(SchoolPath schoolPath)
+        public async Task SelectOrganizerAsync(SchoolPath schoolPath)
         {
             OrganizerVisible = false;
             SchoolPath = schoolPath;

@@ -142,7 +142,7 @@ namespace ZenreVia.ViewModels
             {
                 // A null parameter is ignored, so tapping an empty area does not start a
                 // selection.
-                return _selOrganizerPathCommand ?? new Command(async (obj) => { var schoolpath = obj as SchoolPath; if (obj != null) { await SelectOrganzierAsync(schoolpath); } });
+                return _selOrganizerPathCommand ?? new Command(async (obj) => { var schoolpath = obj as SchoolPath; if (obj != null) { await SelectOrganizerAsync(schoolpath); } });
             }
         }
 
@@ -194,7 +194,7 @@ namespace ZenreVia.ViewModels
             IsBusy = true;
             try
             {
-                await LoadOrganzierPathAsync();
+                await LoadOrganizerPathAsync();
                 await LoadUsersAsync(isrefresh);
                 FirstLoad = true;
             }
@@ -332,7 +332,7 @@ namespace ZenreVia.ViewModels
         /// own level. Lb levels are 0 for the root, 1 for city, 2 for county and 3 for school. The
         /// path is always ordered from the root down.
         /// </summary>
-        public async Task LoadOrganzierPathAsync()
+        public async Task LoadOrganizerPathAsync()
         {
             await Task.Delay(0);
             OrgznizerPathItems.Clear();
@@ -443,7 +443,7 @@ namespace ZenreVia.ViewModels
         /// Selecting a node closes the picker, reloads page 1 of users under it, and then rebuilds
         /// the path and the child list for that level.
         /// </summary>
-        public async Task SelectOrganzierAsync(SchoolPath schoolPath)
+        public async Task SelectOrganizerAsync(SchoolPath schoolPath)
         {
             OrganizerVisible = false;
             SchoolPath = schoolPath;

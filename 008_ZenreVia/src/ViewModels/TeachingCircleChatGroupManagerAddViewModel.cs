@@ -31,10 +31,10 @@ namespace ZenreVia.ViewModels
 
         private string _groupName;
         private string _description;
-        private string _drganizationTitle;
-        private string _drganizationKeyCode;
-        private GroupInType _drganizationLb;
-        private bool _orginisztionVisible;
+        private string _organizationTitle;
+        private string _organizationKeyCode;
+        private GroupInType _organizationLb;
+        private bool _organizationVisible;
         private bool _isEdit;
         private string _avatarSource;
         private bool _isNotAudit;
@@ -46,7 +46,7 @@ namespace ZenreVia.ViewModels
         {
             dataModel = App.DataModel;
             Title = "创建组";
-            _orginisztionVisible = false;
+            _organizationVisible = false;
             _isEdit = true;
 
         }
@@ -94,11 +94,11 @@ namespace ZenreVia.ViewModels
         {
             get
             {
-                return _drganizationTitle;
+                return _organizationTitle;
             }
             set
             {
-                SetProperty(ref _drganizationTitle, value, nameof(OrganizationTitle));
+                SetProperty(ref _organizationTitle, value, nameof(OrganizationTitle));
                 OnPropertyChanged(nameof(OrganizationTitle));
             }
         }
@@ -107,11 +107,11 @@ namespace ZenreVia.ViewModels
         {
             get
             {
-                return _drganizationKeyCode;
+                return _organizationKeyCode;
             }
             set
             {
-                SetProperty(ref _drganizationKeyCode, value, nameof(OrganizationKeyCode));
+                SetProperty(ref _organizationKeyCode, value, nameof(OrganizationKeyCode));
                 OnPropertyChanged(nameof(OrganizationKeyCode));
             }
         }
@@ -120,11 +120,11 @@ namespace ZenreVia.ViewModels
         {
             get
             {
-                return _drganizationLb;
+                return _organizationLb;
             }
             set
             {
-                SetProperty(ref _drganizationLb, value, nameof(OrganizationLb));
+                SetProperty(ref _organizationLb, value, nameof(OrganizationLb));
                 OnPropertyChanged(nameof(OrganizationLb));
             }
         }
@@ -133,11 +133,11 @@ namespace ZenreVia.ViewModels
         {
             get
             {
-                return _orginisztionVisible;
+                return _organizationVisible;
             }
             set
             {
-                SetProperty(ref _orginisztionVisible, value, nameof(OrganizationVisible));
+                SetProperty(ref _organizationVisible, value, nameof(OrganizationVisible));
                 OnPropertyChanged(nameof(OrganizationVisible));
             }
         }
@@ -355,7 +355,7 @@ namespace ZenreVia.ViewModels
         /// This hides the organization picker and reloads the units the user manages. If the
         /// request fails, the list stays empty and the current organization fields are kept.
         /// </summary>
-        public async Task LoadOrganzationAsync()
+        public async Task LoadOrganizationAsync()
         {
             OrganizationVisible = false;
             OrganizationItems.Clear();

@@ -34,10 +34,10 @@ namespace ZenreVia.ViewModels
         private bool _isAllowDelete;
         private string _groupName;
         private string _description;
-        private string _drganizationTitle;
-        private string _drganizationKeyCode;
-        private GroupInType _drganizationLb;
-        private bool _orginisztionVisible;
+        private string _organizationTitle;
+        private string _organizationKeyCode;
+        private GroupInType _organizationLb;
+        private bool _organizationVisible;
         private bool _isEdit;
         private bool _isNotAudit;
         private string _avatarSource;
@@ -121,40 +121,40 @@ namespace ZenreVia.ViewModels
 
         public string OrganizationTitle
         {
-            get { return _drganizationTitle; }
+            get { return _organizationTitle; }
             set
             {
-                SetProperty(ref _drganizationTitle, value);
+                SetProperty(ref _organizationTitle, value);
                 OnPropertyChanged(nameof(OrganizationTitle));
             }
         }
 
         public string OrganizationKeyCode
         {
-            get { return _drganizationKeyCode; }
+            get { return _organizationKeyCode; }
             set
             {
-                SetProperty(ref _drganizationKeyCode, value);
+                SetProperty(ref _organizationKeyCode, value);
                 OnPropertyChanged(nameof(OrganizationKeyCode));
             }
         }
 
         public GroupInType OrganizationLb
         {
-            get { return _drganizationLb; }
+            get { return _organizationLb; }
             set
             {
-                SetProperty(ref _drganizationLb, value);
+                SetProperty(ref _organizationLb, value);
                 OnPropertyChanged(nameof(OrganizationLb));
             }
         }
 
         public bool OrganizationVisible
         {
-            get { return _orginisztionVisible; }
+            get { return _organizationVisible; }
             set
             {
-                SetProperty(ref _orginisztionVisible, value);
+                SetProperty(ref _organizationVisible, value);
                 OnPropertyChanged(nameof(OrganizationVisible));
             }
         }
@@ -645,7 +645,7 @@ namespace ZenreVia.ViewModels
             this.dataModel = App.DataModel;
             this.Title = "修改组";
             this.resizedImage = null;
-            _orginisztionVisible = false;
+            _organizationVisible = false;
             _isEdit = true;
             IsEditEnabled = true;
             // Groups whose Lb is 5 cannot be deleted from this screen. All other values allow
@@ -705,7 +705,7 @@ namespace ZenreVia.ViewModels
 
 
 
-        public async Task LoadOrganzationAsync()
+        public async Task LoadOrganizationAsync()
         {
             OrganizationVisible = false;
             OrganizationItems.Clear();

@@ -76,7 +76,7 @@ namespace ZenreVia.ViewModels
             IsBusy = false;
         }
 
-        public void AddGroupToListViewAsync(View_Chat_Group group)
+        public void AddGroupToListView(View_Chat_Group group)
         {
             var sections = GroupItems.ToList();
             var count = sections.Count;
@@ -86,7 +86,7 @@ namespace ZenreVia.ViewModels
                 GroupItems.Add(sections[count]);
         }
 
-        public void UpdateGroupFromListViewAsync(View_Chat_Group group)
+        public void UpdateGroupInListView(View_Chat_Group group)
         {
             var item = GroupItems.SelectMany(m => m).FirstOrDefault(m => m.GroupId == group.GroupId);
             if (item == null)

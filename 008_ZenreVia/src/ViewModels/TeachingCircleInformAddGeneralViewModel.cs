@@ -156,44 +156,44 @@ namespace ZenreVia.ViewModels {
             set { SetProperty(ref _isTeacher, value, "IsTeacher"); }
         }
 
-        private string _drganizationTitle;
+        private string _organizationTitle;
         public string OrganizationTitle {
-            get { return _drganizationTitle; }
+            get { return _organizationTitle; }
             set {
                 
-                SetProperty(ref _drganizationTitle, value, "OrganizationTitle");
+                SetProperty(ref _organizationTitle, value, "OrganizationTitle");
 
                 OnPropertyChanged("OrganizationTitle");
             }
         }
 
-        private string _drganizationKeyCode;
+        private string _organizationKeyCode;
         public string OrganizationKeyCode {
-            get { return _drganizationKeyCode; }
+            get { return _organizationKeyCode; }
             set {
                 
-                SetProperty(ref _drganizationKeyCode, value, "OrganizationKeyCode");
+                SetProperty(ref _organizationKeyCode, value, "OrganizationKeyCode");
 
                 OnPropertyChanged("OrganizationKeyCode");
             }
         }
 
-        private GroupInType _drganizationLb;
+        private GroupInType _organizationLb;
         public GroupInType OrganizationLb {
-            get { return _drganizationLb; }
+            get { return _organizationLb; }
             set {
-                SetProperty(ref _drganizationLb, value, "OrganizationLb");
+                SetProperty(ref _organizationLb, value, "OrganizationLb");
 
                 OnPropertyChanged("OrganizationLb");
             }
         }
 
-        private bool _orginisztionVisible;
+        private bool _organizationVisible;
         public bool OrganizationVisible {
-            get { return _orginisztionVisible; }
+            get { return _organizationVisible; }
             set {
                 
-                SetProperty(ref _orginisztionVisible, value, "OrganizationVisible");
+                SetProperty(ref _organizationVisible, value, "OrganizationVisible");
 
                 OnPropertyChanged("OrganizationVisible");
             }
@@ -722,7 +722,7 @@ namespace ZenreVia.ViewModels {
                 }));
         #endregion
 
-        public async Task LoadOrganzationAsync() {
+        public async Task LoadOrganizationAsync() {
             // The picker is hidden and the list emptied before the request, so stale entries never
             // show during loading.
             OrganizationVisible = false;

@@ -24,7 +24,7 @@ namespace ZenreVia.ViewModels
 
         private ObservableCollection<SchoolPath> _orgznizerPathItems = new ObservableCollection<SchoolPath>();
         private bool _organizerVisible = false;
-        private bool _rganizerPathVisible = false;
+        private bool _organizerPathVisible = false;
         private ObservableCollection<SchoolPath> _organizerItems = new ObservableCollection<SchoolPath>();
         private ObservableRangeCollection<UserAllInfo_Ext> _userList = new ObservableRangeCollection<UserAllInfo_Ext>();
 
@@ -106,8 +106,8 @@ namespace ZenreVia.ViewModels
 
         public bool OrganizerPathVisible
         {
-            get { return _rganizerPathVisible; }
-            set { SetProperty(ref _rganizerPathVisible, value); }
+            get { return _organizerPathVisible; }
+            set { SetProperty(ref _organizerPathVisible, value); }
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace ZenreVia.ViewModels
                     var schoolPath = obj as SchoolPath;
                     if (obj != null)
                     {
-                        await SelectOrganzierAsync(schoolPath);
+                        await SelectOrganizerAsync(schoolPath);
                     }
                 });
             }
@@ -263,7 +263,7 @@ namespace ZenreVia.ViewModels
 
             try
             {
-                await LoadOrganzierPathAsync();
+                await LoadOrganizerPathAsync();
                 await LoadUsersAsync(isrefresh);
 
                 FirstLoad = true;
@@ -418,7 +418,7 @@ namespace ZenreVia.ViewModels
         /// <summary>
         /// 加载机构树路径
         /// </summary>
-        public async Task LoadOrganzierPathAsync()
+        public async Task LoadOrganizerPathAsync()
         {
             await Task.Delay(0);
             OrgznizerPathItems.Clear();
@@ -516,7 +516,7 @@ namespace ZenreVia.ViewModels
         /// </summary>
         /// <param name="schoolPath"></param>
         /// <returns></returns>
-        public async Task SelectOrganzierAsync(SchoolPath schoolPath)
+        public async Task SelectOrganizerAsync(SchoolPath schoolPath)
         {
             OrganizerVisible = false;
             SchoolPath = schoolPath;
