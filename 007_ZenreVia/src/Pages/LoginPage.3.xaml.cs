@@ -1,9 +1,0 @@
-using Xamarin.Forms;
-
-namespace ZenreVia.Pages
-{
-    [QueryProperty(nameof(OnlyLoginString), "onlylogin")]
-    public partial class LoginPage : ContentPage
-    {
-    }
-}
