@@ -173,8 +173,8 @@ namespace ZenreVia.ViewModels
                     string resourceIdsAll = "";
                     foreach (var item in response.ResponseResult)
                     {
-                        // Strips a leading "00:" from the duration, so "00:05:30" becomes "05:30".
-                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : (item.DurationTime.StartsWith("00:") ? item.DurationTime.Substring(3) : item.DurationTime);
+                        // Strips a leading zero hour from the duration, so "00:05:30" becomes "05:30".
+                        item.DurationTime = Utility.TrimDuration(item.DurationTime);
                         if (string.IsNullOrEmpty(item.DurationTime))
                         {
                             // Items whose duration is empty are collected separately so their

@@ -1418,6 +1418,36 @@ namespace ZenreVia.Helpers
             return filePath;
         }
 
+        /// <summary>
+        /// A lesson's duration as the lists show it: a leading zero hour ("00:" or "0:") is dropped, so "00:10:05"
+        /// shows as "10:05"; a value without an hour part stays as it is, so trimming twice changes nothing. Null
+        /// gives "".
+        /// </summary>
+        public static string TrimDuration(string duration)
+        {
+            if (string.IsNullOrEmpty(duration))
+            {
+                return "";
+            }
+
+            if (duration.Split(':').Length != 3)
+            {
+                return duration;
+            }
+
+            if (duration.StartsWith("00:", StringComparison.Ordinal))
+            {
+                return duration.Substring(3);
+            }
+
+            if (duration.StartsWith("0:", StringComparison.Ordinal))
+            {
+                return duration.Substring(2);
+            }
+
+            return duration;
+        }
+
         public static string GetJiguangUserName(int userId)
         {
             return $"{JiguangUserNamePrefix}{userId}";

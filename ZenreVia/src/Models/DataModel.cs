@@ -305,7 +305,7 @@ namespace ZenreVia.Models
                     var item = resourceItems.FirstOrDefault(e => e.ResourceId == duration.ResourceId);
                     if (item != null)
                     {
-                        item.DurationTime = string.IsNullOrEmpty(duration.DurationTime) ? "" : (duration.DurationTime.StartsWith("00:") ? duration.DurationTime.Substring(3) : duration.DurationTime);
+                        item.DurationTime = Utility.TrimDuration(duration.DurationTime);
                     }
                 }
             }

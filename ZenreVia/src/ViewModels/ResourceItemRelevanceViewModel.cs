@@ -122,7 +122,7 @@ namespace ZenreVia.ViewModels
                             item.Name = string.Format("{0}", item.Name);
                             // Strips a leading "00:" or "0:" from the duration. Example: "00:05:30"
                             // becomes "05:30".
-                            item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : TrimDurationHours(item.DurationTime);
+                            item.DurationTime = Utility.TrimDuration(item.DurationTime);
                             if (string.IsNullOrEmpty(item.DurationTime))
                             {
                                 // Lessons still without a duration are gathered as a comma list,
@@ -173,7 +173,7 @@ namespace ZenreVia.ViewModels
                     foreach (var item in result.ResponseResult)
                     {
                         ids += item.ResourceId + ",";
-                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : TrimDurationHours(item.DurationTime);
+                        item.DurationTime = Utility.TrimDuration(item.DurationTime);
                         item.PriceString = string.Format("¥{0}", item.Price.ToString("0.00"));
 
                         // Cuts off a trailing " ￥" price part, but only when it is not at the very
@@ -217,19 +217,6 @@ namespace ZenreVia.ViewModels
             // Null means no data or a failure, which LoadResources treats like an empty result
             // without touching the visibility flags.
             return null;
-        }
-
-        private static string TrimDurationHours(string duration)
-        {
-            // LoadData and LoadResources both trim each lesson, so a value without an hour part
-            // ("00:45") is left as it is.
-            if (duration.Split(':').Length != 3)
-                return duration;
-            if (duration.StartsWith("00:", StringComparison.Ordinal))
-                return duration.Substring(3);
-            if (duration.StartsWith("0:", StringComparison.Ordinal))
-                return duration.Substring(2);
-            return duration;
         }
 
         #endregion

@@ -10,6 +10,7 @@ using System.Collections.ObjectModel;
 using XamControls.Helpers;
 using ZenreVia.Models;
 using ZenreVia.Common;
+using ZenreVia.Helpers;
 
 namespace ZenreVia.ViewModels
 {
@@ -213,7 +214,7 @@ namespace ZenreVia.ViewModels
 
                         // DurationTime is trimmed a second time here; LoadData already ran the
                         // same trim, so a value like "00:03:15" has become "03:15" and stays so.
-                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : (item.DurationTime.Length > 5 && item.DurationTime.StartsWith("00:") ? item.DurationTime.Substring(3) : item.DurationTime);
+                        item.DurationTime = Utility.TrimDuration(item.DurationTime);
                         // Items whose duration is still empty after trimming are gathered so
                         // MediaDurationTimes can fill them in afterwards.
                         if (string.IsNullOrEmpty(item.DurationTime))
@@ -815,7 +816,7 @@ namespace ZenreVia.ViewModels
 
                     foreach (var item in result.ResponseResult)
                     {
-                        item.DurationTime = string.IsNullOrEmpty(item.DurationTime) ? "" : (item.DurationTime.Length > 5 && item.DurationTime.StartsWith("00:") ? item.DurationTime.Substring(3) : item.DurationTime);
+                        item.DurationTime = Utility.TrimDuration(item.DurationTime);
 
                         item.PriceString = string.Format("¥{0}", item.Price.ToString("0.00"));
 

@@ -8,6 +8,7 @@ using Xamarin.Forms;
 using System.Windows.Input;
 using System.Collections.Specialized;
 using System.Linq;
+using ZenreVia.Helpers;
 
 namespace ZenreVia.ViewModels
 {
@@ -269,7 +270,7 @@ namespace ZenreVia.ViewModels
                         // Strips a leading "00:" or "0:" from the duration; "00:03:25" becomes "03:25".
                         // Lessons whose duration ends up empty are collected for a separate
                         // duration lookup.
-                        item.DurationTime = TrimDuration(item.DurationTime);
+                        item.DurationTime = Utility.TrimDuration(item.DurationTime);
                         if (string.IsNullOrEmpty(item.DurationTime))
                         {
                             resourceIds = resourceIds + item.ResourceId.ToString() + ",";
@@ -686,7 +687,7 @@ namespace ZenreVia.ViewModels
 
                     foreach (View_Resource row in response.ResponseResult)
                     {
-                        row.DurationTime = TrimDuration(row.DurationTime);
+                        row.DurationTime = Utility.TrimDuration(row.DurationTime);
                         row.PriceString = string.Format("¥{0}", row.Price.ToString("0.00"));
 
                         //判断是否免费 免费的为 "(虚)xxx ¥"  转换为  "(虚)xxx"
@@ -708,33 +709,6 @@ namespace ZenreVia.ViewModels
             }
 
             return null;
-        }
-
-        private static string TrimDuration(string duration)
-        {
-            if (string.IsNullOrEmpty(duration))
-            {
-                return "";
-            }
-
-            // LoadData and LoadResources both trim each lesson, so a value without an hour part
-            // ("00:45") is left as it is.
-            if (duration.Split(':').Length != 3)
-            {
-                return duration;
-            }
-
-            if (duration.StartsWith("00:", StringComparison.Ordinal))
-            {
-                return duration.Substring(3);
-            }
-
-            if (duration.StartsWith("0:", StringComparison.Ordinal))
-            {
-                return duration.Substring(2);
-            }
-
-            return duration;
         }
 
 
