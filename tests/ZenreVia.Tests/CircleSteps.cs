@@ -72,6 +72,17 @@ namespace ZenreVia.Tests
 
         public static void Toolbar(Page page, string text) => ((IMenuItemController)page.ToolbarItems.First(t => t.Text == text)).Activate();
 
+        // Opens class group 1's informs, as a tapped push of one of them does, as user.
+        public static Page Informs(AppFixture app, string user, string password)
+        {
+            AccountSteps.SignInAs(app, user, password);
+            var circle = ShowCircle(app);
+            app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
+            Push("NOTIFICATION_OPENED", "{\"GroupId\":1,\"InformId\":1,\"InformLb\":1}");
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains("第一单元小测"));
+            return app.CurrentPage;
+        }
+
         // A push that JPush delivers to the device: its broadcast with the push's extras, as the SDK sends it.
         public static void Push(string action, string extras)
         {

@@ -69,12 +69,8 @@ namespace ZenreVia.Tests
         {
             var text = "课外阅读推荐 " + Guid.NewGuid().ToString("N").Substring(0, 4);
             var id = Sent(text, new JsonArray(new JsonObject { ["FileType"] = (int)Models.Inform.FileType.Url, ["FileUrl"] = "www.example.com", ["FileName"] = "www.example.com", ["Icon"] = "fileWebPage.png", ["Length"] = 0 }));
-            AccountSteps.SignInAs(app, "student1", "study123");
-            var circle = ShowCircle(app);
-            app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
-            Push("NOTIFICATION_OPENED", $"{{\"GroupId\":1,\"InformId\":{id},\"InformLb\":1}}");
-            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains(text));
-            var informs = app.CurrentPage;
+            var informs = Informs(app, "student1", "study123");
+            app.WaitFor(() => app.Describe(informs).Contains(text));
             using var screen = new ScreenLog();
             app.Run(() => Tap(Views(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformId == id)).OfType<Label>().First(l => l.Text == "www.example.com")));
             Assert.Equal(informs, app.CurrentPage);
@@ -157,21 +153,10 @@ namespace ZenreVia.Tests
             }
         }
 
-        // Opens class group 1's informs, as a tapped push of one of them does, as user.
-        Page Informs(string user, string password)
-        {
-            AccountSteps.SignInAs(app, user, password);
-            var circle = ShowCircle(app);
-            app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
-            Push("NOTIFICATION_OPENED", "{\"GroupId\":1,\"InformId\":1,\"InformLb\":1}");
-            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains("第一单元小测"));
-            return app.CurrentPage;
-        }
-
         [Fact]
         public void TheTeacherSeesWhoAnsweredHisQuestionsAndHow()
         {
-            var informs = Informs("teacher1", "teach123");
+            var informs = Informs(app, "teacher1", "teach123");
             app.Run(() => Press(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformLb == 4 && i.OtherId == 1), "答题情况"));
             app.WaitFor(() => app.CurrentPage is TeachingCircleInformAddQuestionResultPage && app.Describe(app.CurrentPage).Contains("李明"));
             var results = app.CurrentPage;
@@ -225,7 +210,7 @@ namespace ZenreVia.Tests
         [Fact]
         public void TheTeacherSeesWhoSignedForHisInform()
         {
-            var informs = Informs("teacher1", "teach123");
+            var informs = Informs(app, "teacher1", "teach123");
             app.Run(() => Press(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformId == 1), "签收情况"));
             app.WaitFor(() => app.CurrentPage is TeachingCircleInformGeneralHasReplyPage && app.Describe(app.CurrentPage).Contains("张丽"));
             var replies = app.CurrentPage;
@@ -238,7 +223,7 @@ namespace ZenreVia.Tests
         public void TheStudentFillsInTheDataHisTeacherGathers()
         {
             var phone = "139" + new Random().Next(10000000, 99999999);
-            var informs = Informs("student1", "study123");
+            var informs = Informs(app, "student1", "study123");
             app.Run(() => Tap(Views(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformLb == 5 && i.OtherId == 1)).OfType<Label>().First(l => l.Text == "家庭联系方式登记")));
             app.WaitFor(() => app.CurrentPage is TeachingCircleInformEditGatherDataPage && app.Describe(app.CurrentPage).Contains("李强"));
             var edit = app.CurrentPage;
@@ -375,11 +360,11 @@ namespace ZenreVia.Tests
             }
 
             // 李明 does the questions on their web page and answers B, the bank's answer: his teacher sees it right
-            var informs = Informs("student1", "study123");
+            var informs = Informs(app, "student1", "study123");
             app.Run(() => Press(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformLb == 4 && i.OtherId == taskId), "做题"));
             var form = new System.Net.Http.FormUrlEncodedContent(new System.Collections.Generic.Dictionary<string, string> { ["q11"] = "B" });
             Assert.Contains("已提交", new System.Net.Http.HttpClient().PostAsync(OrderTests.WebView(app).Uri, form).Result.Content.ReadAsStringAsync().Result);
-            informs = Informs("teacher1", "teach123");
+            informs = Informs(app, "teacher1", "teach123");
             app.Run(() => Press(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformLb == 4 && i.OtherId == taskId), "答题情况"));
             app.WaitFor(() => app.CurrentPage is TeachingCircleInformAddQuestionResultPage && app.Describe(app.CurrentPage).Contains("李明"));
             app.Run(() => TapRow<Models.Inform.StudentTeacherQuestionAnswer>(app.CurrentPage.FindByName<ListView>("ListQaView"), a => a.Name == "李明"));
@@ -432,7 +417,7 @@ namespace ZenreVia.Tests
         [Fact]
         public void TheTeacherSeesEachAnswerOfAStudent()
         {
-            var informs = Informs("teacher1", "teach123");
+            var informs = Informs(app, "teacher1", "teach123");
             app.Run(() => Press(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformLb == 4 && i.OtherId == 1), "答题情况"));
             app.WaitFor(() => app.CurrentPage is TeachingCircleInformAddQuestionResultPage && app.Describe(app.CurrentPage).Contains("李明"));
             app.Run(() => TapRow<Models.Inform.StudentTeacherQuestionAnswer>(app.CurrentPage.FindByName<ListView>("ListQaView"), a => a.Name == "李明"));
@@ -456,7 +441,7 @@ namespace ZenreVia.Tests
                 });
                 app.Store.Add("InformTos", "InformToId", new JsonObject { ["InformId"] = id, ["UserId"] = 1, ["IsRead"] = true, ["IsReply"] = false, ["ReplyResult"] = 0 });
             }
-            var informs = Informs("teacher1", "teach123");
+            var informs = Informs(app, "teacher1", "teach123");
             var row = app.Run(() => Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformId == id));
             app.Run(() => Press(row, "停止采集"));
             app.WaitFor(() =>

@@ -85,12 +85,8 @@ namespace ZenreVia.Tests
                 });
                 app.Store.Add("InformTos", "InformToId", new JsonObject { ["InformId"] = inform, ["UserId"] = 1, ["IsRead"] = true, ["IsReply"] = false, ["ReplyResult"] = 0 });
             }
-            AccountSteps.SignInAs(app, "teacher1", "teach123");
-            var circle = ShowCircle(app);
-            app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
-            Push("NOTIFICATION_OPENED", "{\"GroupId\":1,\"InformId\":1,\"InformLb\":1}");
-            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains(title));
-            var informs = app.CurrentPage;
+            var informs = Informs(app, "teacher1", "teach123");
+            app.WaitFor(() => app.Describe(informs).Contains(title));
             app.Run(() => Press(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformId == inform), "采集结果"));
             var view = OrderTests.WebView(app);
             var page = app.CurrentPage;
