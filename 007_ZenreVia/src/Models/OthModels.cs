@@ -1172,7 +1172,7 @@ namespace ZenreVia.Models
         public bool Kid { get; set; }  
         public int TocIndex { get; set; }
     }
-    public class User_Student_Bralatro
+    public class User_Student_Config
     {
         public int UserId { get; set; }
         public int SchoolParagraphId { get; set; }

@@ -47,7 +47,7 @@ namespace ZenreVia.Models
         public int ClassId { get; set; }
 
         /// <summary>
-        /// Nullable here but a plain int in UserVisitInfo and User_Student_Bralatro, so copying between
+        /// Nullable here but a plain int in UserVisitInfo and User_Student_Config, so copying between
         /// them needs a value for null.
         /// </summary>
         public int? SchoolParagraphId { get; set; }

@@ -126,7 +126,7 @@ namespace ZenreVia.ViewModels
                                        WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
                                        var dicParam = new Dictionary<string, object>();
                                        dicParam.Add("id", spId);
-                                       var responseUser = await WebApi.GetAsync<User_Student_Bralatro>(App.DataModel.AuthHelper.ResourceServer, "Course/UserSchoolParagraphId",
+                                       var responseUser = await WebApi.GetAsync<User_Student_Config>(App.DataModel.AuthHelper.ResourceServer, "Course/UserSchoolParagraphId",
                                            dicParam);
                                        if (responseUser.ResponseResult != null)
                                        {
@@ -311,7 +311,7 @@ namespace ZenreVia.ViewModels
                         //获取学段
                         var dicParam = new Dictionary<string, object>();
                         dicParam.Add("id", SchoolParagraphId);
-                        var responseUser = await WebApi.GetAsync<User_Student_Bralatro>(App.DataModel.AuthHelper.ResourceServer, "Course/UserSchoolParagraphId",
+                        var responseUser = await WebApi.GetAsync<User_Student_Config>(App.DataModel.AuthHelper.ResourceServer, "Course/UserSchoolParagraphId",
                            dicParam);
                         if (responseUser.ResponseResult != null)
                         {

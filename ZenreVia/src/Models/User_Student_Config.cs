@@ -3,7 +3,7 @@ namespace ZenreVia.Models
     /// <summary>
     /// SchoolParagraphId is a plain int, so a missing value reads as 0.
     /// </summary>
-    public class User_Student_Bralatro
+    public class User_Student_Config
     {
         public int UserId { get; set; }
         public int SchoolParagraphId { get; set; }
