@@ -362,8 +362,8 @@ namespace ZenreVia.ViewModels
             try
             {
                 var gItem = await db.GetViewChatUserInGroupOneAsync(groupId);
-                // Adds only groups not yet cached, so repeated notifications for the same group do
-                // nothing after the first.
+                // Fetches only groups not yet cached, so repeated notifications for the same group
+                // do nothing after the first.
                 if (gItem == null)
                 {
                     WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.ResourceServer);
@@ -393,6 +393,19 @@ namespace ZenreVia.ViewModels
 
                     // 设置参数
                     DependencyService.Get<IJiguang>().SetAliasAndTags(Settings.JmUserName);
+                }
+                else
+                {
+                    // The circle page of an earlier sign-in, still listening, may have cached the
+                    // group first; this page's list takes it from the cache.
+                    gItem.HeadUrl = Utility.GetAvatarSourceUrl(gItem.JiguangGroupId, 1);
+                    Device.BeginInvokeOnMainThread(() =>
+                    {
+                        if (ChatGroupList.All(m => m.GroupId != gItem.GroupId))
+                        {
+                            ChatGroupList.Add(gItem);
+                        }
+                    });
                 }
             }
             catch (Exception e)
