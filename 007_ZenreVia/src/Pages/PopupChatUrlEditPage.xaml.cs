@@ -33,8 +33,6 @@ namespace ZenreVia.Pages
             // 点击背景色关闭弹窗
             this.CloseWhenBackgroundIsClicked = true;
 
-            this.BackgroundClicked += async (s, e) => { await PopupNavigation.Instance.PopAsync(true); };
-
             // BindingContext must be set before the ViewModel lines below, since ViewModel reads
             // it back through a cast.
             this.BindingContext = new PopupChatUrlEditViewModel();

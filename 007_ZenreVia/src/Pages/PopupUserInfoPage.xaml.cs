@@ -19,10 +19,6 @@ namespace ZenreVia.Pages
 
             IsAnimationEnabled = true;
             CloseWhenBackgroundIsClicked = true;
-            BackgroundClicked += async (s, e) =>
-            {
-                await PopupNavigation.Instance.PopAsync();
-            };
 
             BindingContext = new PopupUserInfoViewModel();
             ViewModel.Navigation = Navigation;

@@ -17,7 +17,6 @@ namespace ZenreVia.Pages
 
             IsAnimationEnabled = true;
             CloseWhenBackgroundIsClicked = true;
-            BackgroundClicked += async (s, e) => { await PopupNavigation.Instance.PopAsync(); };
 
             BindingContext = new PopupWebViewViewModel();
             // ViewModel casts BindingContext, so it is null until the assignment above; these

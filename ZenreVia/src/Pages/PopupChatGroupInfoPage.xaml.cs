@@ -24,10 +24,6 @@ namespace ZenreVia.Pages
             InitializeComponent();
             IsAnimationEnabled = true;
             CloseWhenBackgroundIsClicked = true;
-            this.BackgroundClicked += (s, e) =>
-            {
-                Navigation.PopPopupAsync(true);
-            };
 
             // ViewModel only casts BindingContext, so the view model must be set here before the
             // lines below use it.

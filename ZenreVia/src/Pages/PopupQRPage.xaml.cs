@@ -17,9 +17,6 @@ namespace ZenreVia.Pages
             InitializeComponent();
             this.IsAnimationEnabled = true;
             this.CloseWhenBackgroundIsClicked = true;
-            BackgroundClicked += (s, e) => {
-                this.Navigation.PopPopupAsync();
-            };
             // ViewModel casts BindingContext, so this assignment must come before every ViewModel
             // use below; otherwise they hit a null reference.
             BindingContext = new PopupQrViewModel();

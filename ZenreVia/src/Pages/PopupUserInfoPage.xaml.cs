@@ -25,12 +25,6 @@ namespace ZenreVia.Pages
             IsAnimationEnabled = true;
             CloseWhenBackgroundIsClicked = true;
 
-            BackgroundClicked += async (s, e) =>
-            {
-                // 在这里处理点击背景的事件 
-                await Navigation.PopPopupAsync(true);
-            };
-
             BindingContext = new PopupUserInfoViewModel();
             // BindingContext must be set first, because ViewModel casts it and is null until then.
             ViewModel.Navigation = Navigation;

@@ -14,7 +14,6 @@ namespace ZenreVia.Pages
             InitializeComponent();
             IsAnimationEnabled = true;
             CloseWhenBackgroundIsClicked = true;
-            BackgroundClicked += (s, e) => { Navigation.PopPopupAsync(true);};
             var WebView1 = this.FindByName<WebView>("WebView1");
 
             // The string converts implicitly to a URL web view source.
