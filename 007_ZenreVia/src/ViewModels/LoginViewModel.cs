@@ -329,6 +329,8 @@ namespace ZenreVia.ViewModels
                     catch (Exception ex)
                     {
                         Console.WriteLine(ex);
+                        IsBusy = false;
+                        BtnEnabled = true;
                     }
                 });
             }
@@ -374,6 +376,8 @@ namespace ZenreVia.ViewModels
 
                         await WebApi.PostAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/BindAppleId", dict);
                     }
+
+                    await ContentPage.Navigation.PopAsync();
                 }
                 else
                 {
@@ -392,10 +396,9 @@ namespace ZenreVia.ViewModels
             }
             catch (Exception)
             {
-            }
-            finally
-            {
-                await ContentPage.Navigation.PopAsync();
+                IsBusy = false;
+                BtnEnabled = true;
+                await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
             }
         }
 
