@@ -310,6 +310,8 @@ namespace ZenreVia.ViewModels
             }
             catch (Exception)
             {
+                await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
+                BtnEnabled = true;
             }
 
 
