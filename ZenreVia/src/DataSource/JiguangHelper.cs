@@ -95,13 +95,14 @@ namespace ZenreVia.DataSource
         }
 
         /// <summary>
-        /// Alias cleanup runs only when JPush reports a login.
+        /// Alias and tag cleanup runs only when JPush reports a login.
         /// </summary>
         public static void OnLogout( )
         {
             if( JPushInterface.IsLoggedIn( global::Android.App.Application.Context ) )
             {
                 JPushInterface.CleanAlias( global::Android.App.Application.Context );
+                JPushInterface.CleanTags( global::Android.App.Application.Context );
                 JPushInterface.SetEmail( global::Android.App.Application.Context, null );
             }
         }
