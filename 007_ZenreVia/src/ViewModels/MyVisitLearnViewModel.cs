@@ -189,6 +189,8 @@ namespace ZenreVia.ViewModels
             }
             catch (Exception)
             {
+                LoadStatus = CollectionLoadStatus.AlreadyLoaded;
+                await ContentPage.DisplayAlert("提示", "加载失败，请稍后重试！", "确定");
             }
         }
 

@@ -231,12 +231,16 @@ namespace ZenreVia.ViewModels
                     App.DataModel.ResourcesHaveAlreadyOwned(resourceIdsAll, _resourceItems);
                     
                     await Task.Delay(100);
-                    // Reached only when the response carried a result; on a null result or any
-                    // exception LoadStatus stays at StartLoading.
+                    // Reached only when the response carried a result; on a null result
+                    // LoadStatus stays at StartLoading.
                     LoadStatus = CollectionLoadStatus.AlreadyLoaded;
                 }
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                LoadStatus = CollectionLoadStatus.AlreadyLoaded;
+                await ContentPage.DisplayAlert("提示", "加载失败，请稍后重试！", "确定");
+            }
         }
 
         
