@@ -252,7 +252,8 @@ namespace ZenreVia.ViewModels
                     {
                         var dlg = UserDialogs.Instance.Loading("处理中...", null, null, true, MaskType.Black);
                         dlg.Show();
-
+                        try
+                        {
                         WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
 
                         // Missing coordinates produce "," or a half-empty pair, and that value is
@@ -266,8 +267,13 @@ namespace ZenreVia.ViewModels
                             { "latAndLng",latandlng }
                         };
                         var res = await WebApi.GetAsync<int>(ShareData.AuthHelper.ResourceServer, "Inform/Reply", param);
+                        if (res.ResponseResult <= 0)
+                        {
+                            UserDialogs.Instance.Alert("服务器端暂时出现问题，请稍后再试！", "错误", "确定");
+                            return;
+                        }
 
-                        // Only the cache row is updated, whatever the server returned in res.
+                        // The cache row is updated only once the server has recorded the reply.
                         var llres = await ShareData.Db.UpdateViewInformInUserAsync(item.InformId, this.GroupId, 1);
 
                         item.IsNotReply = false;
@@ -279,8 +285,11 @@ namespace ZenreVia.ViewModels
                         {
                             item.ResultText = "同意";
                         }
-
-                        dlg.Hide();
+                        }
+                        finally
+                        {
+                            dlg.Hide();
+                        }
                     });
             }
         }
@@ -299,7 +308,8 @@ namespace ZenreVia.ViewModels
 
                     var dlg = UserDialogs.Instance.Loading("处理中...", null, null, true, MaskType.Black);
                     dlg.Show();
-
+                    try
+                    {
                     WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
 
                     var latandlng = $"{ShareData.CurrentLocation?.Latitude},{ShareData.CurrentLocation?.Longitude}";
@@ -311,6 +321,11 @@ namespace ZenreVia.ViewModels
                         { "replyResult", 0 }
                     };
                     var res = await WebApi.GetAsync<int>(ShareData.AuthHelper.ResourceServer, "Inform/Reply", param);
+                    if (res.ResponseResult <= 0)
+                    {
+                        UserDialogs.Instance.Alert("服务器端暂时出现问题，请稍后再试！", "错误", "确定");
+                        return;
+                    }
 
                     // The cached reply result is 0 here, and GetInformVm shows that value as "拒绝".
                     var llres = await ShareData.Db.UpdateViewInformInUserAsync(item.InformId, this.GroupId, 0);
@@ -321,8 +336,11 @@ namespace ZenreVia.ViewModels
                     {
                         item.ResultText = "拒绝";
                     }
-
-                    dlg.Hide();
+                    }
+                    finally
+                    {
+                        dlg.Hide();
+                    }
 
                 });
             }
@@ -423,7 +441,8 @@ namespace ZenreVia.ViewModels
 
                     var dlg = UserDialogs.Instance.Loading("处理中...", null, null, true, MaskType.Black);
                     dlg.Show();
-
+                    try
+                    {
                     WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
 
                     var param = new Dictionary<string, object>
@@ -431,14 +450,22 @@ namespace ZenreVia.ViewModels
                         { "informToId", item.InformToId }
                     };
                     var res = await WebApi.GetAsync<int>(ShareData.AuthHelper.ResourceServer, "Inform/GatherDataStop", param);
+                    if (res.ResponseResult <= 0)
+                    {
+                        UserDialogs.Instance.Alert("服务器端暂时出现问题，请稍后再试！", "错误", "确定");
+                        return;
+                    }
 
                     // Stopping collection is stored in the cache as reply result 1, so on reload
                     // the item counts as replied.
                     var llres = await ShareData.Db.UpdateViewInformInUserAsync(item.InformId, this.GroupId, 1);
 
                     item.IsNotReply = false;
-
-                    dlg.Hide();
+                    }
+                    finally
+                    {
+                        dlg.Hide();
+                    }
 
                 });
             }
