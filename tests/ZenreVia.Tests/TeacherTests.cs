@@ -114,5 +114,22 @@ namespace ZenreVia.Tests
             });
             app.WaitFor(() => !vm.IsBusy && string.Join(",", vm.TeacherItems.Where(t => t.UserId > 0).Select(t => t.Name).Distinct().OrderBy(n => n)) == found);
         }
+
+        [Fact]
+        public void ARefreshOfTheTeacherSearchListsEachCourseOnce()
+        {
+            AccountSteps.SignInAs(app, "student1", "study123");
+            app.Tap(AccountSteps.OpenMenu(app, "我的老师"), "添加老师");
+            var find = app.WaitForPage<StudentTeacherAddPage>();
+            var vm = (StudentTeacherAddViewModel)find.BindingContext;
+            app.WaitFor(() => vm.FirstLoad && !vm.IsBusy && vm.CourseItems.Count > 0);
+            var courses = app.Run(() => vm.CourseItems.Count);
+
+            Assert.True(app.Run(() => { vm.RefreshCommand.Execute(null); return vm.IsBusy; }));
+            app.WaitFor(() => !vm.IsBusy);
+            Assert.Equal(courses, app.Run(() => vm.CourseItems.Count));
+            Assert.Equal(courses + 1, app.Run(() => vm.PickerCourse.Items.Count));
+            Assert.Single(app.Run(() => vm.PickerCourse.Items.ToList()), "全部课程");
+        }
     }
 }

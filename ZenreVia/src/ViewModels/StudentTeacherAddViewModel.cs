@@ -307,6 +307,9 @@ namespace ZenreVia.ViewModels
 
                 if (result.ResponseResult != null)
                 {
+                    PickerCourse.Items.Clear();
+                    _courseItems.Clear();
+
                     // 添加："全部课程"。
                     PickerCourse.Items.Add("全部课程");
 
@@ -316,8 +319,8 @@ namespace ZenreVia.ViewModels
                         PickerCourse.Items.Add(
                             string.Format("{0}-{1}", m.SchoolParagraphName, m.CourseName));
 
-                        // The picker rows and _courseItems stay in step. Calling this twice would
-                        // duplicate both lists.
+                        // The picker rows and _courseItems stay in step. Both are cleared first, so
+                        // a refresh lists each course once.
                         _courseItems.Add(m);
                     }
 
