@@ -55,12 +55,11 @@ namespace ZenreVia
 
         protected override async void OnStart()
         {
+            // Runs on the main thread. The catch below covers the whole body, awaits included.
+            Device.BeginInvokeOnMainThread(async () =>
+            {
             try
             {
-                // Runs on the main thread. Exceptions thrown inside this lambda are not caught by
-                // the catch below, which only covers scheduling it.
-                Device.BeginInvokeOnMainThread(async () =>
-                {
 
                     // Handle when your app starts
                     await _dataModel.Db.InitDbAsync();
@@ -80,7 +79,6 @@ namespace ZenreVia
                         }
                     }
 
-                });
             }
             catch (Exception ex)
             {
@@ -100,6 +98,7 @@ namespace ZenreVia
                     }
                 };
             }
+            });
         }
 
         protected override void OnResume()
