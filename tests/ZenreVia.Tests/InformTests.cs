@@ -207,6 +207,40 @@ namespace ZenreVia.Tests
             app.WaitFor(() => request.ResultText == answer && !request.IsNotReply);
         }
 
+        // The owner deleted the group (ChatGroup/Delete takes its row) before he agrees to a request to join it: the server
+        // refuses the answer, the app says so and the request still waits for it.
+        [Fact]
+        public void AnAnswerTheServerRefusesLeavesTheRequestWaiting()
+        {
+            long id;
+            lock (app.Store)
+            {
+                var group = app.Store.Add("ChatGroups", "GroupId", new JsonObject { ["GroupName"] = "围棋组", ["Lb"] = 4, ["UserId"] = 1 });
+                app.Store.Remove("ChatGroups", g => g.I("GroupId") == group);
+                id = app.Store.Add("Informs", "InformId", new JsonObject
+                {
+                    ["SendUserId"] = 5, ["GroupId"] = 0, ["InformLb"] = 0, ["OtherId"] = 0, ["ActionJson"] = "{\"AcceptText\":\"同意\",\"CancelText\":\"拒绝\",\"WaitText\":\"待审\"}",
+                    ["InformToJson"] = $"{{\"ToGroupType\":5,\"ChatGroupId\":{group},\"GroupName\":\"围棋组\",\"Members\":[{{\"UserId\":1}}]}}",
+                    ["InformContentJson"] = "{\"ContentText\":\"赵强 申请加入群组：“围棋组”。\"}", ["CreateDate"] = DateTime.UtcNow.ToString("o")
+                });
+                foreach (var user in new[] { 1, 5 })
+                    app.Store.Add("InformTos", "InformToId", new JsonObject { ["InformId"] = id, ["UserId"] = user, ["IsRead"] = user == 5, ["IsReply"] = false, ["ReplyResult"] = 0 });
+            }
+            AccountSteps.SignInAs(app, "teacher1", "teach123");
+            var circle = ShowCircle(app);
+            app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
+            Push("NOTIFICATION_OPENED", $"{{\"GroupId\":0,\"InformId\":{id},\"InformLb\":0}}");
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains("申请加入群组：“围棋组”"));
+            var row = app.Run(() => Row<InformVm>(app.CurrentPage.FindByName<ListView>("InformListView"), i => i.InformId == id));
+            var request = (InformVm)row.BindingContext;
+            using var screen = new ScreenLog();
+            app.Run(() => Press(row, "同意"));
+            app.WaitFor(() => screen.Shows("[alert] 错误: 服务器端暂时出现问题，请稍后再试！") || !request.IsNotReply);
+            Assert.False(Copy(id, 1).B("IsReply"));
+            Assert.Equal((true, ""), (request.IsNotReply, request.ResultText));
+            Assert.True(screen.Shows("[alert] 错误: 服务器端暂时出现问题，请稍后再试！"));
+        }
+
         [Fact]
         public void TheTeacherSeesWhoSignedForHisInform()
         {

@@ -182,7 +182,13 @@ namespace ZenreVia.ViewModels
               dict.Add("replyResult", 1);
               dict.Add("latAndLng", latAndLng);
               var res = await WebApi.GetAsync<int>(App.DataModel.AuthHelper.ResourceServer, "Inform/Reply", dict);
-              // The local cache is updated after the server call, whatever result comes back.
+              // The local cache is updated only once the server has recorded the reply.
+              if (res.ResponseResult <= 0)
+              {
+                  dlg.Hide();
+                  await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
+                  return;
+              }
               await db.UpdateViewInformInUserAsync(InformId, GroupId, 1);
               IsNotReply = false;
               // The result text is shown only when InformLb is 0. Other notice types just hide
@@ -212,6 +218,12 @@ namespace ZenreVia.ViewModels
             // Decline sends no location.
             dict.Add("replyResult", 0);
             var res = await WebApi.GetAsync<int>(App.DataModel.AuthHelper.ResourceServer, "Inform/Reply", dict);
+            if (res.ResponseResult <= 0)
+            {
+                dlg.Hide();
+                await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
+                return;
+            }
             await db.UpdateViewInformInUserAsync(InformId, GroupId, 0);
             IsNotReply = false;
             if (InformLb == 0)
@@ -288,6 +300,12 @@ namespace ZenreVia.ViewModels
             var dict = new Dictionary<string, object>();
             dict.Add("informToId", item.InformToId);
             var res = await WebApi.GetAsync<int>(App.DataModel.AuthHelper.ResourceServer, "Inform/GatherDataStop", dict);
+            if (res.ResponseResult <= 0)
+            {
+                dlg.Hide();
+                await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
+                return;
+            }
             // Stopping data collection is cached with value 1, the same value as an accepted
             // reply.
             await db.UpdateViewInformInUserAsync(InformId, GroupId, 1);
