@@ -253,6 +253,30 @@ namespace ZenreVia.Tests
             app.WaitFor(() => app.Describe(replies).Contains("李明") && !app.Describe(replies).Contains("张丽"));
         }
 
+        // The one who has not signed for inform 1, 张丽, has no phone number: the teacher's SMS reminder (which the settings
+        // allow in class groups here) reaches no one, and the app says so.
+        [Fact]
+        public void AnSmsReminderThatReachesNoOneSaysSo()
+        {
+            lock (app.Store)
+                app.Store.Data["PublicSetting"]["SmsAllowTeacherGroup"] = 1;
+            try
+            {
+                var informs = Informs(app, "teacher1", "teach123");
+                app.Run(() => Press(Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformId == 1), "签收情况"));
+                app.WaitFor(() => app.CurrentPage is TeachingCircleInformGeneralHasReplyPage page && ((TeachingCircleInformGeneralHasReplyViewModel)page.BindingContext).IsSms);
+                var replies = app.CurrentPage;
+                using var screen = new ScreenLog();
+                app.Run(() => Tap(Views(replies).OfType<XamControls.ImageTap>().First(i => ((FileImageSource)i.Source).File == "message.png")));
+                app.WaitFor(() => screen.Shows("[alert] 错误: 短信发送失败！"));
+            }
+            finally
+            {
+                lock (app.Store)
+                    app.Store.Data["PublicSetting"]["SmsAllowTeacherGroup"] = 0;
+            }
+        }
+
         [Fact]
         public void TheStudentFillsInTheDataHisTeacherGathers()
         {

@@ -235,6 +235,10 @@ namespace ZenreVia.ViewModels
                 string inputjson = JsonConvert.SerializeObject(jiguangSmsSend);
                 var informSmsSendResult = await XamControls.Helpers.WebApi.PostAsync<InformSmsSendResult>(App.DataModel.AuthHelper.AuthServer, "User/SendSmsInform", inputjson);
                 loadingDlg.Hide();
+                if (informSmsSendResult.ResponseResult == null || informSmsSendResult.ResponseResult.SuccessCount == 0)
+                {
+                    await ContentPage.DisplayAlert("错误", "短信发送失败！", "确定");
+                }
             }
             catch (Exception exx)
             {
