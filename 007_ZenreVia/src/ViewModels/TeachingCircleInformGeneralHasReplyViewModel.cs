@@ -221,6 +221,10 @@ namespace ZenreVia.ViewModels
                         var resultStateSms = await WebApi.PostAsync<InformSmsSendResult>(ShareData.AuthHelper.AuthServer, "User/SendSmsInform", smsJson);
 
                         loadingDlg.Hide();
+                        if (resultStateSms.ResponseResult == null || resultStateSms.ResponseResult.SuccessCount == 0)
+                        {
+                            dialogs.Alert("短信发送失败！", "错误", "确定");
+                        }
                     }
                     catch (Exception ex)
                     {
