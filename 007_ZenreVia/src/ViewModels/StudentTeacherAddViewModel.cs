@@ -213,6 +213,9 @@ namespace ZenreVia.ViewModels
                 var content = response;
                 if (content.ResponseResult != null)
                 {
+                    PickerCourse.Items.Clear();
+                    _courseItems.Clear();
+
                     // "All courses" goes in first, so picker index i maps to _courseItems[i - 1]
                     // in LoadTeachers.
                     PickerCourse.Items.Add("全部课程");
