@@ -63,11 +63,12 @@ namespace ZenreVia.Tests
 
         // Signs in by user name and password on the sign-in page of "我"; the app starts again from a new RootPage. Waits
         // until the sign-in has ended: the new RootPage on screen with its menu, the cache's tables made again, and the
-        // pages of the old and the new RootPage done with the loads that the sign-in starts.
+        // pages of every earlier RootPage (they still hear the sign-in) and the new one done with the loads that it starts.
         public static void SignInAs(AppFixture app, string userName, string password)
         {
             var login = OpenSignIn(app);
             var old = (RootPage)app.MainPage;
+            earlierRoots.Add(old);
             app.Run(() =>
             {
                 var vm = (LoginOwnerPasswordViewModel)login.BindingContext;
@@ -77,8 +78,10 @@ namespace ZenreVia.Tests
             });
             app.WaitFor(() => app.MainPage is RootPage root && root != old && Settings.UserId > 0 && Settings.UserName == userName &&
                               root.Master.FindByName<XamControls.SimpleListView>("SimpleListView").SelectedItem != null && CacheTablesExist(true) &&
-                              !Loading(old) && !Loading(root));
+                              !earlierRoots.Any(Loading) && !Loading(root));
         }
+
+        static readonly System.Collections.Generic.HashSet<RootPage> earlierRoots = new();
 
         // Whether a page that the root page's menu opened (or one of its tabs) is loading.
         static bool Loading(RootPage root) => root.Pages.Values.Select(n => n.RootPage)
