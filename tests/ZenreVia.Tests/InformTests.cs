@@ -173,24 +173,7 @@ namespace ZenreVia.Tests
         [InlineData("拒绝", 0)]
         public void TheOwnerAnswersARequestToJoinHisGroup(string answer, int result)
         {
-            long group, id;
-            lock (app.Store)
-            {
-                var name = "书法组" + Guid.NewGuid().ToString("N").Substring(0, 4);
-                var groupRow = new JsonObject { ["GroupName"] = name, ["Description"] = "", ["Lb"] = 4, ["OwnKey"] = "1", ["UserId"] = 1, ["CreateDate"] = "2024-09-20T08:00:00", ["IsVisible"] = true };
-                group = app.Store.Add("ChatGroups", "GroupId", groupRow);
-                groupRow["JiguangGroupId"] = 20000000 + group;
-                app.Store.Add("GroupMembers", "UserInGroupId", new JsonObject { ["GroupId"] = group, ["UserId"] = 1, ["IsAgreed"] = true, ["IsManager"] = true, ["CreateDate"] = "2024-09-20T08:00:00" });
-                // as Utility.ApplyforAddGroupAsync sends it for teacher2, and the server stores it
-                id = app.Store.Add("Informs", "InformId", new JsonObject
-                {
-                    ["SendUserId"] = 5, ["GroupId"] = 0, ["InformLb"] = 0, ["OtherId"] = 0, ["ActionJson"] = "{\"AcceptText\":\"同意\",\"CancelText\":\"拒绝\",\"WaitText\":\"待审\"}",
-                    ["InformToJson"] = $"{{\"ToGroupType\":5,\"ChatGroupId\":{group},\"GroupName\":\"{name}\",\"Members\":[{{\"UserId\":1}}]}}",
-                    ["InformContentJson"] = $"{{\"ContentText\":\"赵强 申请加入群组：“{name}”。\"}}", ["CreateDate"] = DateTime.UtcNow.ToString("o")
-                });
-                foreach (var user in new[] { 1, 5 })
-                    app.Store.Add("InformTos", "InformToId", new JsonObject { ["InformId"] = id, ["UserId"] = user, ["IsRead"] = user == 5, ["IsReply"] = false, ["ReplyResult"] = 0 });
-            }
+            var (group, id) = JoinRequest();
             AccountSteps.SignInAs(app, "teacher1", "teach123");
             var circle = ShowCircle(app);
             app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
@@ -207,30 +190,45 @@ namespace ZenreVia.Tests
             app.WaitFor(() => request.ResultText == answer && !request.IsNotReply);
         }
 
-        // The owner deleted the group (ChatGroup/Delete takes its row) before he agrees to a request to join it: the server
+        // teacher2's request to join a new group of teacher1's, as Utility.ApplyforAddGroupAsync sends it and the server stores it.
+        (long group, long id) JoinRequest()
+        {
+            long group, id;
+            lock (app.Store)
+            {
+                var name = "书法组" + Guid.NewGuid().ToString("N").Substring(0, 4);
+                var groupRow = new JsonObject { ["GroupName"] = name, ["Description"] = "", ["Lb"] = 4, ["OwnKey"] = "1", ["UserId"] = 1, ["CreateDate"] = "2024-09-20T08:00:00", ["IsVisible"] = true };
+                group = app.Store.Add("ChatGroups", "GroupId", groupRow);
+                groupRow["JiguangGroupId"] = 20000000 + group;
+                app.Store.Add("GroupMembers", "UserInGroupId", new JsonObject { ["GroupId"] = group, ["UserId"] = 1, ["IsAgreed"] = true, ["IsManager"] = true, ["CreateDate"] = "2024-09-20T08:00:00" });
+                id = app.Store.Add("Informs", "InformId", new JsonObject
+                {
+                    ["SendUserId"] = 5, ["GroupId"] = 0, ["InformLb"] = 0, ["OtherId"] = 0, ["ActionJson"] = "{\"AcceptText\":\"同意\",\"CancelText\":\"拒绝\",\"WaitText\":\"待审\"}",
+                    ["InformToJson"] = $"{{\"ToGroupType\":5,\"ChatGroupId\":{group},\"GroupName\":\"{name}\",\"Members\":[{{\"UserId\":1}}]}}",
+                    ["InformContentJson"] = $"{{\"ContentText\":\"赵强 申请加入群组：“{name}”。\"}}", ["CreateDate"] = DateTime.UtcNow.ToString("o")
+                });
+                foreach (var user in new[] { 1, 5 })
+                    app.Store.Add("InformTos", "InformToId", new JsonObject { ["InformId"] = id, ["UserId"] = user, ["IsRead"] = user == 5, ["IsReply"] = false, ["ReplyResult"] = 0 });
+            }
+            return (group, id);
+        }
+
+        // The owner deleted the group (ChatGroup/Delete takes its rows) before he agrees to a request to join it: the server
         // refuses the answer, the app says so and the request still waits for it.
         [Fact]
         public void AnAnswerTheServerRefusesLeavesTheRequestWaiting()
         {
-            long id;
+            var (group, id) = JoinRequest();
             lock (app.Store)
             {
-                var group = app.Store.Add("ChatGroups", "GroupId", new JsonObject { ["GroupName"] = "围棋组", ["Lb"] = 4, ["UserId"] = 1 });
                 app.Store.Remove("ChatGroups", g => g.I("GroupId") == group);
-                id = app.Store.Add("Informs", "InformId", new JsonObject
-                {
-                    ["SendUserId"] = 5, ["GroupId"] = 0, ["InformLb"] = 0, ["OtherId"] = 0, ["ActionJson"] = "{\"AcceptText\":\"同意\",\"CancelText\":\"拒绝\",\"WaitText\":\"待审\"}",
-                    ["InformToJson"] = $"{{\"ToGroupType\":5,\"ChatGroupId\":{group},\"GroupName\":\"围棋组\",\"Members\":[{{\"UserId\":1}}]}}",
-                    ["InformContentJson"] = "{\"ContentText\":\"赵强 申请加入群组：“围棋组”。\"}", ["CreateDate"] = DateTime.UtcNow.ToString("o")
-                });
-                foreach (var user in new[] { 1, 5 })
-                    app.Store.Add("InformTos", "InformToId", new JsonObject { ["InformId"] = id, ["UserId"] = user, ["IsRead"] = user == 5, ["IsReply"] = false, ["ReplyResult"] = 0 });
+                app.Store.Remove("GroupMembers", m => m.I("GroupId") == group);
             }
             AccountSteps.SignInAs(app, "teacher1", "teach123");
             var circle = ShowCircle(app);
             app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
             Push("NOTIFICATION_OPENED", $"{{\"GroupId\":0,\"InformId\":{id},\"InformLb\":0}}");
-            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains("申请加入群组：“围棋组”"));
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains("赵强 申请加入群组"));
             var row = app.Run(() => Row<InformVm>(app.CurrentPage.FindByName<ListView>("InformListView"), i => i.InformId == id));
             var request = (InformVm)row.BindingContext;
             using var screen = new ScreenLog();
