@@ -174,13 +174,7 @@ namespace ZenreVia.Tests
         public void TheOwnerAnswersARequestToJoinHisGroup(string answer, int result)
         {
             var (group, id) = JoinRequest();
-            AccountSteps.SignInAs(app, "teacher1", "teach123");
-            var circle = ShowCircle(app);
-            app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
-            Push("NOTIFICATION_OPENED", $"{{\"GroupId\":0,\"InformId\":{id},\"InformLb\":0}}");
-            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains("赵强 申请加入群组"));
-            var informs = app.CurrentPage;
-            var row = app.Run(() => Row<InformVm>(informs.FindByName<ListView>("InformListView"), i => i.InformId == id));
+            var row = OpenRequest(id);
             app.Run(() => Press(row, answer));
             app.WaitFor(() => Copy(id, 5).B("IsReply"));
             Assert.Equal(result, Copy(id, 5).I("ReplyResult"));
@@ -213,6 +207,17 @@ namespace ZenreVia.Tests
             return (group, id);
         }
 
+        // teacher1 signs in and taps the push of join request id, which opens his informs; gives back the request's row.
+        Cell OpenRequest(long id)
+        {
+            AccountSteps.SignInAs(app, "teacher1", "teach123");
+            var circle = ShowCircle(app);
+            app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
+            Push("NOTIFICATION_OPENED", $"{{\"GroupId\":0,\"InformId\":{id},\"InformLb\":0}}");
+            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains("赵强 申请加入群组"));
+            return app.Run(() => Row<InformVm>(app.CurrentPage.FindByName<ListView>("InformListView"), i => i.InformId == id));
+        }
+
         // The owner deleted the group (ChatGroup/Delete takes its rows) before he agrees to a request to join it: the server
         // refuses the answer, the app says so and the request still waits for it.
         [Fact]
@@ -224,12 +229,7 @@ namespace ZenreVia.Tests
                 app.Store.Remove("ChatGroups", g => g.I("GroupId") == group);
                 app.Store.Remove("GroupMembers", m => m.I("GroupId") == group);
             }
-            AccountSteps.SignInAs(app, "teacher1", "teach123");
-            var circle = ShowCircle(app);
-            app.WaitFor(() => app.Describe(circle).Contains("三年级二班"));
-            Push("NOTIFICATION_OPENED", $"{{\"GroupId\":0,\"InformId\":{id},\"InformLb\":0}}");
-            app.WaitFor(() => app.CurrentPage is TeachingCircleInformDetailPage && app.Describe(app.CurrentPage).Contains("赵强 申请加入群组"));
-            var row = app.Run(() => Row<InformVm>(app.CurrentPage.FindByName<ListView>("InformListView"), i => i.InformId == id));
+            var row = OpenRequest(id);
             var request = (InformVm)row.BindingContext;
             using var screen = new ScreenLog();
             app.Run(() => Press(row, "同意"));
