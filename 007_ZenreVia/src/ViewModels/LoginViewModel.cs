@@ -228,25 +228,34 @@ namespace ZenreVia.ViewModels
                         return;
                     }
 
-                    if (string.IsNullOrEmpty(App.DataModel.Token.AccessToken))
+                    try
                     {
-                        await App.DataModel.GetAccessTokenCredentialsGrant();
+                        if (string.IsNullOrEmpty(App.DataModel.Token.AccessToken))
+                        {
+                            await App.DataModel.GetAccessTokenCredentialsGrant();
+                        }
+
+                        WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.AuthServer);
+
+                        Dictionary<string, object> dict = new Dictionary<string, object>();
+                        dict.Add("phoneNumber", PhoneNumber);
+
+                        var response = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/IsBindPhoneNumber", dict);
+                        if (response.ResponseResult <= 0)
+                        {
+                            await ContentPage.DisplayAlert("错误", "该手机号没有绑定相关账号！", "确定");
+                            IsGetCodeEnabled = true;
+                            return;
+                        }
+
+                        msgId = await Utility.SendSmsCodeAsync(PhoneNumber);
                     }
-
-                    WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.AuthServer);
-
-                    Dictionary<string, object> dict = new Dictionary<string, object>();
-                    dict.Add("phoneNumber", PhoneNumber);
-
-                    var response = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/IsBindPhoneNumber", dict);
-                    if (response.ResponseResult <= 0)
+                    catch (Exception)
                     {
-                        await ContentPage.DisplayAlert("错误", "该手机号没有绑定相关账号！", "确定");
+                        await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
                         IsGetCodeEnabled = true;
                         return;
                     }
-
-                    msgId = await Utility.SendSmsCodeAsync(PhoneNumber);
                     Device.StartTimer(TimeSpan.FromSeconds(1), () => {
                         seconds -= 1;
                         GetCodeTitle = string.Format("{0}秒后重新获取", seconds);

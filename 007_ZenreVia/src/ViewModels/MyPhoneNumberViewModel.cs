@@ -90,27 +90,36 @@ namespace ZenreVia.ViewModels
                         return;
                     }
 
-                    WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
+                    try
+                    {
+                        WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.ResourceServer);
 
-                    Dictionary<string, object> dict = new Dictionary<string, object>();
-                    dict.Add("phoneNumber", PhoneNumber);
+                        Dictionary<string, object> dict = new Dictionary<string, object>();
+                        dict.Add("phoneNumber", PhoneNumber);
 
-                    var response = await WebApi.PostAsync<int>(ShareData.AuthHelper.AuthServer, "User/IsBindPhoneNumber", dict);
-                    if (response.ResponseResult < 0)
+                        var response = await WebApi.PostAsync<int>(ShareData.AuthHelper.AuthServer, "User/IsBindPhoneNumber", dict);
+                        if (response.ResponseResult < 0)
+                        {
+                            await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
+                            IsGetCodeEnabled = true;
+                            return;
+                        }
+
+                        if (response.ResponseResult != 0 && response.ResponseResult != Settings.UserId)
+                        {
+                            await ContentPage.DisplayAlert("错误", "该手机号码已经绑定到其它账户！", "确定");
+                            IsGetCodeEnabled = true;
+                            return;
+                        }
+
+                        msgId = await Utility.SendSmsCodeAsync(PhoneNumber);
+                    }
+                    catch (Exception)
                     {
                         await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
                         IsGetCodeEnabled = true;
                         return;
                     }
-
-                    if (response.ResponseResult != 0 && response.ResponseResult != Settings.UserId)
-                    {
-                        await ContentPage.DisplayAlert("错误", "该手机号码已经绑定到其它账户！", "确定");
-                        IsGetCodeEnabled = true;
-                        return;
-                    }
-
-                    msgId = await Utility.SendSmsCodeAsync(PhoneNumber);
                     Device.StartTimer(TimeSpan.FromSeconds(1), () => {
                         seconds -= 1;
                         GetCodeTitle = string.Format("{0}秒后重新获取", seconds);

@@ -101,49 +101,58 @@ namespace ZenreVia.ViewModels
                             return;
                         }
 
-                        if (string.IsNullOrEmpty(ShareData.Token.AccessToken))
+                        try
                         {
-                            await Utility.GetAccessTokenCredentialsGrant();
-                        }
+                            if (string.IsNullOrEmpty(ShareData.Token.AccessToken))
+                            {
+                                await Utility.GetAccessTokenCredentialsGrant();
+                            }
 
-                        WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.AuthServer);
-                        Dictionary<string, object> ps = new Dictionary<string, object>();
-                        ps.Add("phoneNumber", PhoneNumber);
-                        var res = await WebApi.PostAsync<int>(ShareData.AuthHelper.AuthServer, "User/IsBindPhoneNumber", ps);
-                        if (res.ResponseResult < 0)
+                            WebApi.Init(ShareData.Token.AccessToken, ShareData.AuthHelper.AuthServer);
+                            Dictionary<string, object> ps = new Dictionary<string, object>();
+                            ps.Add("phoneNumber", PhoneNumber);
+                            var res = await WebApi.PostAsync<int>(ShareData.AuthHelper.AuthServer, "User/IsBindPhoneNumber", ps);
+                            if (res.ResponseResult < 0)
+                            {
+                                await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
+                                IsGetCodeEnabled = true;
+                                return;
+                            }
+                            else
+                            {
+                                if (res.ResponseResult != 0 && res.ResponseResult != Settings.UserId)
+                                {
+                                    await ContentPage.DisplayAlert("错误", "该手机号码已经绑定到其它账户！", "确定");
+                                    IsGetCodeEnabled = true;
+                                    return;
+                                }
+                            }
+
+                            res = await WebApi.PostAsync<int>(ShareData.AuthHelper.AuthServer, "User/PhoneNumberIsUsername", ps);
+                            if (res.ResponseResult < 0)
+                            {
+                                await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
+                                IsGetCodeEnabled = true;
+                                return;
+                            }
+                            else
+                            {
+                                if (res.ResponseResult != 0 && res.ResponseResult != Settings.UserId)
+                                {
+                                    await ContentPage.DisplayAlert("错误", "该手机号码已经注册了！", "确定");
+                                    IsGetCodeEnabled = true;
+                                    return;
+                                }
+                            }
+
+                            msgId = await Utility.SendSmsCodeAsync(PhoneNumber);
+                        }
+                        catch (Exception)
                         {
                             await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
                             IsGetCodeEnabled = true;
                             return;
                         }
-                        else
-                        {
-                            if (res.ResponseResult != 0 && res.ResponseResult != Settings.UserId)
-                            {
-                                await ContentPage.DisplayAlert("错误", "该手机号码已经绑定到其它账户！", "确定");
-                                IsGetCodeEnabled = true;
-                                return;
-                            }
-                        }
-
-                        res = await WebApi.PostAsync<int>(ShareData.AuthHelper.AuthServer, "User/PhoneNumberIsUsername", ps);
-                        if (res.ResponseResult < 0)
-                        {
-                            await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
-                            IsGetCodeEnabled = true;
-                            return;
-                        }
-                        else
-                        {
-                            if (res.ResponseResult != 0 && res.ResponseResult != Settings.UserId)
-                            {
-                                await ContentPage.DisplayAlert("错误", "该手机号码已经注册了！", "确定");
-                                IsGetCodeEnabled = true;
-                                return;
-                            }
-                        }
-
-                        msgId = await Utility.SendSmsCodeAsync(PhoneNumber);
                         Device.StartTimer(TimeSpan.FromSeconds(1), () =>
                         {
                             seconds--;

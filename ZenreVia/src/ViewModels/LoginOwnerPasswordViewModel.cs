@@ -131,29 +131,38 @@ namespace ZenreVia.ViewModels
                         return;
                     }
 
-                    if (string.IsNullOrEmpty(App.DataModel.Token.AccessToken))
+                    try
                     {
-                        await App.DataModel.GetAccessTokenCredentialsGrant();
+                        if (string.IsNullOrEmpty(App.DataModel.Token.AccessToken))
+                        {
+                            await App.DataModel.GetAccessTokenCredentialsGrant();
+                        }
+
+                        WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.AuthServer);
+
+
+                        var requestParams = new Dictionary<string, object>();
+
+                        requestParams.Add("phoneNumber", PhoneNumber);
+
+                        var response = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/IsBindPhoneNumber", requestParams);
+
+
+                        if (response.ResponseResult <= 0)
+                        {
+                            await ContentPage.DisplayAlert("错误", "该手机号没有绑定相关账号！", "确定");
+                            IsGetCodeEnabled = true;
+                            return;
+                        }
+
+                         msgId = await Utility.SendSmsCodeAsync(PhoneNumber);
                     }
-
-                    WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.AuthServer);
-
-
-                    var requestParams = new Dictionary<string, object>();
-
-                    requestParams.Add("phoneNumber", PhoneNumber);
-
-                    var response = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/IsBindPhoneNumber", requestParams);
-
-
-                    if (response.ResponseResult <= 0)
+                    catch (Exception)
                     {
-                        await ContentPage.DisplayAlert("错误", "该手机号没有绑定相关账号！", "确定");
+                        await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
                         IsGetCodeEnabled = true;
                         return;
                     }
-
-                     msgId = await Utility.SendSmsCodeAsync(PhoneNumber);
 
                     Xamarin.Forms.Device.StartTimer(TimeSpan.FromSeconds(1), () =>
                     {

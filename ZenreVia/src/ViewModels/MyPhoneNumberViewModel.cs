@@ -104,30 +104,39 @@ namespace ZenreVia.ViewModels
                         return;
                     }
 
-                    WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.AuthServer);
+                    try
+                    {
+                        WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.AuthServer);
 
 
-                    var requestParams = new Dictionary<string, object>();
+                        var requestParams = new Dictionary<string, object>();
 
-                    requestParams.Add("phoneNumber", PhoneNumber);
+                        requestParams.Add("phoneNumber", PhoneNumber);
 
-                    var response1 = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/IsBindPhoneNumber", requestParams);
+                        var response1 = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/IsBindPhoneNumber", requestParams);
 
-                    if (response1.ResponseResult<0)
+                        if (response1.ResponseResult<0)
+                        {
+                            await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
+                            IsGetCodeEnabled = true;
+                            return;
+                        }
+
+                        if (response1.ResponseResult != 0 && response1.ResponseResult != Settings.UserId)
+                        {
+                            await ContentPage.DisplayAlert("错误", "该手机号码已经绑定到其它账户！", "确定");
+                            IsGetCodeEnabled = true;
+                            return;
+                        }
+
+                        msgId = await Utility.SendSmsCodeAsync(PhoneNumber);
+                    }
+                    catch (Exception)
                     {
                         await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
                         IsGetCodeEnabled = true;
                         return;
                     }
-
-                    if (response1.ResponseResult != 0 && response1.ResponseResult != Settings.UserId)
-                    {
-                        await ContentPage.DisplayAlert("错误", "该手机号码已经绑定到其它账户！", "确定");
-                        IsGetCodeEnabled = true;
-                        return;
-                    }
-
-                    msgId = await Utility.SendSmsCodeAsync(PhoneNumber);
 
                     Xamarin.Forms.Device.StartTimer(TimeSpan.FromSeconds(1), () =>
                     {

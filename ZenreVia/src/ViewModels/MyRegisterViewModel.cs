@@ -154,41 +154,50 @@ namespace ZenreVia.ViewModels
                                IsGetCodeEnabled = true;
                                return;
                            }
-                           if (string.IsNullOrEmpty(App.DataModel.Token.AccessToken))
+                           try
                            {
-                               await App.DataModel.GetAccessTokenCredentialsGrant();
-                           }
-                           WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.AuthServer);
-                           var query = new System.Collections.Generic.Dictionary<string, object>();
-                           query.Add("phoneNumber", PhoneNumber);
-                           var response = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/IsBindPhoneNumber", query);
-                           if (response.ResponseResult < 0)
-                           {
-                               await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
-                               IsGetCodeEnabled = true;
-                               return;
-                           }
-                           else if (response.ResponseResult != 0 && response.ResponseResult != Settings.UserId)
-                           {
-                               await ContentPage.DisplayAlert("错误", "该手机号码已经绑定到其它账户！", "确定");
-                               IsGetCodeEnabled = true;
-                               return;
-                           }
-                           response = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/PhoneNumberIsUsername", query);
-                           if (response.ResponseResult < 0)
-                           {
-                               await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
-                               IsGetCodeEnabled = true;
-                               return;
-                           }
-                           else if (response.ResponseResult != 0 && response.ResponseResult != Settings.UserId)
-                           {
-                               await ContentPage.DisplayAlert("错误", "该手机号码已经注册了！", "确定");
-                               IsGetCodeEnabled = true;
-                               return;
-                           }
+                               if (string.IsNullOrEmpty(App.DataModel.Token.AccessToken))
+                               {
+                                   await App.DataModel.GetAccessTokenCredentialsGrant();
+                               }
+                               WebApi.Init(App.DataModel.Token.AccessToken, App.DataModel.AuthHelper.AuthServer);
+                               var query = new System.Collections.Generic.Dictionary<string, object>();
+                               query.Add("phoneNumber", PhoneNumber);
+                               var response = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/IsBindPhoneNumber", query);
+                               if (response.ResponseResult < 0)
+                               {
+                                   await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
+                                   IsGetCodeEnabled = true;
+                                   return;
+                               }
+                               else if (response.ResponseResult != 0 && response.ResponseResult != Settings.UserId)
+                               {
+                                   await ContentPage.DisplayAlert("错误", "该手机号码已经绑定到其它账户！", "确定");
+                                   IsGetCodeEnabled = true;
+                                   return;
+                               }
+                               response = await WebApi.PostAsync<int>(App.DataModel.AuthHelper.AuthServer, "User/PhoneNumberIsUsername", query);
+                               if (response.ResponseResult < 0)
+                               {
+                                   await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
+                                   IsGetCodeEnabled = true;
+                                   return;
+                               }
+                               else if (response.ResponseResult != 0 && response.ResponseResult != Settings.UserId)
+                               {
+                                   await ContentPage.DisplayAlert("错误", "该手机号码已经注册了！", "确定");
+                                   IsGetCodeEnabled = true;
+                                   return;
+                               }
 
-                           msgId = await Utility.SendSmsCodeAsync(PhoneNumber);
+                               msgId = await Utility.SendSmsCodeAsync(PhoneNumber);
+                           }
+                           catch (Exception)
+                           {
+                               await ContentPage.DisplayAlert("错误", "服务器端暂时出现问题，请稍后再试！", "确定");
+                               IsGetCodeEnabled = true;
+                               return;
+                           }
                            Device.StartTimer(new TimeSpan(0, 0, 1), () =>
                            {
                                seconds -= 1;
