@@ -16,12 +16,15 @@ namespace ZenreVia.Tests
     {
         // Taps, on the page, its toolbar item of that text, else the innermost button or view that answers a tap and shows
         // that text (or image file), else the list row that shows it (a text that holds it when none is that text); waits
-        // for it to be there.
+        // for it to be there, and taps it in the same turn of the main loop, before a reload of the page can take it away.
         public static void Tap(this AppFixture app, Page page, string text)
         {
-            Action tap = null;
-            app.WaitFor(() => (tap = Tapper(page, text, t => t == text) ?? Tapper(page, text, t => t?.Contains(text) == true)) != null);
-            app.Run(tap);
+            app.WaitFor(() =>
+            {
+                var tap = Tapper(page, text, t => t == text) ?? Tapper(page, text, t => t?.Contains(text) == true);
+                tap?.Invoke();
+                return tap != null;
+            });
         }
 
         static Action Tapper(Page page, string text, Func<string, bool> match)
